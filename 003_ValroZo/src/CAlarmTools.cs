@@ -1,0 +1,12 @@
+/*
+ * Declares an internal class with no members beyond an empty constructor.
+ */
+using DialogInterface;
+using GalraRo;
+
+internal class CAlarmTools
+{
+    public CAlarmTools()
+    {
+    }
+}
