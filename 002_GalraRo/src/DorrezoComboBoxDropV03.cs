@@ -381,7 +381,7 @@ namespace GalraRo
             if (nIndex == 0 && m_bCheckBoxMode && m_bCheckBoxShowAll)
             {
                 if (!bChecked)
-                    SetChecks(0xFFFFFFFFFFFF);
+                    SetChecks(UInt64.MaxValue);
                 else SetChecks(0);
                 m_oList[0].Checked = !bChecked;
                 Invalidate();
@@ -392,12 +392,10 @@ namespace GalraRo
             UpdateCheckBoxShowAll();
             if (m_bLoaded)
                 Invalidate();
-            int nNumObjects = 0;
-            if (m_oList != null)
-                nNumObjects = m_oList.Count;
-            // The event carries the committed selected index and the item count, not the toggled
-            // row.
-            GarneNix.SimpleEventArgs oEventsArgs = new GarneNix.SimpleEventArgs(m_nSelectedIndex, nNumObjects);
+            // The event carries the toggled row as the combo counts it (the "All" row is -1) and
+            // its new check state.
+            int nShift = (m_bCheckBoxMode && m_bCheckBoxShowAll) ? 1 : 0;
+            GarneNix.SimpleEventArgs oEventsArgs = new GarneNix.SimpleEventArgs(nIndex - nShift, m_oList[nIndex].Checked);
             OnSelectionChanged(oEventsArgs);
         }
         /// <summary>

@@ -1042,8 +1042,8 @@ namespace GalraRo
 		protected override void WndProc(ref Message m)
 		{
 			// When focus is lost while the drop form is open, it is sent Escape before normal
-			// handling.
-			if (m.Msg == WM_KILLFOCUS && m_bOpened)
+			// handling, unless the focus goes to the drop form itself as it opens.
+			if (m.Msg == WM_KILLFOCUS && m_bOpened && !m_oDropForm.ContainsFocus && Form.ActiveForm != m_oDropForm)
 			{
 				m_oDropForm.SendKeyEsc();
 			}
@@ -1173,8 +1173,8 @@ namespace GalraRo
 
 		/// <summary>
 		/// Repaints after every change made inside the open drop form, so the caption stays
-		/// current. When the flag is set, it raises SelectedIndexChanged with the received index
-		/// and that m_oList item's Checked state.
+		/// current. When the flag is set, it raises SelectedIndexChanged with the toggled index
+		/// and its Checked state, as the drop form reports them.
 		/// </summary>
 		private void m_oDropForm_SelectionChanged(object sender, GarneNix.SimpleEventArgs e)
 		{
@@ -1183,8 +1183,7 @@ namespace GalraRo
 				this.Invalidate();
 				if (m_bCheckBoxModeRaiseEvent)
 				{
-					long nIndex = e.nParam1;
-					GarneNix.SimpleEventArgs eInfo = new GarneNix.SimpleEventArgs(nIndex, m_oList[(int)nIndex].Checked);
+					GarneNix.SimpleEventArgs eInfo = new GarneNix.SimpleEventArgs(e.nParam1, e.nParam2);
 					this.OnSelectedIndexChanged(eInfo);
 				}
 			}

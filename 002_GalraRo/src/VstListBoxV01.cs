@@ -1332,8 +1332,8 @@ namespace GalraRo
 
         /// <summary>
         /// VScroll1 is resynced on every selection change, since keyboard selection can scroll the
-        /// list. The public event is raised only for user-driven changes and carries the inner
-        /// list's SelectedIndex and the number of selected items.
+        /// list. The public event is raised only for user-driven changes and carries the public
+        /// SelectedIndex (past any "All" row) and the number of selected items.
         /// </summary>
         private void m_oListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -1342,7 +1342,7 @@ namespace GalraRo
 
             if (m_bInternalModif == false)
             {
-                GarneNix.SimpleEventArgs args = new GarneNix.SimpleEventArgs(m_oListBox.SelectedIndex, m_oListBox.SelectedItems.Count);
+                GarneNix.SimpleEventArgs args = new GarneNix.SimpleEventArgs(this.SelectedIndex, m_oListBox.SelectedItems.Count);
                 this.OnSelectedIndexChanged(args);
             }
         }
