@@ -1,10 +1,73 @@
 /*
  * Stand-in for the Windows DLLs (user32) that the project's files import with DllImport.
  * Mono loads it in their place through the <dllmap> of each assembly's .config. There is no
- * Win32 window manager here, so the window functions answer as Windows does for a window they
- * cannot reach: no message is posted, no scroll information is read, no device context is given.
+ * Win32 window manager here: a window handle is the X window that Mono's X11 driver made, and a
+ * device context is a libgdiplus graphics on that window, the form Mono's Graphics.FromHdc reads.
+ * Win32 messages and native scroll bars don't exist, so PostMessage and GetScrollInfo answer as
+ * Windows does for a window it can't reach.
  */
+#include <dlfcn.h>
 #include <stdint.h>
+#include <stddef.h>
+
+typedef void *(*XOpenDisplayFn)(const char *);
+typedef int (*XFlushFn)(void *);
+typedef void *(*XSetErrorHandlerFn)(int (*)(void *, void *));
+typedef int (*GdipCreateFromXDrawableFn)(unsigned long, void *, void **);
+typedef int (*GdipDeleteGraphicsFn)(void *);
+
+static void *s_pDisplay = NULL;
+static XFlushFn s_fnXFlush = NULL;
+static GdipCreateFromXDrawableFn s_fnCreateFromXDrawable = NULL;
+static GdipDeleteGraphicsFn s_fnDeleteGraphics = NULL;
+
+/* An X error (a window already gone) makes the call fail instead of ending the process. */
+static int IgnoreXError(void *pDisplay, void *pEvent)
+{
+    return 0;
+}
+
+/* Opens the X display and the two libraries once; false when there is no display. */
+static int OpenDisplay(void)
+{
+    if (s_pDisplay != NULL)
+        return 1;
+    void *hX11 = dlopen("libX11.so.6", RTLD_NOW | RTLD_GLOBAL);
+    void *hGdip = dlopen("libgdiplus.so.0", RTLD_NOW | RTLD_GLOBAL);
+    if (hX11 == NULL || hGdip == NULL)
+        return 0;
+    XOpenDisplayFn fnOpen = (XOpenDisplayFn)dlsym(hX11, "XOpenDisplay");
+    XSetErrorHandlerFn fnSetErrorHandler = (XSetErrorHandlerFn)dlsym(hX11, "XSetErrorHandler");
+    s_fnXFlush = (XFlushFn)dlsym(hX11, "XFlush");
+    s_fnCreateFromXDrawable = (GdipCreateFromXDrawableFn)dlsym(hGdip, "GdipCreateFromXDrawable_linux");
+    s_fnDeleteGraphics = (GdipDeleteGraphicsFn)dlsym(hGdip, "GdipDeleteGraphics");
+    if (fnOpen == NULL || fnSetErrorHandler == NULL || s_fnXFlush == NULL || s_fnCreateFromXDrawable == NULL || s_fnDeleteGraphics == NULL)
+        return 0;
+    fnSetErrorHandler(IgnoreXError);
+    s_pDisplay = fnOpen(NULL);
+    return s_pDisplay != NULL;
+}
+
+/* user32 GetWindowDC: a graphics covering the window, NULL when there is none. */
+intptr_t GetWindowDC(intptr_t hWnd)
+{
+    void *pGraphics = NULL;
+    if (hWnd == 0 || !OpenDisplay())
+        return 0;
+    if (s_fnCreateFromXDrawable((unsigned long)hWnd, s_pDisplay, &pGraphics) != 0)
+        return 0;
+    return (intptr_t)pGraphics;
+}
+
+/* user32 ReleaseDC: frees the graphics and sends what was drawn; 1 when it was released. */
+int ReleaseDC(intptr_t hWnd, intptr_t hDC)
+{
+    if (hDC == 0 || s_pDisplay == NULL)
+        return 0;
+    s_fnDeleteGraphics((void *)hDC);
+    s_fnXFlush(s_pDisplay);
+    return 1;
+}
 
 /* user32 PostMessage: the window has no Win32 message queue here, so nothing is posted. */
 int PostMessage(intptr_t hWnd, unsigned int nMsg, intptr_t wParam, intptr_t lParam)
@@ -14,18 +77,6 @@ int PostMessage(intptr_t hWnd, unsigned int nMsg, intptr_t wParam, intptr_t lPar
 
 /* user32 GetScrollInfo: no native scroll bar to read, the structure is left as it is. */
 int GetScrollInfo(intptr_t hWnd, int nBar, void *pScrollInfo)
-{
-    return 0;
-}
-
-/* user32 GetWindowDC: no device context for a window of another toolkit. */
-intptr_t GetWindowDC(intptr_t hWnd)
-{
-    return 0;
-}
-
-/* user32 ReleaseDC: nothing was given, nothing is released. */
-int ReleaseDC(intptr_t hWnd, intptr_t hDC)
 {
     return 0;
 }

@@ -109,11 +109,11 @@ namespace GarneNix
 
     public class ViewChangedEventArgs : SimpleEventArgs
     {
-        public int MonitorNo;
-        public int ViewMode;
-        public int ForeCamera;
+        public long MonitorNo;
+        public long ViewMode;
+        public long ForeCamera;
 
-        public ViewChangedEventArgs(long nParam1, long nParam2, int nMonitorNo, int nViewMode, int nForeCamera) : base(nParam1, nParam2)
+        public ViewChangedEventArgs(long nParam1, long nParam2, long nMonitorNo, long nViewMode, long nForeCamera) : base(nParam1, nParam2)
         {
             MonitorNo = nMonitorNo;
             ViewMode = nViewMode;
@@ -123,13 +123,13 @@ namespace GarneNix
 
     public class CameraDraggedEventArgs : SimpleEventArgs
     {
-        public int nAction;
-        public int nSrcMonitor;
-        public int nDstMonitor;
-        public int nSrcCam;
-        public int nDstCam;
+        public long nAction;
+        public long nSrcMonitor;
+        public long nDstMonitor;
+        public long nSrcCam;
+        public long nDstCam;
 
-        public CameraDraggedEventArgs(long nParam1, long nParam2, int nAction, int nSrcMonitor, int nDstMonitor, int nSrcCam, int nDstCam) : base(nParam1, nParam2)
+        public CameraDraggedEventArgs(long nParam1, long nParam2, long nAction, long nSrcMonitor, long nDstMonitor, long nSrcCam, long nDstCam) : base(nParam1, nParam2)
         {
             this.nAction = nAction;
             this.nSrcMonitor = nSrcMonitor;

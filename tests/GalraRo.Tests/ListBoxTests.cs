@@ -1,0 +1,40 @@
+using System.Windows.Forms;
+using GalraRo;
+using Xunit;
+
+namespace GalraRo.Tests
+{
+    public class ListBoxTests
+    {
+        [Fact]
+        public void AddRemoveAndCheckCountPastTheAllRow()
+        {
+            using (Form oForm = new Form())
+            {
+                VstListBoxV01 oList = new VstListBoxV01();
+                oForm.Controls.Add(oList);
+                oForm.Show();
+                oList.CheckBoxMode = true;
+                oList.CheckBoxShowAll = true;
+                oList.Clear();
+                oList.Add("cam 1");
+                oList.Add("cam 2", -1, true);
+                oList.Add("cam 3");
+                Assert.Equal(3, oList.GetCount());
+                Assert.True(oList.GetCheck(1));
+
+                oList.RemoveAt(0, true);
+                Assert.Equal(2, oList.GetCount());
+                Assert.Equal("cam 2", oList.Get(0).ToString());
+                Assert.True(oList.GetCheck(0));
+                Assert.False(oList.GetCheck(1));
+
+                long nRaised = -2;
+                oList.SelectedIndexChanged += (s, e) => nRaised = e.nParam1;
+                oList.m_oListBox.SelectedIndex = 2;
+                Assert.Equal(1, nRaised);
+                Assert.Equal(1, oList.SelectedIndex);
+            }
+        }
+    }
+}
