@@ -59,7 +59,7 @@ namespace GalraRo
             this.m_oCalendar.BackColor = SkinColor.Bkg;
             this.m_oCalendar.BackSelDates = SkinColor.Highlight();
             this.m_oCalendar.ForeColor = SkinColor.Text;
-            this.m_oCalendar.Size = new Size(220, 190);
+            this.m_oCalendar.Size = new Size(220, 175);
             this.m_oCalendar.SELCHANGE += new DorrezoCalendar.SELECTION_CHANGE(this.m_oCalendar_SELCHANGE);
             // 
             // VstDateTimePickerV01
