@@ -27,13 +27,18 @@ namespace ClientInterface
         /// </summary>
         private string CreateBasePath()
         {
-            string commonApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            string csBasePath = commonApplicationData + @"\" + @"GardeNexNetworks";
-            Directory.CreateDirectory(csBasePath);
-            string csBasePathApp = csBasePath + @"\" + @"Cms";
-            Directory.CreateDirectory(csBasePathApp);
-            string logFilesPath = csBasePathApp + @"\" + @"Logs";
-            Directory.CreateDirectory(logFilesPath);
+            string logFilesPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "GardeNexNetworks", "Cms", "Logs");
+            try
+            {
+                Directory.CreateDirectory(logFilesPath);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                // Where the shared folder is not writable (/usr/share on Linux), the logs go to
+                // the user's own application data folder.
+                logFilesPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "GardeNexNetworks", "Cms", "Logs");
+                Directory.CreateDirectory(logFilesPath);
+            }
 
             return logFilesPath;
         }
@@ -101,7 +106,7 @@ namespace ClientInterface
 
         private string[] ReadLog(string filename)
         {
-            string sPath = m_sBasePath + "\\" + filename;
+            string sPath = Path.Combine(m_sBasePath, filename);
             try
             {
                 return File.ReadAllLines(sPath);
@@ -118,7 +123,7 @@ namespace ClientInterface
             try
             {
                 string[] splittedLine = line.Split(';');
-                if(splittedLine.Length < 8)
+                if(splittedLine.Length < 9)
                 {
                     return false;
                 }

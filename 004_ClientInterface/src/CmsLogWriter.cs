@@ -36,7 +36,7 @@ namespace ClientInterface
             string line = nUtcTimeID.ToString() + ";" + sDate + ";" + sTime + ";" + sAction + ";" + s3DigitServerNo + ";" + s3DigitCamNo1 + ";" + s3DigitCamNo2 + ";" + sIgnored + ";" + "[" + sDesc + "]";
 
             // Filename YYYY-MM-DD.log
-            using (StreamWriter sw = File.AppendText(m_sBasePath + "\\" + DateTime.Now.ToString("yyyy-MM-dd") + ".log"))
+            using (StreamWriter sw = File.AppendText(Path.Combine(m_sBasePath, DateTime.Now.ToString("yyyy-MM-dd") + ".log")))
             {
                 sw.WriteLine(line);
             }
@@ -44,13 +44,18 @@ namespace ClientInterface
 
         private string CreateBasePath()
         {
-            string commonApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            string csBasePath = commonApplicationData + @"\" + @"GardeNexNetworks";
-            Directory.CreateDirectory(csBasePath);
-            string csBasePathApp = csBasePath + @"\" + @"Cms";
-            Directory.CreateDirectory(csBasePathApp);
-            string logFilesPath = csBasePathApp + @"\" + @"Logs";
-            Directory.CreateDirectory(logFilesPath);
+            string logFilesPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "GardeNexNetworks", "Cms", "Logs");
+            try
+            {
+                Directory.CreateDirectory(logFilesPath);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                // Where the shared folder is not writable (/usr/share on Linux), the logs go to
+                // the user's own application data folder.
+                logFilesPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "GardeNexNetworks", "Cms", "Logs");
+                Directory.CreateDirectory(logFilesPath);
+            }
 
             return logFilesPath;
         }

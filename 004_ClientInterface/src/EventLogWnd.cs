@@ -716,7 +716,7 @@ namespace ClientInterface
         /// <summary>
         /// Time zone data is passed straight to the log parser.
         /// </summary>
-        public void SetTimeZoneInfo(ref VstOemTools.COEM_CONSTANTS.VstTimeZone.TIME_ZONE_INFORMATION pTimeZoneInfo)
+        public void SetTimeZoneInfo(ref TIME_ZONE_INFORMATION pTimeZoneInfo)
         {
             m_oVstLogFile.SetTimeZoneInfo(ref pTimeZoneInfo);
         }

@@ -48,6 +48,7 @@ namespace ClientInterface
         private ToolStripMenuItem MenuGridView;
         private ToolStripMenuItem MenuHybridView;
         private Panel panelVideoWnd;
+        private GalraRo.VideoSplitWnd videoSplitWnd1;
         /// <summary>
         /// Set only in MainDlg2_Load; until then ResizeInterface returns at once, and
         /// ShowPlaybackButton and ShowCloseButton just record their flag for the first layout pass
@@ -620,11 +621,13 @@ namespace ClientInterface
 		}
 
 		/// <summary>
-		/// The count bounds which cameras PerformCameraDoubleClick accepts; a layout pass follows.
+		/// The count bounds which cameras PerformCameraDoubleClick accepts and sets the cameras of
+		/// the video area; a layout pass follows.
 		/// </summary>
 		public void SetCameraCount(int nTotalCount)
 		{
 			m_nCameraCount = nTotalCount;
+			videoSplitWnd1.SetCameraCount(nTotalCount);
 
 			ResizeInterface();
 		}
@@ -779,13 +782,15 @@ namespace ClientInterface
 
 		/// <summary>
 		/// Added as a non-group entry with the caller's hidden flag; AddGroup below adds to the
-		/// same list with the group flag set and never hidden.
+		/// same list with the group flag set and never hidden. Servers also go to the notification
+		/// server list in the same order, so ShowNotification can name them by server number.
 		/// </summary>
 		public void AddServer(string name, bool bHidden)
 		{
 			mainPanel.ServerListAdd(name, false, bHidden);
             VstDefines.stNotifServerElement stElement = new VstDefines.stNotifServerElement();
             stElement.sName = name;
+            m_oNotificationEvents.ServerListAdd(ref stElement);
         }
 
 		public void AddGroup(string name)
@@ -1232,8 +1237,12 @@ namespace ClientInterface
             }
 		}
 
+		/// <summary>
+		/// A camera chosen in the video area or in the side panel's camera list raises ButtonCamera.
+		/// </summary>
 		private void PerformCameraClick(long nCamera)
 		{
+			OnButtonCamera(new System.EventArgs());
 		}
 
 		private void mainPanel_ButtonManual(object sender, GarneNix.SimpleEventArgs e)
@@ -1262,6 +1271,7 @@ namespace ClientInterface
 
 			if(nCamera < 0) return;
             long nCamWnd = nCamera;
+            PerformCameraClick(nCamWnd);
 		}
 
 		private void mainPanel_ComboServerChanged(object sender, GarneNix.SimpleEventArgs e)
@@ -1521,7 +1531,9 @@ namespace ClientInterface
         /// Every input array must hold at least MAX_MONITOR + 1 = 10 entries or the loop throws.
         /// The dialog is modal; only when it is accepted are both ref arrays replaced, the camera
         /// counts with a fresh 10-entry array filled by GetDisplayOrder, and true returned. On
-        /// cancel they stay untouched and false is returned.
+        /// cancel they stay untouched and false is returned. CameraOrderChangeBegin is raised as
+        /// the dialog opens and CameraOrderChanged once it is closed and the arrays are set, with
+        /// nParam1 0 when accepted and 1 when the order was left as it was.
         /// </summary>
         public bool ShowOrganizeCamOrderForm(int nCameraCount, int[]nDisplayOrder, string[]oCameraName, 
 				bool[]bMonitorEnabled, int[]nMonitorCameraCount, ref int []pResultDisplayOrder,
@@ -1541,6 +1553,7 @@ namespace ClientInterface
 			}
 			oForm.SetDisplayOrder(nDisplayOrder, oCameraName, nCameraCount, ref monitors, nSpotMonitor);
 
+            OnCameraOrderChangeBegin(new SimpleEventArgs(0, 0));
             oForm.ShowDialog(this);
 
             bool bRet = false;
@@ -1550,6 +1563,7 @@ namespace ClientInterface
                 pResultDisplayOrder = oForm.GetDisplayOrder(ref pResultMonitorCameraCount);
                 bRet = true;
             }
+            OnCameraOrderChanged(new SimpleEventArgs(bRet ? 0 : 1, 0));
             return bRet;
 		}
 
@@ -1678,6 +1692,7 @@ namespace ClientInterface
             this.MenuHybridView = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuOrganize = new System.Windows.Forms.ToolStripMenuItem();
             this.panelVideoWnd = new System.Windows.Forms.Panel();
+            this.videoSplitWnd1 = new GalraRo.VideoSplitWnd();
             this.splitButtons1 = new GalraRo.SplitButtons();
             this.panelBottomRight = new System.Windows.Forms.Panel();
             this.BtnClose = new GalraRo.VstButtonV04();
@@ -1859,10 +1874,34 @@ namespace ClientInterface
             // panelVideoWnd
             // 
             this.panelVideoWnd.BackColor = System.Drawing.Color.Black;
+            this.panelVideoWnd.Controls.Add(this.splitButtons1);
+            this.panelVideoWnd.Controls.Add(this.videoSplitWnd1);
             this.panelVideoWnd.Location = new System.Drawing.Point(127, 77);
             this.panelVideoWnd.Name = "panelVideoWnd";
             this.panelVideoWnd.Size = new System.Drawing.Size(433, 355);
             this.panelVideoWnd.TabIndex = 14;
+            // 
+            // videoSplitWnd1
+            // 
+            this.videoSplitWnd1.BackColor = System.Drawing.Color.Black;
+            this.videoSplitWnd1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.videoSplitWnd1.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.videoSplitWnd1.Location = new System.Drawing.Point(0, 0);
+            this.videoSplitWnd1.Name = "videoSplitWnd1";
+            this.videoSplitWnd1.Size = new System.Drawing.Size(433, 355);
+            this.videoSplitWnd1.TabIndex = 0;
+            this.videoSplitWnd1.TabStop = false;
+            this.videoSplitWnd1.CameraClickEvent += new GalraRo.VideoSplitWnd.CameraClickHandler(this.videoSplitWnd1_CameraClickEvent);
+            this.videoSplitWnd1.CameraDoubleClickEvent += new GalraRo.VideoSplitWnd.CameraDoubleClickHandler(this.videoSplitWnd1_CameraDoubleClickEvent);
+            this.videoSplitWnd1.CameraRightClickEvent += new GalraRo.VideoSplitWnd.CameraRightClickHandler(this.videoSplitWnd1_CameraRightClickEvent);
+            this.videoSplitWnd1.SelectionRectBeginEvent += new GalraRo.VideoSplitWnd.SelectionRectBeginHandler(this.videoSplitWnd1_SelectionRectBeginEvent);
+            this.videoSplitWnd1.SelectionRectDoneEvent += new GalraRo.VideoSplitWnd.SelectionRectDoneHandler(this.videoSplitWnd1_SelectionRectDoneEvent);
+            this.videoSplitWnd1.MousePtzBeginEvent += new GalraRo.VideoSplitWnd.MousePtzBeginHandler(this.videoSplitWnd1_MousePtzBeginEvent);
+            this.videoSplitWnd1.MousePtzMoveEvent += new GalraRo.VideoSplitWnd.MousePtzMoveHandler(this.videoSplitWnd1_MousePtzMoveEvent);
+            this.videoSplitWnd1.MousePtzDoneEvent += new GalraRo.VideoSplitWnd.MousePtzDoneHandler(this.videoSplitWnd1_MousePtzDoneEvent);
+            this.videoSplitWnd1.MousePtzWheelEvent += new GalraRo.VideoSplitWnd.MousePtzWheelHandler(this.videoSplitWnd1_MousePtzWheelEvent);
+            this.videoSplitWnd1.VideoWndRightClickEvent += new GalraRo.VideoSplitWnd.VideoWndRightClickHandler(this.videoSplitWnd1_VideoWndRightClickEvent);
+            this.videoSplitWnd1.CameraDraggedEvent += new GalraRo.VideoSplitWnd.CameraDraggedHandler(this.videoSplitWnd1_CameraDraggedEvent);
             // 
             // splitButtons1
             // 

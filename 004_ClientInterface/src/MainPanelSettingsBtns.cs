@@ -16,6 +16,7 @@ using GalraRoDefines;
 using VstTalkbackClient;
 using VstNetworkConnector;
 using VstTools;
+using GarneNix;
 
 namespace ClientInterface
 {

@@ -99,10 +99,10 @@ namespace ClientInterface
             this.notificationPanel1.TabIndex = 0;
             this.notificationPanel1.NotificationSelected += new GarneNix.NotificationEventHandler(this.notificationPanel1_NotificationSelected);
             this.notificationPanel1.ButtonOptions += new System.EventHandler(this.notificationPanel1_ButtonOptions);
-            this.notificationPanel1.OpenWithClient += new ClientInterface.SimpleEventHandler(this.notificationPanel1_OpenWithClient);
-            this.notificationPanel1.ButtonIgnoreServer += new ClientInterface.SimpleEventHandler(this.notificationPanel1_ButtonIgnoreServer);
-            this.notificationPanel1.IgnoreEvents += new ClientInterface.SimpleEventHandler(this.notificationPanel1_IgnoreEvents);
-            this.notificationPanel1.PlayAudioAlert += new ClientInterface.StringEventHandler(this.notificationPanel1_PlayAudioAlert);
+            this.notificationPanel1.OpenWithClient += new GarneNix.SimpleEventHandler(this.notificationPanel1_OpenWithClient);
+            this.notificationPanel1.ButtonIgnoreServer += new GarneNix.SimpleEventHandler(this.notificationPanel1_ButtonIgnoreServer);
+            this.notificationPanel1.IgnoreEvents += new GarneNix.SimpleEventHandler(this.notificationPanel1_IgnoreEvents);
+            this.notificationPanel1.PlayAudioAlert += new GarneNix.StringEventHandler(this.notificationPanel1_PlayAudioAlert);
             this.notificationPanel1.MicrophoneTalkback += new GarneNix.ButtonEventHandler(this.notificationPanel1_MicrophoneTalkback);
             // 
             // panelBottomRight

@@ -191,7 +191,7 @@ namespace ClientInterface
 
 				ServerListAdd (ref oElement);
 			}
-			ServerListSetState (0, (int)ConnectionState.CS_NOT_AUTHENTICATED);
+			ServerListSetState (0, (int)VstGlobalDefines.ConnectionState.CS_NOT_AUTHENTICATED);
 			SetConnectionCount (208, 255);
             ShowLogEvents(false);
 
@@ -551,10 +551,10 @@ namespace ClientInterface
 
 		public void LoadOemSkin(string oPath, string sLang)
 		{
-            // With sLang "en" the folder part is "\Captions\en\en\". If the file is not set, no
+            // With sLang "en" the folder part is "\Captions\en\". If the file is not set, no
             // captions change and m_oOemLbConnections keeps its earlier value.
             if (m_oIniFile.SetNewPathAndFileName(oPath, "\\Captions\\" +
-                sLang + "\\" + sLang + "\\", "CMS.ini"))
+                sLang + "\\", "CMS.ini"))
             {
                 m_oIniFile.LoadOemStringsFromTag(this.Controls);
 

@@ -786,7 +786,7 @@ namespace ClientInterface
         /// </summary>
         public void LoadOemSkin(string oPath, string sLang)
         {
-            if(m_oIniFile.SetNewPathAndFileName(oPath, "\\Captions\\" + sLang + "\\" + sLang + "\\", "CMS.ini"))
+            if(m_oIniFile.SetNewPathAndFileName(oPath, "\\Captions\\" + sLang + "\\", "CMS.ini"))
             {
                 m_oIniFile.LoadOemStringsFromTag(this.Controls);
 

@@ -1,3 +1,5 @@
+using GarneNix;
+
 namespace ClientInterface
 {
     partial class PlaybackPanelExport

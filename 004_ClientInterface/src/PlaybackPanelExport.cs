@@ -15,6 +15,7 @@ using VstDiagnosticLogConfigurator;
 using VstNetworkConnector;
 using VstCustomException;
 using GalraRo;
+using GarneNix;
 
 namespace ClientInterface
 {   

@@ -945,9 +945,9 @@ namespace DialogInterface
                 {
                     int.TryParse(arr[n].Substring(3), out nPin);
                 }
-                if ((n == 1) && arr[n].StartsWith("COM"))
+                if ((n == 1) && arr[n].StartsWith("COM") && (nDev >= 0) && (nDev < m_oMaxibusList.Count))
                 {
-                    int.TryParse(arr[n].Substring(3), out nCom);
+                    nCom = m_oMaxibusList[nDev].comList.FindIndex(c => c.oCom.sName == arr[n]) + 1;
                 }
                 if ((n == 2) && arr[n].StartsWith ("NODEID"))
                 {
@@ -955,7 +955,9 @@ namespace DialogInterface
                 }
                 // For two fields the last field becomes the event, so "DEV1|Motion" gives nDev 1
                 // and sEvent "Motion". For four fields the event is field 3, so
-                // "DEV0|COM2|NODEID5|Door" gives nDev 0, nCom 2, nNodeId 5 and sEvent "Door".
+                // "DEV0|COM2|NODEID5|Door" gives nDev 0, nCom the 1-based position of the port
+                // named COM2 in device 0's comList (0 if none has that name), nNodeId 5 and
+                // sEvent "Door".
                 if ((n == 3) || (nCount == 2))
                 {
                     sEvent = arr[n];
@@ -969,8 +971,8 @@ namespace DialogInterface
                 return;
             }
 
-            // A com number below 1 falls through to the device-event case, because MaxibusToDesc
-            // subtracts one from it to get a list index.
+            // A com position below 1 (no port of that name) falls through to the device-event
+            // case, because MaxibusToDesc subtracts one from it to get a list index.
             if ((nDev >= 0) && (nCom >= 1))
             {
                 MaxibusToDesc(nDev, nCom, nNodeId, sEvent, ref sDesc1, ref sDesc2);
@@ -1011,12 +1013,13 @@ namespace DialogInterface
 
         /// <summary>
         /// Builds "[device com]" followed by the node label, and uses the event text as the detail.
-        /// For example, COM2 maps to comList[1], and node 5 at address 7 gives "[Dev ComName Node
-        /// [Addr: 7]]".
+        /// For example, position 2 maps to comList[1], and node 5 at address 7 gives "[Dev ComName]
+        /// Node [Addr: 7]".
         /// </summary>
         private void MaxibusToDesc(int nDev, int nCom, int nNodeId, string sEvent, ref string sDesc1, ref string sDesc2)
         {
-            // Turns the 1-based com number from the trigger into a 0-based index into comList.
+            // Turns the 1-based com position found from the port name into a 0-based index into
+            // comList.
             nCom--;
 
             if (nDev >= m_alarmDevices.Count)

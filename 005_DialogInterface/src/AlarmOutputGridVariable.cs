@@ -422,9 +422,9 @@ namespace DialogInterface
             for (int i = 0; i < nSize; ++i)
                 grid1.ListAdd(nLine, nCol, m_oZoneTypeList[i].m_sName);
 
-            // The index passes through GlobalTools.Clamp with bounds 0 and the list count before
-            // it is selected and used to pick the pattern list below.
-            nZoneType = GlobalTools.Clamp<int>(nZoneType, 0, nSize);
+            // The index passes through GlobalTools.Clamp with bounds 0 and the last list index
+            // before it is selected and used to pick the pattern list below.
+            nZoneType = GlobalTools.Clamp<int>(nZoneType, 0, nSize - 1);
             grid1.SetSelectedIndex(nLine, nCol, nZoneType);
 
             // Zone patterns
@@ -433,7 +433,7 @@ namespace DialogInterface
             for (int i = 0; i < nSize; ++i)
                 grid1.ListAdd(nLine, nCol, m_oZoneTypeList[nZoneType].m_oPatternList[i].m_sName);
 
-            nZonePatternNo = GlobalTools.Clamp<int>(nZonePatternNo, 0, nSize);
+            nZonePatternNo = GlobalTools.Clamp<int>(nZonePatternNo, 0, nSize - 1);
             grid1.SetSelectedIndex(nLine, nCol, nZonePatternNo);
 
             // Zones
@@ -448,7 +448,7 @@ namespace DialogInterface
                     grid1.ListAdd(nLine, nCol, m_oZoneTypeList[nZoneType].m_oPatternList[nZonePatternNo].m_oZoneList[i].m_sName);
                 }
 
-                nZoneNo = GlobalTools.Clamp<int>(nZoneNo, 0, nSize);
+                nZoneNo = GlobalTools.Clamp<int>(nZoneNo, 0, nSize - 1);
                 grid1.SetSelectedIndex(nLine, nCol, nZoneNo);
             }
 

@@ -15,7 +15,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using VstTools;
-using static GarneNix;
+using GarneNix;
 
 namespace DialogInterface
 {

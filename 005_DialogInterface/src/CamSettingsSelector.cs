@@ -17,7 +17,7 @@ using System.Windows.Forms;
 using GarneNix;
 using VstTools;
 
-using static BriveVan;
+using BriveVan;
 
 namespace DialogInterface
 {

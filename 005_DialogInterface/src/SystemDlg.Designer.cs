@@ -1,3 +1,5 @@
+using GalraRo;
+
 namespace DialogInterface
 {
     partial class SystemDlg
@@ -44,6 +46,7 @@ namespace DialogInterface
             this.lbAppTitle = new GalraRo.VstLabelV02(this.components);
             this.groupNetworkSettings = new GalraRo.VstGroupBoxV01();
             this.BtnPushSettings = new GalraRo.VstButtonV04();
+            this.BtnFtpSettings = new GalraRo.VstButtonV04();
             this.groupLicenseInfo = new GalraRo.VstGroupBoxV01();
             this.BtnLicenseSettings = new GalraRo.VstButtonV04();
             this.lbDaysLeftCount = new GalraRo.VstLabelV02(this.components);
@@ -227,10 +230,10 @@ namespace DialogInterface
             this.BtnAdvancedSettings.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BtnAdvancedSettings.FontUseCustom = false;
             this.BtnAdvancedSettings.ForeColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.BtnAdvancedSettings.Location = new System.Drawing.Point(272, 72);
+            this.BtnAdvancedSettings.Location = new System.Drawing.Point(282, 30);
             this.BtnAdvancedSettings.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.BtnAdvancedSettings.Name = "BtnAdvancedSettings";
-            this.BtnAdvancedSettings.Size = new System.Drawing.Size(93, 38);
+            this.BtnAdvancedSettings.Size = new System.Drawing.Size(86, 38);
             this.BtnAdvancedSettings.TabIndex = 77;
             this.BtnAdvancedSettings.Tag = "BTN_ADVANCED_SETTINGS";
             this.BtnAdvancedSettings.Text = "Advanced...";
@@ -246,10 +249,10 @@ namespace DialogInterface
             this.BtnAlarmSettings.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BtnAlarmSettings.FontUseCustom = false;
             this.BtnAlarmSettings.ForeColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.BtnAlarmSettings.Location = new System.Drawing.Point(272, 30);
+            this.BtnAlarmSettings.Location = new System.Drawing.Point(192, 30);
             this.BtnAlarmSettings.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.BtnAlarmSettings.Name = "BtnAlarmSettings";
-            this.BtnAlarmSettings.Size = new System.Drawing.Size(93, 38);
+            this.BtnAlarmSettings.Size = new System.Drawing.Size(86, 38);
             this.BtnAlarmSettings.TabIndex = 78;
             this.BtnAlarmSettings.Tag = "BTN_ALARM_SETTINGS";
             this.BtnAlarmSettings.Text = "Alarms...";
@@ -265,10 +268,10 @@ namespace DialogInterface
             this.BtnTransmissionSettings.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BtnTransmissionSettings.FontUseCustom = false;
             this.BtnTransmissionSettings.ForeColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.BtnTransmissionSettings.Location = new System.Drawing.Point(30, 72);
+            this.BtnTransmissionSettings.Location = new System.Drawing.Point(102, 30);
             this.BtnTransmissionSettings.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.BtnTransmissionSettings.Name = "BtnTransmissionSettings";
-            this.BtnTransmissionSettings.Size = new System.Drawing.Size(93, 38);
+            this.BtnTransmissionSettings.Size = new System.Drawing.Size(86, 38);
             this.BtnTransmissionSettings.TabIndex = 77;
             this.BtnTransmissionSettings.Tag = "BTN_TRANSMISSION_SETTINGS";
             this.BtnTransmissionSettings.Text = "Streaming...";
@@ -284,10 +287,10 @@ namespace DialogInterface
             this.BtnEmailSettings.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BtnEmailSettings.FontUseCustom = false;
             this.BtnEmailSettings.ForeColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.BtnEmailSettings.Location = new System.Drawing.Point(151, 30);
+            this.BtnEmailSettings.Location = new System.Drawing.Point(12, 72);
             this.BtnEmailSettings.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.BtnEmailSettings.Name = "BtnEmailSettings";
-            this.BtnEmailSettings.Size = new System.Drawing.Size(93, 38);
+            this.BtnEmailSettings.Size = new System.Drawing.Size(86, 38);
             this.BtnEmailSettings.TabIndex = 78;
             this.BtnEmailSettings.Tag = "BTN_EMAIL_SETTINGS";
             this.BtnEmailSettings.Text = "Email...";
@@ -303,10 +306,10 @@ namespace DialogInterface
             this.BtnNetworkSettings.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BtnNetworkSettings.FontUseCustom = false;
             this.BtnNetworkSettings.ForeColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.BtnNetworkSettings.Location = new System.Drawing.Point(30, 30);
+            this.BtnNetworkSettings.Location = new System.Drawing.Point(12, 30);
             this.BtnNetworkSettings.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.BtnNetworkSettings.Name = "BtnNetworkSettings";
-            this.BtnNetworkSettings.Size = new System.Drawing.Size(93, 38);
+            this.BtnNetworkSettings.Size = new System.Drawing.Size(86, 38);
             this.BtnNetworkSettings.TabIndex = 78;
             this.BtnNetworkSettings.Tag = "BTN_NETWORK_SETTINGS";
             this.BtnNetworkSettings.Text = "Network...";
@@ -529,6 +532,7 @@ namespace DialogInterface
             this.groupNetworkSettings.CheckBoxMode = false;
             this.groupNetworkSettings.Checked = false;
             this.groupNetworkSettings.Controls.Add(this.BtnPushSettings);
+            this.groupNetworkSettings.Controls.Add(this.BtnFtpSettings);
             this.groupNetworkSettings.Controls.Add(this.BtnNetworkSettings);
             this.groupNetworkSettings.Controls.Add(this.BtnTransmissionSettings);
             this.groupNetworkSettings.Controls.Add(this.BtnAlarmSettings);
@@ -554,15 +558,34 @@ namespace DialogInterface
             this.BtnPushSettings.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BtnPushSettings.FontUseCustom = false;
             this.BtnPushSettings.ForeColor = System.Drawing.Color.FromArgb(224, 224, 224);
-            this.BtnPushSettings.Location = new System.Drawing.Point(151, 72);
+            this.BtnPushSettings.Location = new System.Drawing.Point(102, 72);
             this.BtnPushSettings.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.BtnPushSettings.Name = "BtnPushSettings";
-            this.BtnPushSettings.Size = new System.Drawing.Size(93, 38);
+            this.BtnPushSettings.Size = new System.Drawing.Size(86, 38);
             this.BtnPushSettings.TabIndex = 79;
             this.BtnPushSettings.Tag = "BTN_PUSH_SETTINGS";
             this.BtnPushSettings.Text = "Push...";
             this.BtnPushSettings.TextFont = new System.Drawing.Font("Segoe UI Semibold", 9.75F);
             this.BtnPushSettings.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnPushSettings_ButtonClick);
+            // 
+            // BtnFtpSettings
+            // 
+            this.BtnFtpSettings.BackColor = System.Drawing.Color.FromArgb(66, 66, 66);
+            this.BtnFtpSettings.CustomInt1 = 0;
+            this.BtnFtpSettings.CustomInt2 = 0;
+            this.BtnFtpSettings.CustomInt3 = 0;
+            this.BtnFtpSettings.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.BtnFtpSettings.FontUseCustom = false;
+            this.BtnFtpSettings.ForeColor = System.Drawing.Color.FromArgb(224, 224, 224);
+            this.BtnFtpSettings.Location = new System.Drawing.Point(192, 72);
+            this.BtnFtpSettings.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.BtnFtpSettings.Name = "BtnFtpSettings";
+            this.BtnFtpSettings.Size = new System.Drawing.Size(86, 38);
+            this.BtnFtpSettings.TabIndex = 80;
+            this.BtnFtpSettings.Tag = "BTN_FTP_SETTINGS";
+            this.BtnFtpSettings.Text = "FTP...";
+            this.BtnFtpSettings.TextFont = new System.Drawing.Font("Segoe UI Semibold", 9.75F);
+            this.BtnFtpSettings.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnFtpSettings_ButtonClick);
             // 
             // groupLicenseInfo
             // 
@@ -942,5 +965,6 @@ namespace DialogInterface
         private GalraRo.VstLabelV02 lbCounterTotal;
         private GalraRo.VstLabelV02 lbMaxCamTotal;
         private GalraRo.VstButtonV04 BtnPushSettings;
+        private GalraRo.VstButtonV04 BtnFtpSettings;
     }
 }

@@ -1100,5 +1100,11 @@ namespace DialogInterface
             EventArgs oEventArgs = new EventArgs();
             OnButtonPushSettings(oEventArgs);
         }
+
+        private void BtnFtpSettings_ButtonClick(object sender, ButtonEventArgs e)
+        {
+            EventArgs oEventArgs = new EventArgs();
+            OnButtonFtpSettings(oEventArgs);
+        }
     }
 }

@@ -1,4 +1,4 @@
-using static GarneNix;
+using GarneNix;
 
 namespace DialogInterface
 {

@@ -12,7 +12,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using GalraRo;
-using static GarneNix;
+using GarneNix;
 
 namespace DialogInterface
 {

@@ -86,9 +86,9 @@ namespace DialogInterface
             // BtnPtz
             // 
             this.BtnPtz.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(66)))), ((int)(((byte)(66)))), ((int)(((byte)(66)))));
-            this.BtnPtz.CustomInt1 = ((long)(0));
-            this.BtnPtz.CustomInt2 = ((long)(0));
-            this.BtnPtz.CustomInt3 = ((long)(0));
+            this.BtnPtz.CustomInt1 = 0;
+            this.BtnPtz.CustomInt2 = 0;
+            this.BtnPtz.CustomInt3 = 0;
             this.BtnPtz.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BtnPtz.FontUseCustom = false;
             this.BtnPtz.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
@@ -107,9 +107,9 @@ namespace DialogInterface
             // BtnBullseye
             // 
             this.BtnBullseye.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(66)))), ((int)(((byte)(66)))), ((int)(((byte)(66)))));
-            this.BtnBullseye.CustomInt1 = ((long)(0));
-            this.BtnBullseye.CustomInt2 = ((long)(0));
-            this.BtnBullseye.CustomInt3 = ((long)(0));
+            this.BtnBullseye.CustomInt1 = 0;
+            this.BtnBullseye.CustomInt2 = 0;
+            this.BtnBullseye.CustomInt3 = 0;
             this.BtnBullseye.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BtnBullseye.FontUseCustom = false;
             this.BtnBullseye.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
@@ -250,9 +250,9 @@ namespace DialogInterface
             // BtnFinish
             // 
             this.BtnFinish.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(66)))), ((int)(((byte)(66)))), ((int)(((byte)(66)))));
-            this.BtnFinish.CustomInt1 = ((long)(0));
-            this.BtnFinish.CustomInt2 = ((long)(0));
-            this.BtnFinish.CustomInt3 = ((long)(0));
+            this.BtnFinish.CustomInt1 = 0;
+            this.BtnFinish.CustomInt2 = 0;
+            this.BtnFinish.CustomInt3 = 0;
             this.BtnFinish.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BtnFinish.FontUseCustom = false;
             this.BtnFinish.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
@@ -269,9 +269,9 @@ namespace DialogInterface
             // BtnCancel
             // 
             this.BtnCancel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(66)))), ((int)(((byte)(66)))), ((int)(((byte)(66)))));
-            this.BtnCancel.CustomInt1 = ((long)(0));
-            this.BtnCancel.CustomInt2 = ((long)(0));
-            this.BtnCancel.CustomInt3 = ((long)(0));
+            this.BtnCancel.CustomInt1 = 0;
+            this.BtnCancel.CustomInt2 = 0;
+            this.BtnCancel.CustomInt3 = 0;
             this.BtnCancel.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BtnCancel.FontUseCustom = false;
             this.BtnCancel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
@@ -288,9 +288,9 @@ namespace DialogInterface
             // BtnBack
             // 
             this.BtnBack.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(66)))), ((int)(((byte)(66)))), ((int)(((byte)(66)))));
-            this.BtnBack.CustomInt1 = ((long)(0));
-            this.BtnBack.CustomInt2 = ((long)(0));
-            this.BtnBack.CustomInt3 = ((long)(0));
+            this.BtnBack.CustomInt1 = 0;
+            this.BtnBack.CustomInt2 = 0;
+            this.BtnBack.CustomInt3 = 0;
             this.BtnBack.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BtnBack.FontUseCustom = false;
             this.BtnBack.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
@@ -307,9 +307,9 @@ namespace DialogInterface
             // BtnNext
             // 
             this.BtnNext.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(66)))), ((int)(((byte)(66)))), ((int)(((byte)(66)))));
-            this.BtnNext.CustomInt1 = ((long)(0));
-            this.BtnNext.CustomInt2 = ((long)(0));
-            this.BtnNext.CustomInt3 = ((long)(0));
+            this.BtnNext.CustomInt1 = 0;
+            this.BtnNext.CustomInt2 = 0;
+            this.BtnNext.CustomInt3 = 0;
             this.BtnNext.Font = new System.Drawing.Font("Segoe UI Semibold", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BtnNext.FontUseCustom = false;
             this.BtnNext.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));

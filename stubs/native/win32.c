@@ -80,3 +80,8 @@ int GetScrollInfo(intptr_t hWnd, int nBar, void *pScrollInfo)
 {
     return 0;
 }
+
+/* ole32 CoUninitialize: COM is never initialised here, so there is nothing to release. */
+void CoUninitialize(void)
+{
+}

@@ -387,45 +387,45 @@ namespace BriveVan
         /// nAdvantechModel is read only for Advantech, and nModel only for device kinds not tested
         /// by name.
         /// </summary>
-        public static void GetAlarmDeviceIOCount(TrionCPP.EAlarmDevice nAlarmDevice, TrionCPP.EBoxDVxxModel nModel, TrionCPP.EAdvantechModel nAdvantechModel, ref int nInputCount, ref int nOutputCount)
+        public static void GetAlarmDeviceIOCount(EAlarmDevice nAlarmDevice, EBoxDVxxModel nModel, EAdvantechModel nAdvantechModel, ref int nInputCount, ref int nOutputCount)
         {
             nInputCount         = 16;
             nOutputCount        = 16;
 
             // None, the three G-Fence kinds and Maxibus all give 0 inputs and 0 outputs. Callers
             // that size pin arrays from these counts get empty arrays for them.
-            if(nAlarmDevice == TrionCPP.EAlarmDevice.None)
+            if(nAlarmDevice == EAlarmDevice.None)
             {
                 nInputCount     = 0;
                 nOutputCount    = 0;
             }
-            else if(nAlarmDevice == TrionCPP.EAlarmDevice.ProvideoGpio)
+            else if(nAlarmDevice == EAlarmDevice.ProvideoGpio)
             {
                 nInputCount     = 8;
                 nOutputCount    = 8;
             }
-            else if(nAlarmDevice == TrionCPP.EAlarmDevice.Onvif)
+            else if(nAlarmDevice == EAlarmDevice.Onvif)
             {
                 nInputCount     = 2;
                 nOutputCount    = 2;
             }
-            else if(nAlarmDevice == TrionCPP.EAlarmDevice.Advantech)
+            else if(nAlarmDevice == EAlarmDevice.Advantech)
             {
                 // Any Advantech model not listed below keeps this 6/6 fallback.
                 nInputCount     = 6;
                 nOutputCount    = 6;
 
-                if(nAdvantechModel == TrionCPP.EAdvantechModel.Adam6060)
+                if(nAdvantechModel == EAdvantechModel.Adam6060)
                 {
                     nInputCount = 6;
                     nOutputCount= 6;
                 }
-                else if(nAdvantechModel == TrionCPP.EAdvantechModel.Adam6266)
+                else if(nAdvantechModel == EAdvantechModel.Adam6266)
                 {
                     nInputCount = 4;
                     nOutputCount= 4;
                 }
-                else if(nAdvantechModel == TrionCPP.EAdvantechModel.Adam6050)
+                else if(nAdvantechModel == EAdvantechModel.Adam6050)
                 {
                     // This is the one case where inputs and outputs differ: Adam6050 gives 12
                     // inputs and 6 outputs.
@@ -433,22 +433,22 @@ namespace BriveVan
                     nOutputCount= 6;
                 }
             }
-            else if(nAlarmDevice == TrionCPP.EAlarmDevice.GFence600)
+            else if(nAlarmDevice == EAlarmDevice.GFence600)
             {
                 nInputCount     = 0;
                 nOutputCount    = 0;
             }
-            else if(nAlarmDevice == TrionCPP.EAlarmDevice.GFence600Z)
+            else if(nAlarmDevice == EAlarmDevice.GFence600Z)
             {
                 nInputCount     = 0;
                 nOutputCount    = 0;
             }
-            else if(nAlarmDevice == TrionCPP.EAlarmDevice.GFence2400)
+            else if(nAlarmDevice == EAlarmDevice.GFence2400)
             {
                 nInputCount     = 0;
                 nOutputCount    = 0;
             }
-            else if(nAlarmDevice == TrionCPP.EAlarmDevice.Maxibus)
+            else if(nAlarmDevice == EAlarmDevice.Maxibus)
             {
                 nInputCount     = 0;
                 nOutputCount    = 0;
@@ -461,19 +461,19 @@ namespace BriveVan
                 nInputCount     = 16;
                 nOutputCount    = 16;
 
-                if(nModel == TrionCPP.EBoxDVxxModel.DV7608)
+                if(nModel == EBoxDVxxModel.DV7608)
                 {
                     nInputCount = 8;
                     nOutputCount= 8;
                 }
-                else if(nModel == TrionCPP.EBoxDVxxModel.DV7609)
+                else if(nModel == EBoxDVxxModel.DV7609)
                 {
                     // DV7609 gives 8 inputs and 4 outputs. Any model not listed stays at 16/16, so
                     // for example an unknown model with any unnamed device kind reports 16 and 16.
                     nInputCount = 8;
                     nOutputCount= 4;
                 }
-                else if(nModel == TrionCPP.EBoxDVxxModel.DV7616)
+                else if(nModel == EBoxDVxxModel.DV7616)
                 {
                     nInputCount = 16;
                     nOutputCount= 16;
@@ -485,49 +485,49 @@ namespace BriveVan
         /// Each device kind is tested in turn and returns at the first match. Kinds not tested fall
         /// through to the DV board model, the same grouping used by GetAlarmDeviceIOCount.
         /// </summary>
-        public static string GetAlarmDeviceName(TrionCPP.EAlarmDevice nAlarmDevice, TrionCPP.EBoxDVxxModel nModel, TrionCPP.EAdvantechModel nAdvantechModel)
+        public static string GetAlarmDeviceName(EAlarmDevice nAlarmDevice, EBoxDVxxModel nModel, EAdvantechModel nAdvantechModel)
         {
-            if(nAlarmDevice == TrionCPP.EAlarmDevice.None)
+            if(nAlarmDevice == EAlarmDevice.None)
                 return "None";
 
-            if(nAlarmDevice == TrionCPP.EAlarmDevice.ProvideoGpio)
+            if(nAlarmDevice == EAlarmDevice.ProvideoGpio)
                 return "Provideo GPIO";
 
-            if(nAlarmDevice == TrionCPP.EAlarmDevice.Onvif)
+            if(nAlarmDevice == EAlarmDevice.Onvif)
                 return "ONVIF";
 
             // Unlisted Advantech models return the generic "Advantech" name rather than falling
             // through to the DV board model check.
-            if(nAlarmDevice == TrionCPP.EAlarmDevice.Advantech)
+            if(nAlarmDevice == EAlarmDevice.Advantech)
             {
-                if(nAdvantechModel == TrionCPP.EAdvantechModel.Adam6060)
+                if(nAdvantechModel == EAdvantechModel.Adam6060)
                     return "Adam-6060";
-                else if(nAdvantechModel == TrionCPP.EAdvantechModel.Adam6266)
+                else if(nAdvantechModel == EAdvantechModel.Adam6266)
                     return "Adam-6266";
-                else if(nAdvantechModel == TrionCPP.EAdvantechModel.Adam6050)
+                else if(nAdvantechModel == EAdvantechModel.Adam6050)
                     return "Adam-6050";
                 return "Advantech";
             }
             
-            if(nAlarmDevice == TrionCPP.EAlarmDevice.Maxibus)
+            if(nAlarmDevice == EAlarmDevice.Maxibus)
                 return "Maxibus";
 
-            if(nAlarmDevice == TrionCPP.EAlarmDevice.GFence600)
+            if(nAlarmDevice == EAlarmDevice.GFence600)
                 return "G-Fence 600";
                 
-            if(nAlarmDevice == TrionCPP.EAlarmDevice.GFence600Z)
+            if(nAlarmDevice == EAlarmDevice.GFence600Z)
                 return "G-Fence 600Z";
 
-            if(nAlarmDevice == TrionCPP.EAlarmDevice.GFence2400)
+            if(nAlarmDevice == EAlarmDevice.GFence2400)
                 return "G-Fence 2400";
             
             // Reached for any device kind not tested above, so the name then depends only on
             // nModel.
-            if(nModel == TrionCPP.EBoxDVxxModel.DV7608)
+            if(nModel == EBoxDVxxModel.DV7608)
                 return "DV7608";
-            else if(nModel == TrionCPP.EBoxDVxxModel.DV7609)
+            else if(nModel == EBoxDVxxModel.DV7609)
                 return "DV7609";
-            else if(nModel == TrionCPP.EBoxDVxxModel.DV7616)
+            else if(nModel == EBoxDVxxModel.DV7616)
                 return "DV7616";
             
             // Unlisted DV models get this generic name, while GetAlarmDeviceIOCount gives them 16
@@ -539,15 +539,15 @@ namespace BriveVan
         /// Both ref outputs are always overwritten. Outputs are always NormallyOpen, and inputs are
         /// NormallyOpen for every device kind except Advantech.
         /// </summary>
-        public static void GetAlarmDeviceDefaultTypes(TrionCPP.EAlarmDevice nAlarmDevice, TrionCPP.EBoxDVxxModel nModel, TrionCPP.EAdvantechModel nAdvantechModel, ref TrionCPP.EAlarmType nInputType, ref TrionCPP.EAlarmType nOutputType)
+        public static void GetAlarmDeviceDefaultTypes(EAlarmDevice nAlarmDevice, EBoxDVxxModel nModel, EAdvantechModel nAdvantechModel, ref EAlarmType nInputType, ref EAlarmType nOutputType)
         {
-            nInputType = TrionCPP.EAlarmType.NormallyOpen;
-            nOutputType = TrionCPP.EAlarmType.NormallyOpen;
+            nInputType = EAlarmType.NormallyOpen;
+            nOutputType = EAlarmType.NormallyOpen;
 
             // Only the device kind matters here, so every Advantech model, listed or not, gets
             // NormallyClose inputs.
-            if(nAlarmDevice == TrionCPP.EAlarmDevice.Advantech)
-                nInputType = TrionCPP.EAlarmType.NormallyClose;
+            if(nAlarmDevice == EAlarmDevice.Advantech)
+                nInputType = EAlarmType.NormallyClose;
         }
     }
 

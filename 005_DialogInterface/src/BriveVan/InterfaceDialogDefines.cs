@@ -9,13 +9,19 @@ namespace BriveVan
         None = 0,
         Ptz,
         Fixed,
-        Thermal
+        Thermal,
+        DORREZO_FIXED_THERMAL = Thermal
     }
 
     public enum ECamConnectionType : byte
     {
         Network = 0,
         AnalogViaNetServer,
+        LocalCard,
+        eNetworkCamera = Network,
+        DORREZO_CON_NETWORK = Network,
+        eDedicatedCamera = AnalogViaNetServer,
+        DORREZO_CON_SERIAL = AnalogViaNetServer
     }
 
     public enum EAlarmDevice
