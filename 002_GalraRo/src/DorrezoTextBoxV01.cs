@@ -890,20 +890,17 @@ namespace GalraRo
       {
         get
         {
-          if (m_bInternalSet)
+          if (m_bShowingHint)
+          {
+            return ""; // if currently showing hint we never return hint, we actually set empty string
+          }
+          else if (m_bInternalSet)
           {
             return base.Text;
           }
           else
           {
-            if (m_bShowingHint)
-            {
-              return ""; // if currently showing hint we never return hint, we actually set empty string
-            }
-            else
-            {
-              return m_sText;
-            }
+            return m_sText;
           }
         }
         set

@@ -499,7 +499,7 @@ namespace DialogInterface
             this.checkRtspUseSubStream.MaximumSize = new System.Drawing.Size(9999, 22);
             this.checkRtspUseSubStream.MinimumSize = new System.Drawing.Size(11, 22);
             this.checkRtspUseSubStream.Name = "checkRtspUseSubStream";
-            this.checkRtspUseSubStream.Size = new System.Drawing.Size(120, 22);
+            this.checkRtspUseSubStream.Size = new System.Drawing.Size(136, 22);
             this.checkRtspUseSubStream.TabIndex = 0;
             this.checkRtspUseSubStream.Tag = "BTN_CHECK_RTSP_SUB_STREAM";
             this.checkRtspUseSubStream.Text = "Use Sub Stream";
@@ -509,11 +509,11 @@ namespace DialogInterface
             this.checkForceRtpOverTcp.BackColor = GalraRoDefines.SkinColor.Bkg;
             this.checkForceRtpOverTcp.CheckBoxFont = new System.Drawing.Font("Segoe UI", 9.75F);
             this.checkForceRtpOverTcp.Font = new System.Drawing.Font("Segoe UI", 9.75F);
-            this.checkForceRtpOverTcp.Location = new System.Drawing.Point(237, 0);
+            this.checkForceRtpOverTcp.Location = new System.Drawing.Point(252, 0);
             this.checkForceRtpOverTcp.MaximumSize = new System.Drawing.Size(9999, 22);
             this.checkForceRtpOverTcp.MinimumSize = new System.Drawing.Size(11, 22);
             this.checkForceRtpOverTcp.Name = "checkForceRtpOverTcp";
-            this.checkForceRtpOverTcp.Size = new System.Drawing.Size(125, 22);
+            this.checkForceRtpOverTcp.Size = new System.Drawing.Size(110, 22);
             this.checkForceRtpOverTcp.TabIndex = 1;
             this.checkForceRtpOverTcp.Tag = "BTN_CHECK_RTP_OVER_TCP";
             this.checkForceRtpOverTcp.Text = "RTP over TCP";

@@ -98,7 +98,12 @@ namespace DialogInterface
         public override string Text
         {
             get { return base.Text; }
-            set { base.Text = value; lbTitle.Text = value; }
+            set
+            {
+                base.Text = value;
+                if (lbTitle != null)
+                    lbTitle.Text = value;
+            }
         }
 
         public bool TitleVisible

@@ -210,12 +210,13 @@ namespace DialogInterface
                 m_sOemInvalidAddress2 = m_oIniFile.Read("MESSAGES", "MSG_INVALID_ADDRESS2", "You must enter the network address of the camera.");
                 m_sOemInvalidPort1 = m_oIniFile.Read("MESSAGES", "MSG_INVALID_PORT1", "Invalid Configuration");
                 m_sOemInvalidPort2 = m_oIniFile.Read("MESSAGES", "MSG_INVALID_PORT2", "The network port must be between 1 and 65535.");
+
+                camSettingsSelector1.LoadOemSkin(oPath, sLang);
+                commSettingsSelector1.LoadOemSkin(oPath, sLang);
             }
-            camSettingsSelector1.LoadOemSkin(oPath, sLang);
-            commSettingsSelector1.LoadOemSkin(oPath, sLang);
         }
 
-        public bool ShowMessageBox(string Title, string Description, long Icon)
+        private bool ShowMessageBox(string Title, string Description, long Icon)
         {
             return GalraRo.MsgBox.ShowModal(Title, Description, (int)Icon, this, m_bEmbeddedMode);
         }

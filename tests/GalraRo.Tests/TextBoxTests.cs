@@ -20,5 +20,17 @@ namespace GalraRo.Tests
                 Assert.True(Input.Char(oInner, '.'));
             }
         }
+
+        [Fact]
+        public void ClearedTextReadsEmptyWhileTheHintShows()
+        {
+            using (VstTextBoxV01 oText = new VstTextBoxV01())
+            {
+                oText.Hint = "Type Camera Name";
+                oText.Text = "Gate";
+                oText.Text = "";
+                Assert.Equal("", oText.Text);
+            }
+        }
     }
 }
