@@ -1,7 +1,7 @@
 /*
  * Stand-in for the native library functions that Module1 calls by their obfuscated names and
- * that no file defines: the MSVC STL internals (length error, aligned allocation, string c_str
- * and comparison, list node insertion and release, vector value initialisation), the OpenCV
+ * that no file defines: the MSVC STL internals (oversized-array error, aligned allocation, c_str
+ * and string comparison, list node insertion and release, vector value initialisation), the OpenCV
  * element copies, and the client's own native helpers (frame-rate counter, object list, colour,
  * native string, debug logger, watchdog, preview grid and OpenGL window destructors). What each
  * does is inferred from how Module1 uses it; the STL and OpenCV ones only serve dead code.

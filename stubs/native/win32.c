@@ -1,5 +1,5 @@
 /*
- * Stand-in for the Windows DLLs (user32) that the project's files import with DllImport.
+ * Stand-in for the Windows DLLs (user32, ole32) that the project's files import with DllImport.
  * Mono loads it in their place through the <dllmap> of each assembly's .config. There is no
  * Win32 window manager here: a window handle is the X window that Mono's X11 driver made, and a
  * device context is a libgdiplus graphics on that window, the form Mono's Graphics.FromHdc reads.
