@@ -2044,16 +2044,21 @@ namespace ClientInterface
         /// Words one alarm or event code the way the version 4 parser does, for NotificationEvents:
         /// code, sub-code and free text go through FormatStringVer004 as a camera 1 event line, and
         /// the event text is the last line of its tooltip. Example: code 7 gives the motion label.
+        /// The parser needs some free text, so an empty text is passed as a space.
         /// </summary>
         internal string FormatEventText(long nEventNo, long nSubEventNo, string sText)
         {
+            if (string.IsNullOrEmpty(sText))
+            {
+                sText = " ";
+            }
             string sLine = "00:00:00 +0000 C01 EVENT  EVT" + nEventNo.ToString("D2") + " SUB" + nSubEventNo.ToString("D2") + " " + sText;
             string sDisplayLine = "";
             string sToolTip = "";
             long nLineTimeInSeconds = 0;
             long nCam = 0;
             FormatStringVer004(ref m_oMidnightUtcTime, ref sLine, ref sDisplayLine, ref sToolTip, ref nLineTimeInSeconds, ref nCam);
-            return sToolTip.Substring(sToolTip.LastIndexOf('\n') + 1);
+            return sToolTip.Substring(sToolTip.LastIndexOf('\n') + 1).Trim();
         }
 
         /// <summary>

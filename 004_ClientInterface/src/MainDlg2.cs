@@ -168,8 +168,8 @@ namespace ClientInterface
 
         /// <summary>
         /// NotificationEvents turns the server number, event bits, sub-event and trigger text into
-        /// the balloon title; its server list is emptied by ClearServerList and its captions come
-        /// from LoadOemSkin.
+        /// the balloon title; its server list is filled by AddServer and emptied by
+        /// ClearServerList, and its captions come from LoadOemSkin.
         /// </summary>
         public void ShowNotification(int nServerNo, long nEventNos, int nSubEventNo, string sTriggerDesc)
         {

@@ -34,8 +34,8 @@ namespace ClientInterface
             this.BtnClose = new GalraRo.VstButtonV04();
             this.panelRight = new System.Windows.Forms.Panel();
             this.panelTabs = new System.Windows.Forms.Panel();
-            this.BtnLog = new GalraRo.VstButtonV04();
-            this.BtnExport = new GalraRo.VstButtonV04();
+            this.BtnLogTab = new GalraRo.VstButtonV04();
+            this.BtnExportTab = new GalraRo.VstButtonV04();
             this.panelLog = new System.Windows.Forms.Panel();
             this.lbGoTo = new GalraRo.VstLabelV02(this.components);
             this.DTPickDate = new GalraRo.VstDateTimePickerV01();
@@ -151,38 +151,38 @@ namespace ClientInterface
             // 
             // panelTabs
             // 
-            this.panelTabs.Controls.Add(this.BtnLog);
-            this.panelTabs.Controls.Add(this.BtnExport);
+            this.panelTabs.Controls.Add(this.BtnLogTab);
+            this.panelTabs.Controls.Add(this.BtnExportTab);
             this.panelTabs.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelTabs.Location = new System.Drawing.Point(0, 0);
             this.panelTabs.Name = "panelTabs";
             this.panelTabs.Size = new System.Drawing.Size(340, 44);
             this.panelTabs.TabIndex = 0;
             // 
-            // BtnLog
+            // BtnLogTab
             // 
-            this.BtnLog.Location = new System.Drawing.Point(3, 3);
-            this.BtnLog.Name = "BtnLog";
-            this.BtnLog.Pushed = true;
-            this.BtnLog.PushMode = true;
-            this.BtnLog.Size = new System.Drawing.Size(110, 38);
-            this.BtnLog.TabIndex = 0;
-            this.BtnLog.Tag = "BTN_EVENT_LOG";
-            this.BtnLog.Text = "Event Log";
-            this.BtnLog.Unpushable = true;
-            this.BtnLog.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnLog_ButtonClick);
+            this.BtnLogTab.Location = new System.Drawing.Point(3, 3);
+            this.BtnLogTab.Name = "BtnLogTab";
+            this.BtnLogTab.Pushed = true;
+            this.BtnLogTab.PushMode = true;
+            this.BtnLogTab.Size = new System.Drawing.Size(110, 38);
+            this.BtnLogTab.TabIndex = 0;
+            this.BtnLogTab.Tag = "BTN_EVENT_LOG";
+            this.BtnLogTab.Text = "Event Log";
+            this.BtnLogTab.Unpushable = true;
+            this.BtnLogTab.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnLogTab_ButtonClick);
             // 
-            // BtnExport
+            // BtnExportTab
             // 
-            this.BtnExport.Location = new System.Drawing.Point(119, 3);
-            this.BtnExport.Name = "BtnExport";
-            this.BtnExport.PushMode = true;
-            this.BtnExport.Size = new System.Drawing.Size(110, 38);
-            this.BtnExport.TabIndex = 1;
-            this.BtnExport.Tag = "BTN_EXPORT";
-            this.BtnExport.Text = "Export";
-            this.BtnExport.Unpushable = true;
-            this.BtnExport.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnExport_ButtonClick);
+            this.BtnExportTab.Location = new System.Drawing.Point(119, 3);
+            this.BtnExportTab.Name = "BtnExportTab";
+            this.BtnExportTab.PushMode = true;
+            this.BtnExportTab.Size = new System.Drawing.Size(110, 38);
+            this.BtnExportTab.TabIndex = 1;
+            this.BtnExportTab.Tag = "BTN_EXPORT";
+            this.BtnExportTab.Text = "Export";
+            this.BtnExportTab.Unpushable = true;
+            this.BtnExportTab.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnExportTab_ButtonClick);
             // 
             // panelLog
             // 
@@ -429,8 +429,8 @@ namespace ClientInterface
         private GalraRo.VstButtonV04 BtnClose;
         private System.Windows.Forms.Panel panelRight;
         private System.Windows.Forms.Panel panelTabs;
-        private GalraRo.VstButtonV04 BtnLog;
-        private GalraRo.VstButtonV04 BtnExport;
+        private GalraRo.VstButtonV04 BtnLogTab;
+        private GalraRo.VstButtonV04 BtnExportTab;
         private System.Windows.Forms.Panel panelLog;
         private GalraRo.VstLabelV02 lbGoTo;
         private GalraRo.VstDateTimePickerV01 DTPickDate;

@@ -251,9 +251,9 @@ namespace ClientInterface
             if (!m_bLoaded)
                 return;
 
-            BtnLog.Enabled = m_bLogPanelEnabled;
-            BtnLog.Pushed = !m_bExportTabSelected;
-            BtnExport.Pushed = m_bExportTabSelected;
+            BtnLogTab.Enabled = m_bLogPanelEnabled;
+            BtnLogTab.Pushed = !m_bExportTabSelected;
+            BtnExportTab.Pushed = m_bExportTabSelected;
             panelLog.Visible = !m_bExportTabSelected;
             panelExport.Visible = m_bExportTabSelected;
             checkShowDetectionBoxes.Visible = m_bShowSupportControls;
@@ -520,12 +520,12 @@ namespace ClientInterface
             OnButtonClose(EventArgs.Empty);
         }
 
-        private void BtnLog_ButtonClick(object sender, ButtonEventArgs e)
+        private void BtnLogTab_ButtonClick(object sender, ButtonEventArgs e)
         {
             SelectTab(false);
         }
 
-        private void BtnExport_ButtonClick(object sender, ButtonEventArgs e)
+        private void BtnExportTab_ButtonClick(object sender, ButtonEventArgs e)
         {
             SelectTab(true);
         }

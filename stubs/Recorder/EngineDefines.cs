@@ -5,11 +5,11 @@
  * to it by pointer. Only the names the client's code uses are here; the structures the client
  * only holds a pointer to are empty.
  */
-using System.Runtime.InteropServices;
-
 // The same engine types under their two prefixes.
 global using CVstEventLogger2 = CDorrezoEventLogger2;
 global using CVstTime = CDorrezoTime;
+
+using System.Runtime.InteropServices;
 
 /// <summary>
 /// What the engine reports through the notify callback; the sub-type carries a camera index, a

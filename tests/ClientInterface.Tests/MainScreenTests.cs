@@ -10,7 +10,24 @@ namespace ClientInterface.Tests
     public class MainScreenTests
     {
         [Fact]
-        public void SplitButtonsAndViewMenuRaiseViewChangedButSetViewModeDoesNot()
+        public void VideoAreaFollowsTheFullscreenFullAndMiniLayouts()
+        {
+            MainDlg2 oDlg = new MainDlg2();
+            using (Input.Show(oDlg))
+            {
+                oDlg.SetFullScreen(true);
+                Assert.Equal(oDlg.Size, oDlg.GetVideoWindowSize());
+
+                oDlg.SetFullScreen(false);
+                Assert.Equal(new System.Drawing.Size(790 - 208 - 4, 869 - 36 - 3), oDlg.GetVideoWindowSize());
+
+                oDlg.SetInterfaceMode(false);
+                Assert.Equal(new System.Drawing.Size(40, 40), oDlg.GetVideoWindowSize());
+            }
+        }
+
+        [Fact]
+        public void SplitButtonsRaiseViewChangedButSetViewModeDoesNot()
         {
             MainDlg2 oDlg = new MainDlg2();
             using (Input.Show(oDlg))

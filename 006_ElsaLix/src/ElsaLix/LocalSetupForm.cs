@@ -114,18 +114,18 @@ namespace ElsaLix
             this.UILocalSetupDlg.Name = "UILocalSetupDlg";
             this.UILocalSetupDlg.Size = new Size(430, 379);
             this.UILocalSetupDlg.TabIndex = 0;
-            this.UILocalSetupDlg.ButtonDeleteGroup += new ClientInterface.SimpleEventHandler(this.UILocalSetupDlg_ButtonDeleteGroup);
+            this.UILocalSetupDlg.ButtonDeleteGroup += new GarneNix.SimpleEventHandler(this.UILocalSetupDlg_ButtonDeleteGroup);
             this.UILocalSetupDlg.ButtonCancel += new EventHandler(this.UILocalSetupDlg_ButtonCancel);
             this.UILocalSetupDlg.ButtonAddServer += new EventHandler(this.UILocalSetupDlg_ButtonAddServer);
             this.UILocalSetupDlg.ButtonAddGroup += new EventHandler(this.UILocalSetupDlg_ButtonAddGroup);
-            this.UILocalSetupDlg.ButtonModifyGroup += new ClientInterface.SimpleEventHandler(this.UILocalSetupDlg_ButtonModifyGroup);
+            this.UILocalSetupDlg.ButtonModifyGroup += new GarneNix.SimpleEventHandler(this.UILocalSetupDlg_ButtonModifyGroup);
             this.UILocalSetupDlg.ButtonAccept += new EventHandler(this.UILocalSetupDlg_ButtonAccept);
-            this.UILocalSetupDlg.ButtonDeleteServer += new ClientInterface.SimpleEventHandler(this.UILocalSetupDlg_ButtonDeleteServer);
-            this.UILocalSetupDlg.ButtonModifyServer += new ClientInterface.SimpleEventHandler(this.UILocalSetupDlg_ButtonModifyServer);
-            this.UILocalSetupDlg.SwitchOrderServer += new ClientInterface.SimpleEventHandler(this.UILocalSetupDlg_SwitchOrderServer);
-            this.UILocalSetupDlg.SwitchOrderGroup += new ClientInterface.SimpleEventHandler(this.UILocalSetupDlg_SwitchOrderGroup);
-            this.UILocalSetupDlg.ButtonImport += new ClientInterface.StringEventHandler(this.UILocalSetupDlg_ButtonImport);
-            this.UILocalSetupDlg.ButtonExport += new ClientInterface.StringEventHandler(this.UILocalSetupDlg_ButtonExport);
+            this.UILocalSetupDlg.ButtonDeleteServer += new GarneNix.SimpleEventHandler(this.UILocalSetupDlg_ButtonDeleteServer);
+            this.UILocalSetupDlg.ButtonModifyServer += new GarneNix.SimpleEventHandler(this.UILocalSetupDlg_ButtonModifyServer);
+            this.UILocalSetupDlg.SwitchOrderServer += new GarneNix.SimpleEventHandler(this.UILocalSetupDlg_SwitchOrderServer);
+            this.UILocalSetupDlg.SwitchOrderGroup += new GarneNix.SimpleEventHandler(this.UILocalSetupDlg_SwitchOrderGroup);
+            this.UILocalSetupDlg.ButtonImport += new GarneNix.StringEventHandler(this.UILocalSetupDlg_ButtonImport);
+            this.UILocalSetupDlg.ButtonExport += new GarneNix.StringEventHandler(this.UILocalSetupDlg_ButtonExport);
             // 
             // LocalSetupForm
             // 

@@ -190,30 +190,30 @@ namespace ElsaLix
             this.UIPlaybackDlg1.Name = "UIPlaybackDlg1";
             this.UIPlaybackDlg1.Size = new System.Drawing.Size(934, 703);
             this.UIPlaybackDlg1.TabIndex = 0;
-            this.UIPlaybackDlg1.WndPosChanged += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_WndPosChanged);
-            this.UIPlaybackDlg1.CheckShowDetectionBoxes += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_CheckShowDetectionBoxes);
-            this.UIPlaybackDlg1.ScreenshotWndRightClick += new ClientInterface.PositionEventHandler(this.UIPlaybackDlg1_ScreenshotWndRightClick);
-            this.UIPlaybackDlg1.PanelVisibilityChanged += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_PanelVisibilityChanged);
+            this.UIPlaybackDlg1.WndPosChanged += new GarneNix.SimpleEventHandler(this.UIPlaybackDlg1_WndPosChanged);
+            this.UIPlaybackDlg1.CheckShowDetectionBoxes += new GarneNix.SimpleEventHandler(this.UIPlaybackDlg1_CheckShowDetectionBoxes);
+            this.UIPlaybackDlg1.ScreenshotWndRightClick += new GarneNix.PositionEventHandler(this.UIPlaybackDlg1_ScreenshotWndRightClick);
+            this.UIPlaybackDlg1.PanelVisibilityChanged += new GarneNix.SimpleEventHandler(this.UIPlaybackDlg1_PanelVisibilityChanged);
             this.UIPlaybackDlg1.ButtonRefresh += new System.EventHandler(this.UIPlaybackDlg1_ButtonRefresh);
-            this.UIPlaybackDlg1.ButtonCamera += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_ButtonCamera);
+            this.UIPlaybackDlg1.ButtonCamera += new GarneNix.SimpleEventHandler(this.UIPlaybackDlg1_ButtonCamera);
             this.UIPlaybackDlg1.Load += new System.EventHandler(this.UIPlaybackDlg1_Load);
-            this.UIPlaybackDlg1.SliderQualityChanged += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_SliderQualityChanged);
-            this.UIPlaybackDlg1.ButtonPlayback += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_ButtonPlayback);
-            this.UIPlaybackDlg1.DateTimeChanged += new ClientInterface.DayTimeEventHandler(this.UIPlaybackDlg1_DateTimeChanged);
-            this.UIPlaybackDlg1.ButtonImageMove += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_ButtonImageMove);
-            this.UIPlaybackDlg1.ComboResolutionChanged += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_ComboResolutionChanged);
+            this.UIPlaybackDlg1.SliderQualityChanged += new GarneNix.SimpleEventHandler(this.UIPlaybackDlg1_SliderQualityChanged);
+            this.UIPlaybackDlg1.ButtonPlayback += new GarneNix.SimpleEventHandler(this.UIPlaybackDlg1_ButtonPlayback);
+            this.UIPlaybackDlg1.DateTimeChanged += new GarneNix.DayTimeEventHandler(this.UIPlaybackDlg1_DateTimeChanged);
+            this.UIPlaybackDlg1.ButtonImageMove += new GarneNix.SimpleEventHandler(this.UIPlaybackDlg1_ButtonImageMove);
+            this.UIPlaybackDlg1.ComboResolutionChanged += new GarneNix.SimpleEventHandler(this.UIPlaybackDlg1_ComboResolutionChanged);
             this.UIPlaybackDlg1.PrepareDateTimeChange += new System.EventHandler(this.UIPlaybackDlg1_PrepareDateTimeChange);
-            this.UIPlaybackDlg1.CheckShowTimestamp += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_CheckShowTimestamp);
-            this.UIPlaybackDlg1.ScreenshotWndRectDrawn += new ClientInterface.PositionEventHandler(this.UIPlaybackDlg1_ScreenshotWndRectDrawn);
-            this.UIPlaybackDlg1.SplitChanged += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_SplitChanged);
+            this.UIPlaybackDlg1.CheckShowTimestamp += new GarneNix.SimpleEventHandler(this.UIPlaybackDlg1_CheckShowTimestamp);
+            this.UIPlaybackDlg1.ScreenshotWndRectDrawn += new GarneNix.PositionEventHandler(this.UIPlaybackDlg1_ScreenshotWndRectDrawn);
+            this.UIPlaybackDlg1.SplitChanged += new GarneNix.SimpleEventHandler(this.UIPlaybackDlg1_SplitChanged);
             this.UIPlaybackDlg1.ButtonClose += new System.EventHandler(this.UIPlaybackDlg1_ButtonClose);
             this.UIPlaybackDlg1.ButtonExportImage += new System.EventHandler(this.UIPlaybackDlg1_ButtonExportImage);
             this.UIPlaybackDlg1.FilterChanged += new System.EventHandler(this.UIPlaybackDlg1_FilterChanged);
-            this.UIPlaybackDlg1.CameraSwitchFromLog += new ClientInterface.SimpleEventHandler(this.UIPlaybackDlg1_CameraSwitchFromLog);
+            this.UIPlaybackDlg1.CameraSwitchFromLog += new GarneNix.SimpleEventHandler(this.UIPlaybackDlg1_CameraSwitchFromLog);
             this.UIPlaybackDlg1.ButtonExportVideo += new System.EventHandler(this.UIPlaybackDlg1_ButtonExportVideo);
-            this.UIPlaybackDlg1.PreviewHourCellClick += new ClientInterface.SimpleEventHandler(this.OnPreviewHourCellClick);
-            this.UIPlaybackDlg1.PreviewMinuteCellClick += new ClientInterface.SimpleEventHandler(this.OnPreviewMinuteCellClick);
-            this.UIPlaybackDlg1.SliderScrolling += new ClientInterface.SimpleEventHandler(this.OnSliderScrolling);
+            this.UIPlaybackDlg1.PreviewHourCellClick += new GarneNix.SimpleEventHandler(this.OnPreviewHourCellClick);
+            this.UIPlaybackDlg1.PreviewMinuteCellClick += new GarneNix.SimpleEventHandler(this.OnPreviewMinuteCellClick);
+            this.UIPlaybackDlg1.SliderScrolling += new GarneNix.SimpleEventHandler(this.OnSliderScrolling);
             // 
             // panelHider
             // 

@@ -1,0 +1,365 @@
+/*
+ * Stand-in for the engine functions that Module1 and the forms of ElsaLix call by their
+ * obfuscated names: the destructors of the engine objects (gwk, hhb, gtp, hil), the user rights
+ * (hzl ... hzy per camera or right number, iab ... iae single rights), the time value (ggc ...
+ * ggk), and the playback viewer, preview, screenshot tools and video display (gup ... ihg, see
+ * PlaybackEngine.cs).
+ * Rights (recorder.ini, [Users] RightsN): General, Schedule, Alarm, Bridge and Output are single
+ * rights; System, Tour, Zone, Preset, Recording, Profile, Dialog12, Dialog13, Ptz and Playback
+ * apply to the cameras of CamerasN. Configuration dialog numbers map onto them as
+ * Module1.IsDialogAllowed reads them: 1 General, 8 Schedule, 5 Alarm, 7 Bridge, 9 System,
+ * 4 Tour, 2 Zone, 3 Preset, 10 Recording, 6 Profile, 13 Dialog13, 12 Dialog12.
+ */
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    #region Destructors
+
+    internal static unsafe void gwk(CMultiServerInstance* self)
+    {
+        self->Destruct();
+    }
+
+    internal static unsafe void hhb(TilConnectorProcess* self)
+    {
+    }
+
+    internal static unsafe void gtp(CJoystickCallback* self)
+    {
+        CJoystickCallback.Destruct(self);
+    }
+
+    internal static unsafe void hil(CDorrezoEventLogger2* self)
+    {
+    }
+
+    #endregion
+
+    #region Rights
+
+    /// <summary>
+    /// Single rights in the order of their right numbers (hzv).
+    /// </summary>
+    private static readonly string[] m_sGeneralRights = { "General", "Schedule", "Alarm", "Bridge", "Output" };
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hzl(CUserPermissionManager* b, int nCamIdx)
+    {
+        return b->CameraRight("System", nCamIdx);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hzm(CUserPermissionManager* b, int nCamIdx)
+    {
+        return b->CameraRight("Tour", nCamIdx);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hzn(CUserPermissionManager* b, int nCamIdx)
+    {
+        return b->CameraRight("Zone", nCamIdx);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hzo(CUserPermissionManager* b, int nCamIdx)
+    {
+        return b->CameraRight("Preset", nCamIdx);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hzp(CUserPermissionManager* b, int nCamIdx)
+    {
+        return b->CameraRight("Recording", nCamIdx);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hzq(CUserPermissionManager* b, int nCamIdx)
+    {
+        return b->CameraRight("Profile", nCamIdx);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hzr(CUserPermissionManager* b, int nCamIdx)
+    {
+        return b->CameraRight("Dialog13", nCamIdx);
+    }
+
+    /// <summary>
+    /// PTZ control of a camera (FindOtherCameraA).
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hzs(CUserPermissionManager* b, int nCamIdx)
+    {
+        return b->CameraRight("Ptz", nCamIdx);
+    }
+
+    /// <summary>
+    /// Playback of a camera (FindOtherCameraB).
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hzu(CUserPermissionManager* b, int nCamIdx)
+    {
+        return b->CameraRight("Playback", nCamIdx);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hzv(CUserPermissionManager* b, int nRight)
+    {
+        return nRight >= 0 && nRight < m_sGeneralRights.Length && b->Right(m_sGeneralRights[nRight]);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hzy(CUserPermissionManager* b, int nCamIdx)
+    {
+        return b->CameraRight("Dialog12", nCamIdx);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool iab(CUserPermissionManager* b)
+    {
+        return b->Right("General");
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool iac(CUserPermissionManager* b)
+    {
+        return b->Right("Schedule");
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool iad(CUserPermissionManager* b)
+    {
+        return b->Right("Alarm");
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool iae(CUserPermissionManager* b)
+    {
+        return b->Right("Bridge");
+    }
+
+    #endregion
+
+    #region Time
+
+    private static unsafe DateTime ToDateTime(CDorrezoTime* t)
+    {
+        return new DateTime(Math.Max(0L, Math.Min(t->m_nTicks, DateTime.MaxValue.Ticks)));
+    }
+
+    /// <summary>
+    /// Copies src into dst.
+    /// </summary>
+    internal static unsafe void ggc(CDorrezoTime* dst, CDorrezoTime* src)
+    {
+        dst->m_nTicks = src->m_nTicks;
+    }
+
+    /// <summary>
+    /// Moves the time back to the start of its day.
+    /// </summary>
+    internal static unsafe void gfg(CDorrezoTime* t)
+    {
+        t->m_nTicks = ToDateTime(t).Date.Ticks;
+    }
+
+    /// <summary>
+    /// Adds nMilliseconds (negative goes back).
+    /// </summary>
+    internal static unsafe void gfk(CDorrezoTime* t, int nMilliseconds)
+    {
+        t->m_nTicks += nMilliseconds * TimeSpan.TicksPerMillisecond;
+    }
+
+    /// <summary>
+    /// a - b in milliseconds.
+    /// </summary>
+    internal static unsafe long gfq(CDorrezoTime* a, CDorrezoTime* b)
+    {
+        return (a->m_nTicks - b->m_nTicks) / TimeSpan.TicksPerMillisecond;
+    }
+
+    /// <summary>
+    /// a is at or after b.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gga(CDorrezoTime* a, CDorrezoTime* b)
+    {
+        return a->m_nTicks >= b->m_nTicks;
+    }
+
+    internal static unsafe int ggd(CDorrezoTime* t)
+    {
+        return ToDateTime(t).Year;
+    }
+
+    internal static unsafe int gge(CDorrezoTime* t)
+    {
+        return ToDateTime(t).Month;
+    }
+
+    internal static unsafe int ggf(CDorrezoTime* t)
+    {
+        return ToDateTime(t).Day;
+    }
+
+    internal static unsafe int ggh(CDorrezoTime* t)
+    {
+        return ToDateTime(t).Hour;
+    }
+
+    internal static unsafe int ggi(CDorrezoTime* t)
+    {
+        return ToDateTime(t).Minute;
+    }
+
+    internal static unsafe int ggj(CDorrezoTime* t)
+    {
+        return ToDateTime(t).Second;
+    }
+
+    internal static unsafe int ggk(CDorrezoTime* t)
+    {
+        return ToDateTime(t).Millisecond;
+    }
+
+    #endregion
+
+    #region Playback viewer, preview, screenshot tools, video display
+
+    /// <summary>
+    /// Whether a window position (0 to 3) has an open playback connection.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gup(CMultiPlaybackViewer* self, int nPos)
+    {
+        return false;
+    }
+
+    /// <summary>
+    /// Closes the viewer's connections.
+    /// </summary>
+    internal static unsafe void guv(CMultiPlaybackViewer* self)
+    {
+    }
+
+    /// <summary>
+    /// Checks the connection of a window position.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool guw(CMultiPlaybackViewer* self, int nPos)
+    {
+        return gup(self, nPos);
+    }
+
+    internal static unsafe void gvh(CMultiPlaybackViewer* self, EPlaybackCmd eCmd, int nSpeed)
+    {
+    }
+
+    /// <summary>
+    /// Cancels the event log download.
+    /// </summary>
+    internal static unsafe void gvt(CMultiPlaybackViewer* self)
+    {
+    }
+
+    /// <summary>
+    /// Whether the event log is still downloading.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool gvu(CMultiPlaybackViewer* self)
+    {
+        return false;
+    }
+
+    internal static unsafe void hcd(CPlaybackPreview* self)
+    {
+    }
+
+    /// <summary>
+    /// Whether the preview is still loading.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool hch(CPlaybackPreview* self)
+    {
+        return false;
+    }
+
+    internal static unsafe void hcl(CPlaybackPreview* self, CDorrezoTime* pPreviewTime, CDorrezoTime* pScrollingTime, [MarshalAs(UnmanagedType.U1)] bool bScrollingHours)
+    {
+    }
+
+    internal static unsafe void ifk(CScreenshotToolsWrapper* self)
+    {
+    }
+
+    internal static unsafe void ifp(CScreenshotToolsWrapper* self, int nX, int nY)
+    {
+    }
+
+    internal static unsafe void ifq(CScreenshotToolsWrapper* self, int nX1, int nY1, int nX2, int nY2)
+    {
+    }
+
+    internal static unsafe void ifs(CScreenshotToolsWrapper* self)
+    {
+    }
+
+    internal static unsafe void ift(CScreenshotToolsWrapper* self)
+    {
+    }
+
+    internal static unsafe void ifu(CScreenshotToolsWrapper* self)
+    {
+    }
+
+    internal static unsafe void ifv(CScreenshotToolsWrapper* self)
+    {
+    }
+
+    internal static unsafe void ifw(CScreenshotToolsWrapper* self)
+    {
+    }
+
+    internal static unsafe void ifx(CScreenshotToolsWrapper* self)
+    {
+    }
+
+    internal static unsafe void igi(CVideoDisplaySystem* self, HWND__* hWnd)
+    {
+    }
+
+    internal static unsafe void igl(CVideoDisplaySystem* self)
+    {
+    }
+
+    internal static unsafe void igm(CVideoDisplaySystem* self)
+    {
+    }
+
+    internal static unsafe void igq(CVideoDisplaySystem* self, int nPos, [MarshalAs(UnmanagedType.U1)] bool bEnable)
+    {
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool igr(CVideoDisplaySystem* self, int nPos)
+    {
+        return false;
+    }
+
+    internal static unsafe void igt(CVideoDisplaySystem* self, int nPos, [MarshalAs(UnmanagedType.U1)] bool bEnable, [MarshalAs(UnmanagedType.U1)] bool bKeepRatio)
+    {
+    }
+
+    internal static unsafe void igx(CVideoDisplaySystem* self)
+    {
+    }
+
+    internal static unsafe void ihg(CVideoDisplaySystem* self)
+    {
+    }
+
+    #endregion
+}

@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using GalraRo;
+using VstDefines;
+using Xunit;
+
+namespace ClientInterface.Tests
+{
+    public class NotificationTests : IDisposable
+    {
+        private const long MOTION = 1L << 6;
+
+        /// <summary>
+        /// The notification lists log every event to the application's history folder; a folder
+        /// that the test created is removed again.
+        /// </summary>
+        private readonly string[] m_sLogFolders = new[] { Environment.SpecialFolder.CommonApplicationData, Environment.SpecialFolder.LocalApplicationData }
+            .Select(f => Path.Combine(Environment.GetFolderPath(f), "GardeNexNetworks")).Where(d => !Directory.Exists(d)).ToArray();
+
+        public void Dispose()
+        {
+            foreach (string sFolder in m_sLogFolders.Where(Directory.Exists))
+                Directory.Delete(sFolder, true);
+        }
+
+        /// <summary>
+        /// A shown notification centre with the skin in oSkin and one server, "Depot".
+        /// </summary>
+        private static NotificationDlg ShowWithServer(TestFolder oSkin, out Form oForm)
+        {
+            NotificationDlg oDlg = new NotificationDlg();
+            oForm = Input.Show(oDlg);
+            oDlg.LoadOemSkin(oSkin.Skin("Playback.ini", "CMS.ini"), "English");
+            oDlg.ServerListClear();
+            stNotifServerElement oServer = new stNotifServerElement { sName = "Depot", sAddressV4 = "10.0.0.5", nPort = 9393 };
+            oDlg.ServerListAdd(ref oServer);
+            return oDlg;
+        }
+
+        [Fact]
+        public void NewEventsWaitForAnAckAndLateOnesArriveAcked()
+        {
+            using (TestFolder oSkin = new TestFolder())
+            {
+                Form oForm;
+                NotificationDlg oDlg = ShowWithServer(oSkin, out oForm);
+                using (oForm)
+                {
+                    Assert.Equal("Depot: Motion Detection", oDlg.FormatDescString(0, MOTION, 0, ""));
+
+                    long nId = DateTime.UtcNow.ToFileTimeUtc();
+                    stNotificationResult oNew = oDlg.ListAddNew(nId, 0, MOTION, 0, "", 2, -1, 15, 5);
+                    Assert.True(oNew.bAddedNew && !oNew.bAcked && !oNew.bExisted);
+                    Assert.True(oDlg.ListAddOrUpdate(nId, 0, MOTION, 0, "", 2, -1, 15, 5).bExisted);
+                    Assert.True(oDlg.ListAddNew(nId - 1, 0, MOTION, 0, "", 3, -1, 15, 5).bAcked);
+                    Assert.False(oDlg.ListIsAllAcked());
+
+                    oDlg.ListSelect(nId, 0, true);
+                    oDlg.DebugClickAckButton();
+                    Assert.True(oDlg.ListIsAcked(nId, 0));
+                    Assert.True(oDlg.ListIsAllAcked());
+                }
+            }
+        }
+
+        [Fact]
+        public void AnIgnoreRuleAcceptedForAServerSilencesItsChosenCameras()
+        {
+            using (TestFolder oSkin = new TestFolder())
+            {
+                Form oForm;
+                NotificationDlg oDlg = ShowWithServer(oSkin, out oForm);
+                using (oForm)
+                {
+                    Input.Click(Input.Find<VstButtonV04>(oDlg, "BtnServers2"));
+                    Input.Find<VstListBoxV01>(Input.Find<NotificationPanelServers>(oDlg, "notificationPanelServers1"), "ListBox1").m_oListBox.SelectedIndex = 0;
+                    Input.WhileModal<NotificationIgnoreEventsForm, bool>(
+                        () => { Input.Click(Input.Find<VstButtonV04>(oDlg, "BtnIgnoreServer")); return true; },
+                        f =>
+                        {
+                            Input.Find<VstListBoxV01>(f, "ListCameras").SetChecks(1UL << 2);
+                            Input.Click(Input.Find<VstButtonV04>(f, "BtnAccept"));
+                        });
+
+                    long nId = DateTime.UtcNow.ToFileTimeUtc();
+                    stNotificationResult oOnCamera2 = oDlg.ListAddNew(nId, 0, MOTION, 0, "", 2, -1, 15, 5);
+                    stNotificationResult oOnCamera5 = oDlg.ListAddNew(nId + 1, 0, MOTION, 0, "", 5, -1, 15, 5);
+
+                    Assert.True(oOnCamera2.bIgnored && oOnCamera2.bAcked);
+                    Assert.False(oOnCamera5.bIgnored);
+                }
+            }
+        }
+
+        [Fact]
+        public void TalkbackWithoutAMicrophoneShowsTheConnectionFailure()
+        {
+            using (TestFolder oSkin = new TestFolder())
+            {
+                Form oForm;
+                NotificationDlg oDlg = ShowWithServer(oSkin, out oForm);
+                using (oForm)
+                {
+                    Input.Click(Input.Find<VstButtonV04>(oDlg, "BtnServers2"));
+                    Input.Find<VstListBoxV01>(Input.Find<NotificationPanelServers>(oDlg, "notificationPanelServers1"), "ListBox1").m_oListBox.SelectedIndex = 0;
+                    Input.Click(Input.Find<VstButtonV04>(oDlg, "BtnMicrophone2"));
+
+                    CmsAudioTalkbackForm oTalkback = Application.OpenForms.OfType<CmsAudioTalkbackForm>().Single();
+                    Assert.Equal("Audio Talkback Connection Failed!", Input.Find<Control>(oTalkback, "labelDesc").Text);
+                    oTalkback.StopAndHide();
+                }
+            }
+        }
+
+        /// <summary>
+        /// A history-file writer or reader working in sFolder instead of the application's shared
+        /// data folder.
+        /// </summary>
+        private static object InFolder(string sClass, string sFolder)
+        {
+            Type oType = typeof(NotificationWnd).Assembly.GetType("ClientInterface." + sClass);
+            object oObject = FormatterServices.GetUninitializedObject(oType);
+            oType.GetField("m_sBasePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(oObject, sFolder);
+            return oObject;
+        }
+
+        private static object Call(object oObject, string sMethod, params object[] oArgs)
+        {
+            return oObject.GetType().GetMethod(sMethod).Invoke(oObject, oArgs);
+        }
+
+        [Fact]
+        public void HistoryLinesAreReadBackAsOneEventPerTimeIdAndServer()
+        {
+            using (TestFolder oFolder = new TestFolder())
+            {
+                object oWriter = InFolder("CmsLogWriter", oFolder.Path);
+                Call(oWriter, "LogToFile", 131000000000000000L, 0, 2, -1, "2024-05-01", "10:00:00", "NEW", false, "Depot: Motion Detection");
+                Call(oWriter, "LogToFile", 131000000000000000L, 0, 2, -1, "2024-05-01", "10:05:00", "ACK", true, "Depot: Motion Detection");
+                Call(oWriter, "LogToFile", 130000000000000000L, 1, 0, 4, "2024-05-01", "09:00:00", "OLD", false, "Office: Tracking");
+
+                object oReader = InFolder("CmsLogReader", oFolder.Path);
+                string sFile = Assert.Single((string[])Call(oReader, "GetLogFiles"));
+                List<stLogEvent> oEvents = (List<stLogEvent>)Call(oReader, "ReadLogEvents", sFile);
+
+                Assert.Equal(new[] { "1/0/4/OLD/09:00:00/False/Office: Tracking", "0/2/-1/ACK/10:00:00/True/Depot: Motion Detection" },
+                    oEvents.Select(e => e.nServerNo + "/" + e.nCamNo1 + "/" + e.nCamNo2 + "/" + e.sAction + "/" + e.sTime + "/" + e.bIgnored + "/" + e.sDesc));
+            }
+        }
+
+        [Fact]
+        public void OptionsAreAcceptedOnlyWithMatchingPasswords()
+        {
+            NotificationSetupDlg oDlg = new NotificationSetupDlg();
+            using (Input.Show(oDlg))
+            {
+                int nAccepted = 0;
+                oDlg.ButtonAccept += (s, e) => nAccepted++;
+                oDlg.SetPassword("1234");
+                VstButtonV04 oAccept = Input.Find<VstButtonV04>(oDlg, "BtnAccept2");
+
+                Input.Click(oAccept);
+                Input.Find<Control>(oDlg, "tbConfirmPassword").Text = "4321";
+                Input.WhileModal<MsgBox, bool>(() => { Input.Click(oAccept); return true; },
+                    f => Input.Click(f.Controls.OfType<VstButtonV04>().First(b => b.Visible)));
+
+                Assert.Equal(1, nAccepted);
+            }
+        }
+
+        [Fact]
+        public void WithoutRecordingDevicesTheDefaultMicrophoneIsChosen()
+        {
+            NotificationSetupDlg oDlg = new NotificationSetupDlg();
+            using (Input.Show(oDlg))
+            {
+                oDlg.SelectMicrophoneDevice("USB Microphone");
+                Assert.Equal("", oDlg.GetMicrophoneDevice());
+            }
+        }
+    }
+}

@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GalraRo;
+using Xunit;
+
+namespace ClientInterface.Tests
+{
+    public class PlaybackPiecesTests
+    {
+        [Fact]
+        public void PreviewCellClicksCarryTheHourAndTheMinute()
+        {
+            PreviewWnd oPreview = new PreviewWnd();
+            using (Input.Show(oPreview))
+            {
+                List<string> oEvents = new List<string>();
+                oPreview.HourCellClick += (s, e) => oEvents.Add("hour " + e.nParam1 + ":" + e.nParam2);
+                oPreview.MinuteCellClick += (s, e) => oEvents.Add("minute " + e.nParam1 + ":" + e.nParam2);
+                oPreview.MinuteCellDblClick += (s, e) => oEvents.Add("open " + e.nParam1 + ":" + e.nParam2);
+
+                Input.LeftClickAt(Control.FromHandle(oPreview.GetHourHwnd(5)), 5, 5);
+                Control oMinute = Control.FromHandle(oPreview.GetMinuteHwnd(12));
+                Input.LeftClickAt(oMinute, 5, 5);
+                Input.LeftClickAt(oMinute, 5, 5);
+
+                Assert.Equal(new[] { "hour 5:0", "minute 5:12", "open 5:12" }, oEvents);
+            }
+        }
+
+        [Fact]
+        public void EventLogListsTheLinesThatPassTheFilters()
+        {
+            using (TestFolder oFolder = new TestFolder())
+            {
+                string sLog = Path.Combine(oFolder.Path, "20240115.log");
+                File.WriteAllLines(sLog, new[]
+                {
+                    "VSTLOGFILE 004",
+                    "12:15:42 +0000 C03 ALARM  EVT07 SUB00 motion",
+                    "12:16:00 +0000 SYS GLOBAL EVT06 SUB00 started",
+                    "12:17:00 +0000 C05 ACCESS EVT01 SUB00 login [operator]",
+                });
+                EventLogWnd oLog = new EventLogWnd();
+                using (Input.Show(oLog))
+                {
+                    TIME_ZONE_INFORMATION oUtc = new TIME_ZONE_INFORMATION();
+                    oLog.SetTimeZoneInfo(ref oUtc);
+                    oLog.LoadOemSkin(oFolder.Skin("Playback.ini", "OEM.ini"), "English");
+                    oLog.SetDate(2024, 1, 15);
+                    oLog.SetFileName(sLog);
+
+                    Func<string[]> fnLoad = () =>
+                    {
+                        Assert.True(oLog.LoadFileBegin());
+                        while (oLog.LoadFileContinue(100)) { }
+                        oLog.LoadFileDone();
+                        return Enumerable.Range(0, (int)oLog.PrintLineGetCount()).Select(i => oLog.PrintLineGetAt(i)).ToArray();
+                    };
+
+                    string[] sAll = fnLoad();
+                    Assert.Equal(3, sAll.Length);
+                    Assert.Equal("12:15:42   Cam 03   Event    Motion Detection", sAll[0]);
+                    Assert.EndsWith("User Login: [operator]", sAll[2]);
+
+                    oLog.SetFilterEvent(1, false);
+                    oLog.SetFilterCamera(2, false);
+                    Assert.Equal(new[] { "12:16:00   System   Global   Tracking Server Started" }, fnLoad());
+                }
+            }
+        }
+
+        [Fact]
+        public void ExportRefusesAnEndBeforeTheStart()
+        {
+            PlaybackPanelExport oPanel = new PlaybackPanelExport();
+            using (Input.Show(oPanel))
+            {
+                int nExports = 0;
+                oPanel.ButtonExportVideo += (s, e) => nExports++;
+                SYSTEMTIME oStart = new SYSTEMTIME { Year = 2024, Month = 5, Day = 1, Hour = 15 };
+                SYSTEMTIME oEnd = new SYSTEMTIME { Year = 2024, Month = 5, Day = 1, Hour = 14 };
+                oPanel.SetUtcFrameTime(ref oStart);
+                Input.Click(Input.Find<VstButtonV04>(oPanel, "BtnMarkStart"));
+                oPanel.SetUtcFrameTime(ref oEnd);
+                Input.Click(Input.Find<VstButtonV04>(oPanel, "BtnMarkEnd"));
+
+                VstButtonV04 oExport = Input.Find<VstButtonV04>(oPanel, "BtnExport");
+                Input.WhileModal<MsgBox, bool>(() => { Input.Click(oExport); return true; },
+                    f => Input.Click(f.Controls.OfType<VstButtonV04>().First(b => b.Visible)));
+                Assert.Equal(0, nExports);
+
+                oEnd.Hour = 16;
+                oPanel.SetUtcFrameTime(ref oEnd);
+                Input.Click(Input.Find<VstButtonV04>(oPanel, "BtnMarkEnd"));
+                Input.Click(oExport);
+                Assert.Equal(1, nExports);
+            }
+        }
+
+        [Fact]
+        public void ProgressShowsTheClampedPercentAndReportsCancel()
+        {
+            ProgressDlg oProgress = new ProgressDlg();
+            using (Input.Show(oProgress))
+            {
+                int nCancels = 0;
+                oProgress.ButtonProgressCancel += (s, e) => nCancels++;
+                oProgress.SetProgress(130);
+                Input.Click(Input.Find<VstButtonV04>(oProgress, "BtnCancel"));
+
+                Assert.Equal("100%", Input.Find<Control>(oProgress, "labelReceived").Text);
+                Assert.Equal(1, nCancels);
+            }
+        }
+
+        [Fact]
+        public void SplashShowsVersionAndDaysLeftAndReportsItsButtons()
+        {
+            CommonInterface.SplashDlg oSplash = new CommonInterface.SplashDlg();
+            using (Input.Show(oSplash))
+            {
+                List<string> oEvents = new List<string>();
+                oSplash.ButtonActivate += (s, e) => oEvents.Add("activate");
+                oSplash.ButtonExit += (s, e) => oEvents.Add("exit");
+                oSplash.SetVersion("2.5.1");
+                oSplash.SetDaysLeft(13);
+                Input.Click(Input.Find<VstButtonV04>(oSplash, "BtnActivate"));
+                Input.Click(Input.Find<VstButtonV04>(oSplash, "BtnExit"));
+
+                Assert.EndsWith(" 2.5.1", Input.Find<Control>(oSplash, "labelVersion").Text);
+                Assert.StartsWith("13 ", Input.Find<Control>(oSplash, "labelDaysLeft").Text);
+                Assert.Equal(new[] { "activate", "exit" }, oEvents);
+            }
+        }
+    }
+}
