@@ -14,7 +14,7 @@ xml=$(mktemp)
 rc=0
 for dll in bin/*.Tests.dll; do
   one=$(mktemp)
-  xvfb-run -a mono "$runner" "$dll" -parallel none -noshadow -xml "$one" || rc=1
+  timeout 1200 xvfb-run -a mono "$runner" "$dll" -parallel none -noshadow -xml "$one" || rc=1
   cat "$one" >> "$xml"
 done
 sum() { grep -o "<assembly [^>]*" "$xml" | grep -o " $1=\"[0-9]*\"" | grep -o '[0-9]*' | awk '{s+=$1} END {print s+0}'; }

@@ -126,9 +126,9 @@ public partial class CVstConfigCamForm : CVstConfigForm
         /// Runs this class's Cleanup, then base Dispose; the finally blocks keep the base step even
         /// if Cleanup throws.
         /// </summary>
-        protected override void Dispose(bool bDisposing)
+        protected override void Dispose(bool disposing)
         {
-            if (bDisposing)
+            if (disposing)
             {
                 try
                 {

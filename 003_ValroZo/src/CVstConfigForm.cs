@@ -258,11 +258,11 @@ public abstract partial class CVstConfigForm : Form
         }
 
         /// <summary>
-        /// Shorthand for the two-argument overload with false and 0.
+        /// Shorthand for the two-argument overload with false and no network settings.
         /// </summary>
         protected unsafe EErr SaveConfigToServer()
         {
-            return SaveConfigToServer(false, 0);
+            return SaveConfigToServer(false, null);
         }
 
         /// <summary>

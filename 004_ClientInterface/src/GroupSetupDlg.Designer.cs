@@ -1,3 +1,6 @@
+/*
+ * Designer layout of GroupSetupDlg: the group name, the camera lists and the Accept and Cancel buttons.
+ */
 namespace ClientInterface
 {
     partial class GroupSetupDlg

@@ -30,7 +30,7 @@ namespace ClientInterface
         private IContainer components = null;
         private CIniFileTools m_oIniFile = new CIniFileTools();
         private ulong m_nCameras;
-        private int m_nDelayIndex;
+        private int m_nDelayIndex = 1;
         private string m_sOemCamera = "Camera";
         private string[] m_sOemDelay = { "5 minutes", "10 minutes", "30 minutes", "1 hour", "Until further notice" };
 
@@ -52,8 +52,8 @@ namespace ClientInterface
 
             // Embedded, the form has no control box and closes only through its buttons.
             ControlBox = !bEmbeddedMode;
-            m_nCameras = (ulong)nCameras;
-            m_nDelayIndex = nDelayIndex;
+            SetCameras((ulong)nCameras);
+            SetDelay(nDelayIndex);
         }
 
         public void LoadOemSkin(string oPath, string sLang)

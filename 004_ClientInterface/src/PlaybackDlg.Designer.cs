@@ -1,3 +1,6 @@
+/*
+ * Designer layout of PlaybackDlg: bars, right panel tabs, video, screenshot and preview windows.
+ */
 namespace ClientInterface
 {
     partial class PlaybackDlg

@@ -1,3 +1,6 @@
+/*
+ * Designer layout of PlayerOpenDlg: the three sources with their fields and the Open and Cancel buttons.
+ */
 namespace ClientInterface
 {
     partial class PlayerOpenDlg

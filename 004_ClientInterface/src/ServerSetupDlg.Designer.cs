@@ -1,3 +1,6 @@
+/*
+ * Designer layout of ServerSetupDlg: the server fields and the Accept and Cancel buttons.
+ */
 namespace ClientInterface
 {
     partial class ServerSetupDlg

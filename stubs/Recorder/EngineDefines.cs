@@ -133,8 +133,6 @@ public struct stCameraStatus
     public int bConnected;
     public int bRecording;
     public int nFps;
-    public int nWidth;
-    public int nHeight;
 }
 
 /// <summary>

@@ -382,8 +382,6 @@ public unsafe struct CMultiServerInstance
         pStatus->bConnected = (o != null) ? 1 : 0;
         pStatus->bRecording = (o != null && o.m_nFps > 0) ? 1 : 0;
         pStatus->nFps = (o != null) ? o.m_nFps : 0;
-        pStatus->nWidth = (o != null) ? 1280 : 0;
-        pStatus->nHeight = (o != null) ? 720 : 0;
     }
 
     /// <summary>

@@ -24,7 +24,7 @@ internal class CStandInRenderer
     private readonly CStandInEngine m_oEngine;
     private readonly IntPtr[] m_hWindows = new IntPtr[CStandInEngine.MAX_MONITOR];
     /// <summary>
-    /// Camera count and view mode last given to each split window.
+    /// View mode last given to each split window.
     /// </summary>
     private readonly Dictionary<VideoSplitWnd, int[]> m_oLayouts = new Dictionary<VideoSplitWnd, int[]>();
     private Timer m_oTimer;
@@ -153,14 +153,14 @@ internal class CStandInRenderer
         int[] oLayout = Subscribe(oSplit, nMonitor);
         int nSelectedTile = Array.IndexOf(oCameras, m_oEngine.m_nSelectedCamera);
         int nViewMode = (nMonitor == 0) ? (int)m_oEngine.m_eSplitMode : (int)VideoSplitWnd.SplitViewModeId.vstViewModeSplit;
-        if (oLayout[0] != oCameras.Length)
+        int n = oCameras.Length;
+        if ((n > 0 && oSplit.GetVideoWnd(n - 1) == IntPtr.Zero) || oSplit.GetVideoWnd(n) != IntPtr.Zero)
         {
-            oLayout[0] = oCameras.Length;
-            oSplit.SetCameraCount(oCameras.Length);
+            oSplit.SetCameraCount(n);
         }
-        if (oLayout[1] != nViewMode)
+        if (oLayout[0] != nViewMode)
         {
-            oLayout[1] = nViewMode;
+            oLayout[0] = nViewMode;
             oSplit.SetViewMode(nViewMode);
         }
         if (nSelectedTile >= 0 && oSplit.GetSelectedCamera() != nSelectedTile)
@@ -214,7 +214,6 @@ internal class CStandInRenderer
         Image oOld = oVideo.BackgroundImage;
         oVideo.BackgroundImageLayout = ImageLayout.Stretch;
         oVideo.BackgroundImage = m_oEngine.m_oRecorder.DrawFrame(m_oEngine.RecorderCamera(nCamIdx), oVideo.Width, oVideo.Height, DateTime.Now);
-        oVideo.Tag = m_oEngine.Camera(nCamIdx).m_sName;
         if (oOld != null)
         {
             oOld.Dispose();
@@ -232,7 +231,7 @@ internal class CStandInRenderer
         {
             return oLayout;
         }
-        oLayout = new int[] { -1, -1 };
+        oLayout = new int[] { -1 };
         m_oLayouts[oSplit] = oLayout;
         oSplit.CameraClickEvent += delegate (object sender, SimpleEventArgs e)
         {

@@ -101,6 +101,21 @@ namespace ClientInterface.Tests
         }
 
         [Fact]
+        public void ImagePadButtonsReportTheirDirection()
+        {
+            PlaybackPanelExport oPanel = new PlaybackPanelExport();
+            using (Input.Show(oPanel))
+            {
+                List<long> oMoves = new List<long>();
+                oPanel.ButtonImageMove += (s, e) => oMoves.Add(e.nParam1);
+                foreach (string sButton in new[] { "BtnUp", "BtnRight", "BtnZoomOut" })
+                    Input.Click(Input.Find<VstButtonV04>(oPanel, sButton));
+
+                Assert.Equal(new long[] { 0, 3, 5 }, oMoves);
+            }
+        }
+
+        [Fact]
         public void ProgressShowsTheClampedPercentAndReportsCancel()
         {
             ProgressDlg oProgress = new ProgressDlg();

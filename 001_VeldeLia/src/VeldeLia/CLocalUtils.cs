@@ -126,7 +126,7 @@ namespace VeldeLia
             this.UINotificationSetupDlg = new ClientInterface.NotificationSetupDlg();
             this.SuspendLayout();
             // UINotificationSetupDlg
-            this.UINotificationSetupDlg.BackColor = GalraRo.GalraRoDefines.SkinColor.Bkg;
+            this.UINotificationSetupDlg.BackColor = GalraRoDefines.SkinColor.Bkg;
             this.UINotificationSetupDlg.CommLostDelay = -1;
             this.UINotificationSetupDlg.EmbeddedMode = true;
             this.UINotificationSetupDlg.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -137,10 +137,10 @@ namespace VeldeLia
             this.UINotificationSetupDlg.TabIndex = 0;
             this.UINotificationSetupDlg.ButtonAccept += new System.EventHandler(this.UINotificationSetupDlg_ButtonAccept);
             this.UINotificationSetupDlg.ButtonCancel += new System.EventHandler(this.UINotificationSetupDlg_ButtonCancel);
-            this.UINotificationSetupDlg.ButtonTest += new ClientInterface.StringEventHandler(this.UINotificationSetupDlg_ButtonTest);
-            this.UINotificationSetupDlg.ButtonEmailSettings += new ClientInterface.StringEventHandler(this.UINotificationSetupDlg_ButtonEmailSettings);
-            this.UINotificationSetupDlg.ButtonImport += new ClientInterface.StringEventHandler(this.UINotificationSetupDlg_ButtonImport);
-            this.UINotificationSetupDlg.ButtonExport += new ClientInterface.StringEventHandler(this.UINotificationSetupDlg_ButtonExport);
+            this.UINotificationSetupDlg.ButtonTest += new GarneNix.StringEventHandler(this.UINotificationSetupDlg_ButtonTest);
+            this.UINotificationSetupDlg.ButtonEmailSettings += new GarneNix.StringEventHandler(this.UINotificationSetupDlg_ButtonEmailSettings);
+            this.UINotificationSetupDlg.ButtonImport += new GarneNix.StringEventHandler(this.UINotificationSetupDlg_ButtonImport);
+            this.UINotificationSetupDlg.ButtonExport += new GarneNix.StringEventHandler(this.UINotificationSetupDlg_ButtonExport);
             this.UINotificationSetupDlg.Load += new System.EventHandler(this.UINotificationSetupDlg_Load);
             // NotificationSetupForm
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
@@ -161,7 +161,7 @@ namespace VeldeLia
     
         private void NotificationSetupForm_Load(object sender, EventArgs e)
         {
-            this.BackColor = GalraRo.GalraRoDefines.SkinColor.Bkg;
+            this.BackColor = GalraRoDefines.SkinColor.Bkg;
             
             // Initialisation
             LoadOemSkin();

@@ -101,21 +101,21 @@ namespace VeldeLia
             this.UINotificationDlg1.TabIndex = 0;
             this.UINotificationDlg1.ButtonClose += new System.EventHandler(this.UINotificationDlg1_ButtonClose);
             this.UINotificationDlg1.ButtonOptions += new System.EventHandler(this.UINotificationDlg1_ButtonOptions);
-            this.UINotificationDlg1.OpenWithClient += new ClientInterface.SimpleEventHandler(this.UINotificationDlg1_OpenWithClient);
-            this.UINotificationDlg1.PlayAudioAlert += new ClientInterface.StringEventHandler(this.UINotificationDlg1_PlayAudioAlert);
-            this.UINotificationDlg1.ButtonPlayback += new ClientInterface.SimpleEventHandler(this.UINotificationDlg1_ButtonPlayback);
-            this.UINotificationDlg1.SplitChanged += new ClientInterface.SimpleEventHandler(this.UINotificationDlg1_SplitChanged);
-            this.UINotificationDlg1.SplitterBegin += new ClientInterface.SimpleEventHandler(this.UINotificationDlg1_SplitterBegin);
-            this.UINotificationDlg1.SplitterEnd += new ClientInterface.SimpleEventHandler(this.UINotificationDlg1_SplitterEnd);
-            this.UINotificationDlg1.WndPosChanged += new ClientInterface.SimpleEventHandler(this.UINotificationDlg1_WndPosChanged);
+            this.UINotificationDlg1.OpenWithClient += new GarneNix.SimpleEventHandler(this.UINotificationDlg1_OpenWithClient);
+            this.UINotificationDlg1.PlayAudioAlert += new GarneNix.StringEventHandler(this.UINotificationDlg1_PlayAudioAlert);
+            this.UINotificationDlg1.ButtonPlayback += new GarneNix.SimpleEventHandler(this.UINotificationDlg1_ButtonPlayback);
+            this.UINotificationDlg1.SplitChanged += new GarneNix.SimpleEventHandler(this.UINotificationDlg1_SplitChanged);
+            this.UINotificationDlg1.SplitterBegin += new GarneNix.SimpleEventHandler(this.UINotificationDlg1_SplitterBegin);
+            this.UINotificationDlg1.SplitterEnd += new GarneNix.SimpleEventHandler(this.UINotificationDlg1_SplitterEnd);
+            this.UINotificationDlg1.WndPosChanged += new GarneNix.SimpleEventHandler(this.UINotificationDlg1_WndPosChanged);
             this.UINotificationDlg1.NotificationSelected += new GarneNix.NotificationEventHandler(this.UINotificationDlg1_NotificationSelected);
-            this.UINotificationDlg1.SelectionRectBegin += new ClientInterface.SimpleEventHandler(this.UINotificationDlg1_SelectionRectBegin);
-            this.UINotificationDlg1.SelectionRectDone += new ClientInterface.PositionEventHandler(this.UINotificationDlg1_SelectionRectDone);
-            this.UINotificationDlg1.VideoWndRightClick += new ClientInterface.PositionEventHandler(this.UINotificationDlg1_VideoWndRightClick);
-            this.UINotificationDlg1.MousePtzBegin += new ClientInterface.PositionEventHandler(this.UINotificationDlg1_MousePtzBegin);
-            this.UINotificationDlg1.MousePtzMove += new ClientInterface.PositionEventHandler(this.UINotificationDlg1_MousePtzMove);
-            this.UINotificationDlg1.MousePtzDone += new ClientInterface.PositionEventHandler(this.UINotificationDlg1_MousePtzDone);
-            this.UINotificationDlg1.MousePtzWheel += new ClientInterface.SimpleEventHandler(this.UINotificationDlg1_MousePtzWheel);
+            this.UINotificationDlg1.SelectionRectBegin += new GarneNix.SimpleEventHandler(this.UINotificationDlg1_SelectionRectBegin);
+            this.UINotificationDlg1.SelectionRectDone += new GarneNix.PositionEventHandler(this.UINotificationDlg1_SelectionRectDone);
+            this.UINotificationDlg1.VideoWndRightClick += new GarneNix.PositionEventHandler(this.UINotificationDlg1_VideoWndRightClick);
+            this.UINotificationDlg1.MousePtzBegin += new GarneNix.PositionEventHandler(this.UINotificationDlg1_MousePtzBegin);
+            this.UINotificationDlg1.MousePtzMove += new GarneNix.PositionEventHandler(this.UINotificationDlg1_MousePtzMove);
+            this.UINotificationDlg1.MousePtzDone += new GarneNix.PositionEventHandler(this.UINotificationDlg1_MousePtzDone);
+            this.UINotificationDlg1.MousePtzWheel += new GarneNix.SimpleEventHandler(this.UINotificationDlg1_MousePtzWheel);
             // 
             // timer1
             // 

@@ -311,7 +311,7 @@ namespace ValroZo
             }
             else
             {
-                if (this.SaveConfigToServer() != BriveVan.EConfigErrorNo.DORREZO_OPERATION_SUCCESS)
+                if (this.SaveConfigToServer() != EErr.DORREZO_OPERATION_SUCCESS)
                 {
                     this.generalDlg1.ShowMessageBox(this.m_sMsgSavingFailed1, this.m_sMsgSavingFailed2, 2);
                 }

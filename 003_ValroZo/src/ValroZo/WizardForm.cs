@@ -653,8 +653,8 @@ namespace ValroZo
 
 			// Saving follows LeaveCamera with data kept, so edits to the last camera are included;
 			// on failure the user is told and the form still closes.
-			BriveVan.eResult eError = SaveConfigToServer();
-			if(eError != BriveVan.eResult.eSuccess)
+			EErr eError = SaveConfigToServer();
+			if(eError != EErr.eSuccess)
 				wizardDlg1.ShowMessageBox(m_sMsgSavingFailed1, m_sMsgSavingFailed2, (long) messageboxbtns.MBS_OK);
 
 			Close();

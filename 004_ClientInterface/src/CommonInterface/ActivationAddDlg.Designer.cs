@@ -1,3 +1,6 @@
+/*
+ * Designer layout of ActivationAddDlg: the certificate code, the online and the phone columns.
+ */
 namespace CommonInterface
 {
     partial class ActivationAddDlg

@@ -68,7 +68,7 @@ namespace ElsaLix
         }
 
         /// <summary>
-        /// Captions of the window; without caption files the design-time texts stay.
+        /// Captions of the window, left to the software upgrade work: the design-time texts stay.
         /// </summary>
         public unsafe void LoadOemSkin(sbyte* pInstalledPath, sbyte* pLang)
         {

@@ -4,13 +4,12 @@
  * multi-server instance), the message filter with the delegates it invokes, the position manager
  * and the interface thread, which turns the flags the notify callback raises into one
  * InterfaceThreadEvent call on the UI thread. Load hands the video windows to the instance,
- * restores the window, shows the splash with the recorder's licence and starts the timer. The
- * Fill* and Refresh* methods copy the instance's state into UIMainDlg; the handlers here connect,
- * remember credentials and reorder cameras.
+ * restores the window, shows the splash with the recorder's licence (an expired one leaves the
+ * window disabled behind it) and starts the timer. The Fill* and Refresh* methods copy the
+ * instance's state into UIMainDlg; the handlers here connect, remember credentials and reorder
+ * cameras.
  */
 using System;
-using System.Drawing;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -102,7 +101,6 @@ namespace ElsaLix
 
         unsafe private void MainForm_Load(object sender, EventArgs e)
         {
-            Enabled = true;
             UIMainDlg.LoadOemSkin(new string(m_pInstalledPath), new string(m_sLang), m_bClientHealthMode, false);
             InitMainFormPosition();
             int nSplitMode = 0;
@@ -134,8 +132,15 @@ namespace ElsaLix
             int nLicenseState = m_pMultiServerInstance->GetLicenseState(out nDaysLeft);
             m_oSplashForm.LoadOemSkin(new string(m_pInstalledPath), new string(m_sLang));
             m_oSplashForm.ShowLicense(nLicenseState, nDaysLeft);
+            // The designer leaves the window disabled: it is enabled unless the licence has expired,
+            // when only the splash's Activate and Exit remain.
+            Enabled = (nLicenseState != SplashForm.LICENSE_EXPIRED);
             RefreshTrialInfo();
 
+            // The hider covers the window until it is laid out; the debug close button is for
+            // debugging only.
+            panelHider.Visible = false;
+            BtnDebugClose.Visible = false;
             m_bLoaded = true;
             ResizeInternal();
             timer1.Start();
@@ -300,7 +305,11 @@ namespace ElsaLix
             bool bConnected = m_pMultiServerInstance->IsConnected();
             UIMainDlg.SetConnectionState(bConnected);
             FillCameraNames();
-            UIMainDlg.SetCameraCount(m_pMultiServerInstance->GetCameraCount());
+            // The video area shows the cameras of monitor 0.
+            int[] nDisplayOrder = new int[m_pMultiServerInstance->GetCameraCount()];
+            int[] nMonitorCameraCount = new int[MAX_MONITOR];
+            m_pMultiServerInstance->GetDisplayOrder(nDisplayOrder, nMonitorCameraCount);
+            UIMainDlg.SetCameraCount(nMonitorCameraCount[0]);
             FillPermissions();
             FillPermissionsSelectedCamera(m_nCurrentCamIdx);
             FillPresetListBox();
@@ -416,7 +425,7 @@ namespace ElsaLix
             string sStatus = (m_pCameraStatus->bRecording != 0) ? "Recording" : "Live";
             if (m_bSecretStuffVisible)
             {
-                sStatus += " " + m_pCameraStatus->nWidth + "x" + m_pCameraStatus->nHeight + " " + m_pCameraStatus->nFps + " fps";
+                sStatus += " " + m_pCameraStatus->nFps + " fps";
             }
             UIMainDlg.Status = sStatus;
             UIMainDlg.Action = m_pMultiServerInstance->GetLastAction(m_nCurrentCamIdx);

@@ -18,7 +18,6 @@ namespace ElsaLix
         /// Licence states as the engine reports them (MainDlg2.SetLicenseState's values).
         /// </summary>
         public const int LICENSE_TRIAL = 0;
-        public const int LICENSE_REGISTERED = 1;
         public const int LICENSE_EXPIRED = 2;
         private const int SPLASH_TIME = 2500;
 
