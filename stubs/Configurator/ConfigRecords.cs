@@ -74,11 +74,6 @@ public struct stLicenseInfo
     public int nAnalyticsCount;
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 1024)]
-public struct stRegInfo
-{
-}
-
 [StructLayout(LayoutKind.Sequential)]
 public struct stNetworkSettings
 {
@@ -88,35 +83,52 @@ public struct stNetworkSettings
     public int nHttpPort;
 }
 
+/// <summary>
+/// The record resolutions of a camera (stRecordRes, at most MAX_RES).
+/// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 452)]
-public struct stSupportedRecordRes
+public unsafe struct stSupportedRecordRes
 {
+    public const int MAX_RES = 56;
+    public int nCount;
+    public fixed byte oRes[MAX_RES * 8];
+
+    public stRecordRes Get(int nIndex)
+    {
+        fixed (byte* p = oRes)
+        {
+            return ((stRecordRes*)p)[nIndex];
+        }
+    }
+
+    public void Add(EResolutionLevel eLevel, bool bAvgSize, int nWidth, int nHeight)
+    {
+        if (nCount < 0 || nCount >= MAX_RES)
+        {
+            return;
+        }
+        fixed (byte* p = oRes)
+        {
+            stRecordRes* pRes = (stRecordRes*)p + nCount;
+            pRes->nLevel = (byte)eLevel;
+            pRes->bAvgSize = (byte)(bAvgSize ? 1 : 0);
+            pRes->nWidth = (ushort)nWidth;
+            pRes->nHeight = (ushort)nHeight;
+        }
+        nCount++;
+    }
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 288)]
 public unsafe struct stCfgFilePreset
 {
     public fixed sbyte strName[256];
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 2592)]
-public struct stCfgFileUserAccount
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 2318)]
-public struct stCfgFileEmailSettings
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 2096)]
-public struct stCfgFileFtpSettings
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 535)]
-public struct stCfgFilePushSettings
-{
+    /// <summary>
+    /// The camera's position of the preset.
+    /// </summary>
+    public float fPan;
+    public float fTilt;
+    public float fZoom;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 2096)]
@@ -128,12 +140,22 @@ public struct CVstErrorMessage
 public unsafe struct stCfgFileProfile
 {
     public fixed sbyte strName[256];
+    /// <summary>
+    /// CStandInProfile's values.
+    /// </summary>
+    public fixed int nValues[9];
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8468)]
 public unsafe struct stCfgTourPattern
 {
+    public const int MAX_PRESETS = 256;
     public fixed sbyte strName[256];
+    public int nPresetCount;
+    /// <summary>
+    /// The presets visited, in order.
+    /// </summary>
+    public fixed int nPresetNo[MAX_PRESETS];
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 74424)]

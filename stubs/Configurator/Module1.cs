@@ -126,35 +126,39 @@ internal static partial class Module1
     }
 
     /// <summary>
-    /// Reads the e-mail, push and FTP notification settings of a configuration; the stand-in
-    /// configuration holds none yet, so the records stay as they are.
+    /// Reads the e-mail, push and FTP notification settings of a configuration (SystemRecords).
     /// </summary>
     internal static unsafe void bem(CConfigServerSystem* pConfig, stCfgFileEmailSettings* pSettings)
     {
+        pConfig->Object().Email(pSettings, false);
     }
 
     internal static unsafe void beo(CConfigServerSystem* pConfig, stCfgFilePushSettings* pSettings)
     {
+        pConfig->Object().Push(pSettings, false);
     }
 
     internal static unsafe void beq(CConfigServerSystem* pConfig, stCfgFileFtpSettings* pSettings)
     {
+        pConfig->Object().Ftp(pSettings, false);
     }
 
     /// <summary>
-    /// Clears a camera's presets, adds one and resets its profiles; the stand-in configuration
-    /// holds neither yet.
+    /// Clears a camera's presets, adds one and resets its profiles (CameraPlanRecords).
     /// </summary>
     internal static unsafe void bfs(CConfigServerSystem* pConfig, int nCamNo)
     {
+        pConfig->Object().Plan(nCamNo).m_oPresets.Clear();
     }
 
     internal static unsafe void bft(CConfigServerSystem* pConfig, int nCamNo, stCfgFilePreset* pPreset)
     {
+        pConfig->Object().Plan(nCamNo).m_oPresets.Add(CStandInPreset.FromRecord(pPreset));
     }
 
     internal static unsafe void bhe(CConfigServerSystem* pConfig, int nCamNo)
     {
+        pConfig->Object().Plan(nCamNo).ResetProfiles();
     }
 
     #endregion
@@ -173,11 +177,13 @@ internal static partial class Module1
     }
 
     /// <summary>
-    /// The recorder's licence: unregistered, with the days left of its trial.
+    /// The recorder's licence: unregistered, with the days left of its trial, and its registration
+    /// data (SystemServices).
     /// </summary>
     internal static unsafe EErr bmk(CVstSystemConnectionWrapper* pConnection, stLicenseInfo* pLicenseInfo, stRegInfo* pRegInfo)
     {
         bni(pConnection, pLicenseInfo);
+        CStandInSystemServices.RegInfo(pRegInfo);
         return EErr.OK;
     }
 
@@ -192,19 +198,21 @@ internal static partial class Module1
     }
 
     /// <summary>
-    /// Record resolutions a camera supports; the stand-in recorder lists none.
+    /// Record resolutions a camera supports (CameraPlanRecords).
     /// </summary>
     internal static unsafe EErr bmq(CVstSystemConnectionWrapper* pConnection, int nCamNo, stSupportedRecordRes* pResolutions)
     {
-        return EErr.OK;
+        return CStandInCameraPlan.SupportedRecordRes(nCamNo, pResolutions);
     }
 
+    /// <summary>
+    /// The recorder's ports as its configuration holds them (SystemRecords).
+    /// </summary>
     internal static unsafe void bnh(CVstSystemConnectionWrapper* pConnection, stNetworkSettings* pNetworkSettings)
     {
         if (pNetworkSettings != null)
         {
-            pNetworkSettings->nControlPort = pConnection->Object().m_nPort;
-            pNetworkSettings->nStreamPort = pConnection->Object().m_nPort + 1;
+            pConnection->Object().m_oServerConfig.Network(pNetworkSettings, false);
         }
     }
 

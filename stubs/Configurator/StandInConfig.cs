@@ -87,7 +87,7 @@ internal class CStandInCameraConfig
 /// <summary>
 /// The configuration of one recorder as a session holds it (CConfigServerSystem's content).
 /// </summary>
-internal class CStandInConfig
+internal partial class CStandInConfig
 {
     public const int MAX_CAMERAS = 64;
     public const string SESSION_FILE_NAME = "recorder.session";
@@ -123,6 +123,9 @@ internal class CStandInConfig
         oOther.m_bWizardDone = m_bWizardDone;
         oOther.m_nRecordingMode = m_nRecordingMode;
         oOther.m_oExcludedDrives = new List<string>(m_oExcludedDrives);
+        CopyPlansTo(oOther);
+        CopySystemTo(oOther);
+        CopyAnalysisTo(oOther);
     }
 
     #region Recorder file
@@ -217,6 +220,9 @@ internal class CStandInConfig
         o.m_bWizardDone = oIni.ReadBool("Recorder", "WizardDone", true);
         o.m_nRecordingMode = oIni.ReadInt("ConfigWizard", "RecordingMode", 0);
         o.m_oExcludedDrives.AddRange(oIni.Read("ConfigWizard", "ExcludedDrives", "").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries));
+        o.LoadPlans(oIni);
+        o.LoadSystem(oIni);
+        o.LoadAnalysis(oIni);
         return o;
     }
 
@@ -266,6 +272,9 @@ internal class CStandInConfig
         oIni.Write("Recorder", "WizardDone", m_bWizardDone);
         oIni.Write("ConfigWizard", "RecordingMode", m_nRecordingMode);
         oIni.Write("ConfigWizard", "ExcludedDrives", string.Join("|", m_oExcludedDrives));
+        SavePlans(oIni);
+        SaveSystem(oIni);
+        SaveAnalysis(oIni);
         oIni.Save();
         CStandInRecorder.Reload();
     }

@@ -105,6 +105,14 @@ public unsafe struct CConfigCmsSystem
         Ini().Save();
     }
 
+    /// <summary>
+    /// Gives pOther a copy of these settings, as its own.
+    /// </summary>
+    public void vCopyTo(CConfigCmsSystem* pOther)
+    {
+        Ini().CopyTo(pOther->Writable());
+    }
+
     public void vGetGlobalSettings(stCmsCfgFileGlobal* pGlobal)
     {
         CStandInAnsi.Set(pGlobal->szLanguage, 64, Ini().Read("Options", "Language", "English"));

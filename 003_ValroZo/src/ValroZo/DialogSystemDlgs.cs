@@ -497,10 +497,10 @@ namespace ValroZo
             HWND__* windowHandle;
             IntPtr videoWnd = presetDlg1.GetVideoWnd();
             windowHandle = (HWND__*)videoWnd.ToPointer();
-            DisplayWindowAdd(windowHandle, bEmbedded: false, bCanHideVideo: true);
+            DisplayWindowAdd(windowHandle, false, true);
             IntPtr headerVideoWnd = presetDlg1.GetHeaderVideoWnd();
             windowHandle = (HWND__*)headerVideoWnd.ToPointer();
-            DisplayWindowAdd(windowHandle, bEmbedded: false, bCanHideVideo: true);
+            DisplayWindowAdd(windowHandle, false, true);
             EnterCamera();
             StartUpdating();
             presetDlg1.Visible = true;

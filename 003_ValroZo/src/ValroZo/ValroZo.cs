@@ -183,7 +183,7 @@ namespace ValroZo
 		protected unsafe override DialogInterface.EErr OnFormOpened(DialogInterface.EErr nConnectionResult)
 		{
 			LockUnavailableCameras();
-			DisplayWindowAdd((HWND__*)scheduleDlg1.GetHeaderVideoWnd().ToPointer(), bGuardMeTemporarily: false, bShowMe: true);
+			DisplayWindowAdd((HWND__*)scheduleDlg1.GetHeaderVideoWnd().ToPointer(), false, true);
 			EnterCamera();
 			StartUpdating();
 			scheduleDlg1.Width = base.Width;
