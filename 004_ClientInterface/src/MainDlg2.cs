@@ -1238,11 +1238,12 @@ namespace ClientInterface
 		}
 
 		/// <summary>
-		/// A camera chosen in the video area or in the side panel's camera list raises ButtonCamera.
+		/// A camera chosen in the video area or in the side panel's camera list; no event is raised.
+		/// The video area's windows belong to the engine, which selects a clicked camera itself
+		/// and reports the selection to the host.
 		/// </summary>
 		private void PerformCameraClick(long nCamera)
 		{
-			OnButtonCamera(new System.EventArgs());
 		}
 
 		private void mainPanel_ButtonManual(object sender, GarneNix.SimpleEventArgs e)

@@ -49,6 +49,7 @@ namespace ClientInterface
             this.checkFilterGlobal = new GalraRo.VstCheckBoxV01();
             this.checkFilterRelay = new GalraRo.VstCheckBoxV01();
             this.BtnRefresh = new GalraRo.VstButtonV04();
+            this.BtnPrint = new GalraRo.VstButtonV04();
             this.eventLogWnd1 = new ClientInterface.EventLogWnd();
             this.panelExport = new System.Windows.Forms.Panel();
             this.playbackPanelExport1 = new ClientInterface.PlaybackPanelExport();
@@ -199,6 +200,7 @@ namespace ClientInterface
             this.panelLog.Controls.Add(this.checkFilterGlobal);
             this.panelLog.Controls.Add(this.checkFilterRelay);
             this.panelLog.Controls.Add(this.BtnRefresh);
+            this.panelLog.Controls.Add(this.BtnPrint);
             this.panelLog.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelLog.Location = new System.Drawing.Point(0, 44);
             this.panelLog.Name = "panelLog";
@@ -297,13 +299,23 @@ namespace ClientInterface
             this.BtnRefresh.Text = "Refresh";
             this.BtnRefresh.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnRefresh_ButtonClick);
             // 
+            // BtnPrint
+            // 
+            this.BtnPrint.Location = new System.Drawing.Point(99, 120);
+            this.BtnPrint.Name = "BtnPrint";
+            this.BtnPrint.Size = new System.Drawing.Size(90, 36);
+            this.BtnPrint.TabIndex = 9;
+            this.BtnPrint.Tag = "BTN_PRINT";
+            this.BtnPrint.Text = "Print";
+            this.BtnPrint.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnPrint_ButtonClick);
+            // 
             // eventLogWnd1
             // 
             this.eventLogWnd1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.eventLogWnd1.Location = new System.Drawing.Point(0, 162);
             this.eventLogWnd1.Name = "eventLogWnd1";
             this.eventLogWnd1.Size = new System.Drawing.Size(340, 409);
-            this.eventLogWnd1.TabIndex = 9;
+            this.eventLogWnd1.TabIndex = 10;
             this.eventLogWnd1.EventSelected += new GarneNix.SimpleEventHandler(this.eventLogWnd1_EventSelected);
             this.eventLogWnd1.CameraSwitchFromLog += new GarneNix.SimpleEventHandler(this.eventLogWnd1_CameraSwitchFromLog);
             // 
@@ -444,6 +456,7 @@ namespace ClientInterface
         private GalraRo.VstCheckBoxV01 checkFilterGlobal;
         private GalraRo.VstCheckBoxV01 checkFilterRelay;
         private GalraRo.VstButtonV04 BtnRefresh;
+        private GalraRo.VstButtonV04 BtnPrint;
         private ClientInterface.EventLogWnd eventLogWnd1;
         private System.Windows.Forms.Panel panelExport;
         private ClientInterface.PlaybackPanelExport playbackPanelExport1;

@@ -2,10 +2,11 @@
  * Playback screen: a camera bar, a four-window video split with split and player buttons, a
  * screenshot window shown in its place while the export tab is set to image export, the hour and
  * minute preview grids below the video while Preview is pushed, and a right panel with either the
- * event log (day and time jump, category filters, refresh) or the export choices. The host drives
- * it through the setters and the three log loading steps, which may come from another thread, and
- * hears the user through events relayed from the child controls. PanelVisibilityChanged carries
- * 1 or 0 for the screenshot window in nParam1 and for the preview grids in nParam2.
+ * event log (day and time jump, category filters, refresh, print) or the export choices. The host
+ * drives it through the setters (PlaybackDlg.Host.cs) and the three log loading steps, which may
+ * come from another thread, and hears the user through events relayed from the child controls.
+ * PanelVisibilityChanged carries 1 or 0 for the screenshot window in nParam1 and for the preview
+ * grids in nParam2.
  */
 using System;
 using System.Drawing;
@@ -543,6 +544,14 @@ namespace ClientInterface
         private void BtnRefresh_ButtonClick(object sender, ButtonEventArgs e)
         {
             OnButtonRefresh(EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Print preview of the log as listed.
+        /// </summary>
+        private void BtnPrint_ButtonClick(object sender, ButtonEventArgs e)
+        {
+            eventLogWnd1.ShowPrintDlg();
         }
 
         private void checkFilterEvent_CheckedChanged(object sender, EventArgs e)

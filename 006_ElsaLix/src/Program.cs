@@ -1,7 +1,9 @@
 /*
  * Entry point of the client (ElsaLix.exe): builds the main window from the command line and runs
  * it. Switches: -autologoff (idle logoff after a minute without input) and -fullscreen (start full
- * screen); '/' may stand for '-'.
+ * screen); '/' may stand for '-'. With -player it runs the player's start window instead, which
+ * opens at once the recording named by -file=PATH, -folder=PATH or -recorder=ADDRESS:PORT (with
+ * -user=NAME and -password=PASSWORD).
  */
 using System;
 using System.Runtime.CompilerServices;
@@ -18,7 +20,51 @@ namespace ElsaLix
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(CreateMainForm(oArgs));
+            if (Array.Exists(oArgs, s => s.TrimStart('-', '/').ToLowerInvariant() == "player"))
+            {
+                Application.Run(CreatePlayerOpenForm(oArgs));
+            }
+            else
+            {
+                Application.Run(CreateMainForm(oArgs));
+            }
+        }
+
+        /// <summary>
+        /// The player's start window, set to open the recording the command line names.
+        /// </summary>
+        internal static PlayerOpenForm CreatePlayerOpenForm(string[] oArgs)
+        {
+            PlayerOpenForm oForm = new PlayerOpenForm();
+            string sUser = "";
+            string sPassword = "";
+            int nOpenType = -1;
+            string sSource = null;
+            foreach (string sArg in oArgs)
+            {
+                string sSwitch = sArg.TrimStart('-', '/');
+                int nEqual = sSwitch.IndexOf('=');
+                string sName = (nEqual > 0 ? sSwitch.Substring(0, nEqual) : sSwitch).ToLowerInvariant();
+                string sValue = nEqual > 0 ? sSwitch.Substring(nEqual + 1) : "";
+                if (sName == "file" || sName == "folder" || sName == "recorder")
+                {
+                    nOpenType = (sName == "file") ? ClientInterface.PlayerOpenDlg.OPEN_FILE : (sName == "folder") ? ClientInterface.PlayerOpenDlg.OPEN_FOLDER : ClientInterface.PlayerOpenDlg.OPEN_NETWORK;
+                    sSource = sValue;
+                }
+                else if (sName == "user")
+                {
+                    sUser = sValue;
+                }
+                else if (sName == "password")
+                {
+                    sPassword = sValue;
+                }
+            }
+            if (nOpenType >= 0)
+            {
+                oForm.SetAutoOpen(nOpenType, sSource, sUser, sPassword);
+            }
+            return oForm;
         }
 
         /// <summary>

@@ -79,25 +79,9 @@ internal class CStandInTour
     public string m_sName = "";
     public List<int> m_oPresets = new List<int>();
 
-    public unsafe void ToRecord(stCfgTourPattern* p)
+    public CStandInTour Copy(string sName)
     {
-        CStandInObjects.CopyString(p->strName, 256, m_sName);
-        p->nPresetCount = Math.Min(m_oPresets.Count, stCfgTourPattern.MAX_PRESETS);
-        for (int i = 0; i < p->nPresetCount; i++)
-        {
-            p->nPresetNo[i] = m_oPresets[i];
-        }
-    }
-
-    public static unsafe CStandInTour FromRecord(stCfgTourPattern* p)
-    {
-        CStandInTour o = new CStandInTour();
-        o.m_sName = CStandInObjects.ReadString(p->strName);
-        for (int i = 0; i < Math.Min(p->nPresetCount, stCfgTourPattern.MAX_PRESETS); i++)
-        {
-            o.m_oPresets.Add(p->nPresetNo[i]);
-        }
-        return o;
+        return new CStandInTour { m_sName = sName, m_oPresets = new List<int>(m_oPresets) };
     }
 }
 
@@ -114,24 +98,9 @@ internal class CStandInProfile
     public string m_sName = "";
     public int[] m_nValues = (int[])m_nDefaults.Clone();
 
-    public unsafe void ToRecord(stCfgFileProfile* p)
+    public CStandInProfile Copy(string sName)
     {
-        CStandInObjects.CopyString(p->strName, 256, m_sName);
-        for (int i = 0; i < VALUE_COUNT; i++)
-        {
-            p->nValues[i] = m_nValues[i];
-        }
-    }
-
-    public static unsafe CStandInProfile FromRecord(stCfgFileProfile* p)
-    {
-        CStandInProfile o = new CStandInProfile();
-        o.m_sName = CStandInObjects.ReadString(p->strName);
-        for (int i = 0; i < VALUE_COUNT; i++)
-        {
-            o.m_nValues[i] = p->nValues[i];
-        }
-        return o;
+        return new CStandInProfile { m_sName = sName, m_nValues = (int[])m_nValues.Clone() };
     }
 }
 
@@ -172,8 +141,8 @@ internal class CStandInCameraPlan
         o.m_nSchedule = (int[,])m_nSchedule.Clone();
         o.m_oSpecialDays = new List<KeyValuePair<DateTime, int>>(m_oSpecialDays);
         o.m_oPresets = m_oPresets.ConvertAll(p => new CStandInPreset { m_sName = p.m_sName, m_fPosition = (float[])p.m_fPosition.Clone() });
-        o.m_oTours = m_oTours.ConvertAll(t => new CStandInTour { m_sName = t.m_sName, m_oPresets = new List<int>(t.m_oPresets) });
-        o.m_oProfiles = m_oProfiles.ConvertAll(p => new CStandInProfile { m_sName = p.m_sName, m_nValues = (int[])p.m_nValues.Clone() });
+        o.m_oTours = m_oTours.ConvertAll(t => t.Copy(t.m_sName));
+        o.m_oProfiles = m_oProfiles.ConvertAll(p => p.Copy(p.m_sName));
         return o;
     }
 

@@ -226,7 +226,7 @@ internal class CStandInConfigConnection
 /// The configuration engine's connection to a recorder.
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
-public struct CVstSystemConnectionWrapper
+public partial struct CVstSystemConnectionWrapper
 {
     internal IntPtr m_hObject;
 
@@ -317,7 +317,7 @@ public struct CConfigServerValidator
 /// Rights of the connection's user on each camera.
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
-public struct CUserPermissionManager
+public partial struct CUserPermissionManager
 {
     internal IntPtr m_hConnection;
 

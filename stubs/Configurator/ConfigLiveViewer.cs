@@ -313,7 +313,7 @@ internal class CStandInLiveViewer
 }
 
 [StructLayout(LayoutKind.Sequential)]
-public struct CVstLiveViewer
+public partial struct CVstLiveViewer
 {
     internal IntPtr m_hObject;
 

@@ -140,22 +140,12 @@ public struct CVstErrorMessage
 public unsafe struct stCfgFileProfile
 {
     public fixed sbyte strName[256];
-    /// <summary>
-    /// CStandInProfile's values.
-    /// </summary>
-    public fixed int nValues[9];
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8468)]
 public unsafe struct stCfgTourPattern
 {
-    public const int MAX_PRESETS = 256;
     public fixed sbyte strName[256];
-    public int nPresetCount;
-    /// <summary>
-    /// The presets visited, in order.
-    /// </summary>
-    public fixed int nPresetNo[MAX_PRESETS];
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 74424)]

@@ -187,13 +187,19 @@ internal static partial class Module1
         return EErr.OK;
     }
 
+    /// <summary>
+    /// The licence's limits of fixed, PTZ and analytics (recording) cameras: every camera while
+    /// the trial runs, none once it has expired.
+    /// </summary>
     internal static unsafe void bni(CVstSystemConnectionWrapper* pConnection, stLicenseInfo* pLicenseInfo)
     {
         if (pLicenseInfo != null)
         {
-            CStandInRecorder.Instance().LicenseState(out pLicenseInfo->nDaysLeft);
+            bool bExpired = CStandInRecorder.Instance().LicenseState(out pLicenseInfo->nDaysLeft) == CStandInRecorder.LICENSE_EXPIRED;
             pLicenseInfo->bRegistered = 0;
-            pLicenseInfo->nCameraCount = pConnection->Object().CameraCount();
+            pLicenseInfo->nCameraCount = bExpired ? 0 : CStandInConfig.MAX_CAMERAS;
+            pLicenseInfo->nPtzCount = pLicenseInfo->nCameraCount;
+            pLicenseInfo->nAnalyticsCount = pLicenseInfo->nCameraCount;
         }
     }
 

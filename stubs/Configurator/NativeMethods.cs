@@ -164,6 +164,15 @@ internal static class NativeMethods
         return Module1.bvj(pManager, nCamNo);
     }
 
+    /// <summary>
+    /// The user may bridge the camera (the bridge right on it).
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool UserPermissionIsBridgeAllowed(CUserPermissionManager* pManager, int nCamNo)
+    {
+        return pManager->Connection().CameraAllowed("Bridge", nCamNo);
+    }
+
     internal static unsafe int CDorrezoUserPermissionManager_GetAvailableCameraNo(CUserPermissionManager* pManager, int nPreferredCamNo)
     {
         return pManager->Connection().FirstAllowedCamera("Tour", nPreferredCamNo);
@@ -277,19 +286,36 @@ internal static class NativeMethods
     }
 
     /// <summary>
-    /// Display systems paint through the forms' video windows here; resizing and locking them
-    /// has nothing to do.
+    /// The display system takes its window's new size; none yet is skipped.
     /// </summary>
     internal static unsafe void vdsResize(DorrezoInterfaceManager.CVideoDisplaySystem* pDisplaySystem)
     {
+        if (pDisplaySystem != null)
+        {
+            pDisplaySystem->System().Resize();
+        }
     }
 
+    /// <summary>
+    /// Painting mode nMode off while a resize runs, on again with bUnlock.
+    /// </summary>
     internal static unsafe void vdsLockWhileResize(DorrezoInterfaceManager.CVideoDisplaySystem* pDisplaySystem, int nMode, [MarshalAs(UnmanagedType.U1)] bool bUnlock)
     {
+        if (pDisplaySystem != null)
+        {
+            pDisplaySystem->System().SetPaintMode(nMode, bUnlock);
+        }
     }
 
+    /// <summary>
+    /// A locked window keeps its last picture until it is unlocked.
+    /// </summary>
     internal static unsafe void vdsLockWindow(DorrezoInterfaceManager.CVideoDisplaySystem* pDisplaySystem, [MarshalAs(UnmanagedType.U1)] bool bLock, [MarshalAs(UnmanagedType.U1)] bool bRedraw)
     {
+        if (pDisplaySystem != null)
+        {
+            pDisplaySystem->System().Lock(bLock);
+        }
     }
 
     #endregion

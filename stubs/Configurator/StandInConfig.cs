@@ -5,7 +5,8 @@
  * other settings (ID, connection, protocol, network, serial, stream, PTZ mode, licence kind, video
  * adjust per pattern, wizard home position) in [ConfigCameraN], the video adjust pattern names in
  * [ConfigVideoAdjust] and the wizard's data (recording mode, excluded drives, done) in
- * [ConfigWizard] and [Recorder] WizardDone. A configuration is read whole when a session opens and
+ * [ConfigWizard] and [Recorder] WizardDone; the records of the recording, schedule, preset, tour
+ * and profile dialogs are CameraPlanRecords'. A configuration is read whole when a session opens and
  * written whole by a save; the recorder then reads its file again (a restart). One configuration
  * session at a time: its holder is kept in recorder.session beside the file (process id and
  * session id); a holder whose process still runs makes the configuration "in use" until it closes

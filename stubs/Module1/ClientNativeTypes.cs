@@ -71,7 +71,18 @@ public struct CCameraInstance { }
 [StructLayout(LayoutKind.Sequential, Size = 464)]
 public struct COpenGLMultiWindow { }
 
-public struct FrameInfo { }
+/// <summary>
+/// A decoded video frame: nWidth x nHeight pixels of 24 bits (blue, green, red, as GDI+ keeps
+/// them), nStride bytes a row, and its time.
+/// </summary>
+public unsafe struct FrameInfo
+{
+    public int nWidth;
+    public int nHeight;
+    public int nStride;
+    public byte* pData;
+    public CDorrezoTime oTime;
+}
 
 public struct ResolutionLevel { }
 

@@ -8,6 +8,9 @@
 // The same engine types under their two prefixes.
 global using CVstEventLogger2 = CDorrezoEventLogger2;
 global using CVstTime = CDorrezoTime;
+// The configurator's result (its exit code) is DialogInterface's EErr, the same numbers on both
+// sides of the process boundary.
+global using EErr = DialogInterface.EErr;
 
 using System.Runtime.InteropServices;
 
@@ -57,11 +60,14 @@ public enum ESplitMode
 }
 
 /// <summary>
-/// Export state; the values are ExportDlg.SetStatus's codes.
+/// Export state; the values are ExportDlg.SetStatus's codes (EXPORT_NONE: a playback frame, not an
+/// export one).
 /// </summary>
 public enum EExportStatus
 {
+    EXPORT_NONE = 0,
     IN_PROGRESS = 1,
+    COMPLETED = 2,
     ERROR_NO_DATA = 3
 }
 
@@ -75,7 +81,12 @@ public enum ENetworkType
 /// </summary>
 public enum EPlaybackCmd
 {
-    CMD_PAUSE = 2
+    CMD_PLAY = 1,
+    CMD_PAUSE = 2,
+    CMD_REWIND = 3,
+    CMD_FAST_FORWARD = 4,
+    CMD_SKIP_PREVIOUS = 5,
+    CMD_SKIP_NEXT = 6
 }
 
 public enum EPixelFormat
@@ -116,15 +127,6 @@ public enum EDialogId : byte
 }
 
 /// <summary>
-/// The configurator's result, from its exit code.
-/// </summary>
-public enum EErr
-{
-    OK = 0,
-    ERR = 1
-}
-
-/// <summary>
 /// Live state of one camera, filled by CMultiServerInstance.GetCameraStatus.
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
@@ -156,14 +158,28 @@ public struct stNotificationEvent
 {
 }
 
+/// <summary>
+/// One camera of a playback: the server (or group member) it comes from and its camera number on
+/// that server.
+/// </summary>
 [StructLayout(LayoutKind.Sequential)]
 public struct stPlaybackCameraElement
 {
+    public int nServerNo;
+    public int nCamNo;
 }
 
+/// <summary>
+/// Where a playback reads its recordings: a recorder (address, port, user, password) or, with port
+/// 0, a recording file or folder whose path is sAddress. Texts are zero-ended ANSI.
+/// </summary>
 [StructLayout(LayoutKind.Sequential)]
-public struct stServerInfo
+public unsafe struct stServerInfo
 {
+    public fixed sbyte sAddress[260];
+    public int nPort;
+    public fixed sbyte sUser[64];
+    public fixed sbyte sPassword[64];
 }
 
 /// <summary>

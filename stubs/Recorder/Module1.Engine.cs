@@ -230,19 +230,21 @@ internal partial class Module1
     #region Playback viewer, preview, screenshot tools, video display
 
     /// <summary>
-    /// Whether a window position (0 to 3) has an open playback connection.
+    /// Whether a window position (0 to 3) has an open playback connection: the viewer is open and
+    /// the position plays a camera.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool gup(CMultiPlaybackViewer* self, int nPos)
     {
-        return false;
+        return self != null && self->Viewer().HasPosition(nPos);
     }
 
     /// <summary>
-    /// Closes the viewer's connections.
+    /// Closes the viewer's connections: playback, export and event log download stop.
     /// </summary>
     internal static unsafe void guv(CMultiPlaybackViewer* self)
     {
+        self->Viewer().Close();
     }
 
     /// <summary>
@@ -254,8 +256,12 @@ internal partial class Module1
         return gup(self, nPos);
     }
 
+    /// <summary>
+    /// Play, pause, rewind or fast forward at nSpeed, skip back or forward.
+    /// </summary>
     internal static unsafe void gvh(CMultiPlaybackViewer* self, EPlaybackCmd eCmd, int nSpeed)
     {
+        self->Viewer().Command(eCmd, nSpeed);
     }
 
     /// <summary>
@@ -263,23 +269,33 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void gvt(CMultiPlaybackViewer* self)
     {
+        CLogFileDownloader oDownloader = self->Viewer().m_oDownloader;
+        if (oDownloader != null)
+        {
+            oDownloader.Abort();
+        }
     }
 
     /// <summary>
-    /// Whether the event log is still downloading.
+    /// Whether the event log is still downloading or being shown.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool gvu(CMultiPlaybackViewer* self)
     {
-        return false;
-    }
-
-    internal static unsafe void hcd(CPlaybackPreview* self)
-    {
+        CLogFileDownloader oDownloader = self->Viewer().m_oDownloader;
+        return oDownloader != null && oDownloader.bDownloading();
     }
 
     /// <summary>
-    /// Whether the preview is still loading.
+    /// Closes the preview: it draws no more.
+    /// </summary>
+    internal static unsafe void hcd(CPlaybackPreview* self)
+    {
+        self->Preview().m_bClosed = true;
+    }
+
+    /// <summary>
+    /// Whether the preview is still loading; the stand-in draws at once, so never.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool hch(CPlaybackPreview* self)
@@ -287,48 +303,92 @@ internal partial class Module1
         return false;
     }
 
+    /// <summary>
+    /// Brings the preview cells up to the preview time; the scrolling time is not drawn.
+    /// </summary>
     internal static unsafe void hcl(CPlaybackPreview* self, CDorrezoTime* pPreviewTime, CDorrezoTime* pScrollingTime, [MarshalAs(UnmanagedType.U1)] bool bScrollingHours)
     {
+        self->Preview().Update(pPreviewTime->Value());
     }
 
+    /// <summary>
+    /// Shows the whole picture again.
+    /// </summary>
     internal static unsafe void ifk(CScreenshotToolsWrapper* self)
     {
+        self->Tools().Reset();
     }
 
+    /// <summary>
+    /// Centres the view on a point of the window.
+    /// </summary>
     internal static unsafe void ifp(CScreenshotToolsWrapper* self, int nX, int nY)
     {
+        self->Tools().CenterOn(nX, nY);
     }
 
+    /// <summary>
+    /// Zooms the view to a rectangle of the window.
+    /// </summary>
     internal static unsafe void ifq(CScreenshotToolsWrapper* self, int nX1, int nY1, int nX2, int nY2)
     {
+        self->Tools().ZoomTo(nX1, nY1, nX2, nY2);
     }
 
+    /// <summary>
+    /// Zoom in (image move direction 4).
+    /// </summary>
     internal static unsafe void ifs(CScreenshotToolsWrapper* self)
     {
+        self->Tools().ZoomIn();
     }
 
+    /// <summary>
+    /// Zoom out (direction 5, and after a right click).
+    /// </summary>
     internal static unsafe void ift(CScreenshotToolsWrapper* self)
     {
+        self->Tools().ZoomOut();
     }
 
+    /// <summary>
+    /// Move right (direction 3).
+    /// </summary>
     internal static unsafe void ifu(CScreenshotToolsWrapper* self)
     {
+        self->Tools().Move(1f, 0f);
     }
 
+    /// <summary>
+    /// Move down (direction 1).
+    /// </summary>
     internal static unsafe void ifv(CScreenshotToolsWrapper* self)
     {
+        self->Tools().Move(0f, 1f);
     }
 
+    /// <summary>
+    /// Move up (direction 0).
+    /// </summary>
     internal static unsafe void ifw(CScreenshotToolsWrapper* self)
     {
+        self->Tools().Move(0f, -1f);
     }
 
+    /// <summary>
+    /// Move left (direction 2).
+    /// </summary>
     internal static unsafe void ifx(CScreenshotToolsWrapper* self)
     {
+        self->Tools().Move(-1f, 0f);
     }
 
+    /// <summary>
+    /// The window the display paints into.
+    /// </summary>
     internal static unsafe void igi(CVideoDisplaySystem* self, HWND__* hWnd)
     {
+        self->Display().m_hWnd = new IntPtr(hWnd);
     }
 
     internal static unsafe void igl(CVideoDisplaySystem* self)
@@ -353,8 +413,12 @@ internal partial class Module1
     {
     }
 
+    /// <summary>
+    /// Paints what the display shows again, into its current window.
+    /// </summary>
     internal static unsafe void igx(CVideoDisplaySystem* self)
     {
+        self->Display().Repaint();
     }
 
     internal static unsafe void ihg(CVideoDisplaySystem* self)

@@ -158,7 +158,7 @@ internal class CStandInEngine
 }
 
 [StructLayout(LayoutKind.Sequential)]
-public unsafe struct CMultiServerInstance
+public unsafe partial struct CMultiServerInstance
 {
     internal int m_nHandle;
 

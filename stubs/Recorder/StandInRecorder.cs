@@ -224,19 +224,21 @@ internal class CStandInRecorder
     {
         lock (m_oLock)
         {
-            m_oIni.Write("Recorder", "FirstWritten", m_oFirstWritten.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+            // Read again first: the configurator, another process, writes the same file.
+            CStandInIniFile oIni = new CStandInIniFile(FILE_NAME);
+            oIni.Write("Recorder", "FirstWritten", m_oFirstWritten.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
             for (int i = 0; i < m_oCameras.Count; i++)
             {
                 string s = "Camera" + i;
                 CStandInCamera o = m_oCameras[i];
-                m_oIni.Write(s, "Pan", o.m_fPan);
-                m_oIni.Write(s, "Tilt", o.m_fTilt);
-                m_oIni.Write(s, "Zoom", o.m_fZoom);
-                m_oIni.Write(s, "Manual", o.m_bManual);
-                m_oIni.Write(s, "LastAction", o.m_sLastAction);
+                oIni.Write(s, "Pan", o.m_fPan);
+                oIni.Write(s, "Tilt", o.m_fTilt);
+                oIni.Write(s, "Zoom", o.m_fZoom);
+                oIni.Write(s, "Manual", o.m_bManual);
+                oIni.Write(s, "LastAction", o.m_sLastAction);
             }
-            m_oIni.Write("AlarmOutputs", "States", (int)m_nOutputStates);
-            m_oIni.Save();
+            oIni.Write("AlarmOutputs", "States", (int)m_nOutputStates);
+            oIni.Save();
         }
     }
 

@@ -44,23 +44,6 @@ namespace ClientInterface.Tests
         }
 
         [Fact]
-        public void ClickingACameraInTheVideoAreaRaisesButtonCamera()
-        {
-            MainDlg2 oDlg = new MainDlg2();
-            using (Input.Show(oDlg))
-            {
-                int nRaised = 0;
-                oDlg.ButtonCamera += (s, e) => nRaised++;
-                oDlg.SetCameraCount(4);
-
-                VideoSplitWnd oSplit = Input.Find<VideoSplitWnd>(oDlg, "videoSplitWnd1");
-                Input.LeftClickAt(Control.FromHandle(oSplit.GetVideoWnd(2)), 10, 10);
-
-                Assert.Equal(1, nRaised);
-            }
-        }
-
-        [Fact]
         public void SettingsButtonsRaiseButtonConfigWithTheirDialogNumber()
         {
             MainDlg2 oDlg = new MainDlg2();

@@ -37,9 +37,18 @@ namespace ValroZo.Tests
             return ConfiguratorRun.Find<T>(oParent, sName);
         }
 
-        private static void SelectLine(Control oForm, int nLine)
+        /// <summary>
+        /// Selects a line of the form's one list, as a click on it does.
+        /// </summary>
+        private static void SelectLine(Control oParent, int nLine)
         {
-            Find<GalraRo.ConfigurableList>(oForm, "ConfigurableList").SelectLine(nLine);
+            foreach (Control o in oParent.Controls)
+            {
+                if (o is GalraRo.ConfigurableList)
+                    ((GalraRo.ConfigurableList)o).SelectLine(nLine);
+                else
+                    SelectLine(o, nLine);
+            }
         }
 
         /// <summary>
@@ -126,8 +135,8 @@ namespace ValroZo.Tests
 
                 Assert.Equal(EErr.WARNING_RESTART, oRun.Run(8));
 
-                string[] sMonday = oRun.Read("ConfigCamera0", "Schedule0").Split(',');
-                Assert.Equal(new[] { "0", "1", "1", "1", "1", "0" }, sMonday.Skip(31).Take(6));
+                string[] sSunday = oRun.Read("ConfigCamera0", "Schedule0").Split(',');
+                Assert.Equal(new[] { "0", "1", "1", "1", "1", "0" }, sSunday.Skip(31).Take(6));
                 Assert.Equal("2026-12-24:1", oRun.Read("ConfigCamera0", "SpecialDays"));
                 Assert.DoesNotContain("1", oRun.Read("ConfigCamera1", "Schedule0").Split(','));
             }
@@ -225,16 +234,23 @@ namespace ValroZo.Tests
                     ConfiguratorRun.Click(f, "BtnTestTour");
                     sPanAfterTourTest = oRun.Read("Camera0", "Pan");
                     ConfiguratorRun.Click(f, "BtnTestTour");
+                    ConfiguratorRun.Click(f, "BtnPattern");
                     ConfiguratorRun.Click(f, "BtnCamera2");
                     ConfiguratorRun.Click(f, "BtnCamera1");
                     ConfiguratorRun.Click(f, "BtnAccept");
+                });
+
+                oRun.On<PatternForm>(p =>
+                {
+                    ConfiguratorRun.Click(p, "BtnAdd");
+                    ConfiguratorRun.Click(p, "BtnAccept");
                 });
 
                 Assert.Equal(EErr.WARNING_RESTART, oRun.Run(4));
 
                 Assert.Equal("45", sPanAfterStopTest);
                 Assert.Equal("0", sPanAfterTourTest);
-                Assert.Equal("Default:0,1", oRun.Read("ConfigCamera0", "Tours"));
+                Assert.Equal("Default:0,1|Tour pattern 2:", oRun.Read("ConfigCamera0", "Tours"));
             }
         }
 
@@ -257,7 +273,7 @@ namespace ValroZo.Tests
         }
 
         [Fact]
-        public void AChangedProfileIsSavedWithItsHomePreset()
+        public void AChangedProfileIsSavedWithItsHomePresetAndAProfileAdded()
         {
             using (ConfiguratorRun oRun = NewRun())
             {
@@ -267,14 +283,48 @@ namespace ValroZo.Tests
                     oDlg.TrackingModePtz = 0;
                     oDlg.ManualPtzTime = 30;
                     oDlg.HomePreset = 2;
+                    ConfiguratorRun.Click(f, "BtnPattern");
                     ConfiguratorRun.Click(f, "BtnCamera2");
                     ConfiguratorRun.Click(f, "BtnCamera1");
                     ConfiguratorRun.Click(f, "BtnAccept");
                 });
 
+                oRun.On<PatternForm>(p =>
+                {
+                    ConfiguratorRun.Click(p, "BtnAdd");
+                    ConfiguratorRun.Click(p, "BtnAccept");
+                });
+
                 Assert.Equal(EErr.WARNING_RESTART, oRun.Run(6));
 
-                Assert.Equal("Day:1,0,30,-1,-1,-1,-1,-1,2|Night:1,1,-1,-1,-1,-1,-1,-1,0", oRun.Read("ConfigCamera0", "Profiles"));
+                Assert.Equal("Day:1,0,30,-1,-1,-1,-1,-1,2|Night:1,1,-1,-1,-1,-1,-1,-1,0|Profile pattern 3:1,1,-1,-1,-1,-1,-1,-1,0",
+                    oRun.Read("ConfigCamera0", "Profiles"));
+            }
+        }
+
+        [Fact]
+        public void RemovingEveryProfileIsRefused()
+        {
+            using (ConfiguratorRun oRun = NewRun())
+            {
+                oRun.On<ProfileForm>(f =>
+                {
+                    ConfiguratorRun.Click(f, "BtnPattern");
+                    ConfiguratorRun.Click(f, "BtnAccept");
+                });
+                oRun.On<PatternForm>(p =>
+                {
+                    SelectLine(p, 0);
+                    ConfiguratorRun.Click(p, "BtnDelete");
+                    ConfiguratorRun.Click(p, "BtnDelete");
+                    ConfiguratorRun.Click(p, "BtnAccept");
+                    ConfiguratorRun.Click(p, "BtnCancel");
+                });
+
+                Assert.Equal(EErr.WARNING_RESTART, oRun.Run(6));
+
+                Assert.Single(oRun.Messages);
+                Assert.Equal("Day:1,1,-1,-1,-1,-1,-1,-1,0|Night:1,1,-1,-1,-1,-1,-1,-1,0", oRun.Read("ConfigCamera0", "Profiles"));
             }
         }
 

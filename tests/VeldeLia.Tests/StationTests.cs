@@ -190,7 +190,7 @@ namespace VeldeLia.Tests
                 Input.Raise(o.Dlg, "OnOpenWithClient", new SimpleEventArgs(0, 2));
                 string sArgs = Path.Combine(o.m_sDir, "args.txt");
                 Assert.True(Station.WaitFor(() => File.Exists(sArgs) && File.ReadAllText(sArgs).Length > 0));
-                Assert.Equal("-server Recorder -address 127.0.0.1 -port 9393 -user admin -password admin -camera 3", File.ReadAllText(sArgs).Trim());
+                Assert.Equal("-server Recorder -address " + o.Get("cms.ini", "Server0", "Address") + " -port 9393 -camera 3", File.ReadAllText(sArgs).Trim());
             }
         }
 
@@ -219,7 +219,7 @@ namespace VeldeLia.Tests
                 {
                     NotificationSetupDlg d = Input.Find<NotificationSetupDlg>(f, "UINotificationSetupDlg");
                     d.ServerListClear();
-                    stNotifServerElement oServer = new stNotifServerElement { sName = "Depot", sAddressV4 = "127.0.0.1", nPort = 9393, sUsername = "guard", sPassword = "guard" };
+                    stNotifServerElement oServer = new stNotifServerElement { sName = "Depot", sAddressV4 = o.Get("cms.ini", "Server0", "Address"), nPort = 9393, sUsername = "guard", sPassword = "guard" };
                     d.ServerListAdd(ref oServer);
                     d.SetAudio("Chime");
                     Input.Raise(d, "OnButtonTest", new StringEventArgs(0, 0, d.GetAudio()));

@@ -102,7 +102,7 @@ namespace VeldeLia
             this.notificationEmailForm1.SendFrom = "sender@mail.example";
             this.notificationEmailForm1.SendTo = "recipient@mail.com";
             this.notificationEmailForm1.SendToCC = "recipient@mail.com";
-            this.notificationEmailForm1.Size = new Size(345, 482);
+            this.notificationEmailForm1.Size = new Size(653, 354);
             this.notificationEmailForm1.SmtpPort = 25;
             this.notificationEmailForm1.SmtpServer = "smtp.server.com";
             this.notificationEmailForm1.TabIndex = 0;
@@ -114,7 +114,7 @@ namespace VeldeLia
             this.AutoScaleDimensions = new SizeF(96f, 96f);
             this.AutoScaleMode = AutoScaleMode.Dpi;
             this.BackColor = GalraRoDefines.SkinColor.Bkg;
-            this.ClientSize = new Size(357, 489);
+            this.ClientSize = new Size(664, 365);
             this.Controls.Add((Control)this.notificationEmailForm1);
             this.Font = new Font("Tahoma", 9.75f);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;

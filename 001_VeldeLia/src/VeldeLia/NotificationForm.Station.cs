@@ -518,8 +518,9 @@ namespace VeldeLia
         }
 
         /// <summary>
-        /// The client's command line: the server's name, address, port and login, and the camera
-        /// (1 for the first) when there is one; null for a server not configured.
+        /// The client's command line: the server's name, address and port, and the camera (1 for
+        /// the first) when there is one; null for a server not configured. The login stays out of
+        /// the command line, where other users of the machine could read it.
         /// </summary>
         protected unsafe ProcessStartInfo ClientStartInfo(int nServerNo, int nCamNo)
         {
@@ -529,8 +530,7 @@ namespace VeldeLia
             }
             stNotifServerElement oServer = new stNotifServerElement();
             m_pConfigCmsSystem->vGetServer(nServerNo, ref oServer);
-            string sArguments = "-server \"" + oServer.sName + "\" -address " + oServer.sAddressV4 + " -port " + oServer.nPort
-                + " -user \"" + oServer.sUsername + "\" -password \"" + oServer.sPassword + "\"";
+            string sArguments = "-server \"" + oServer.sName + "\" -address " + oServer.sAddressV4 + " -port " + oServer.nPort;
             if (nCamNo >= 0)
             {
                 sArguments += " -camera " + (nCamNo + 1);

@@ -1,7 +1,7 @@
 /*
  * The profile work of ProfileForm: the camera's analysis profiles (the profile patterns: tracking
  * modes, times and home preset) between m_pConfigTemp and the dialog, the profiles edited in the
- * pattern form (none of those the camera's schedule runs may go), and the captions.
+ * pattern form, and the captions.
  */
 namespace ValroZo
 {
@@ -14,7 +14,6 @@ namespace ValroZo
         /// Pattern kind of profiles in the pattern form.
         /// </summary>
         private const int PATTERN_PROFILE = 0;
-        private const int PROFILE_SIZE = 364;
 
         /// <summary>
         /// The camera's profiles, the values of profile m_nPatternNo and the home preset list
@@ -78,65 +77,23 @@ namespace ValroZo
         }
 
         /// <summary>
-        /// Highest profile number the camera's week or special days run.
-        /// </summary>
-        private static int HighestProfileInUse(CStandInCameraPlan oPlan)
-        {
-            int nHighest = 0;
-            foreach (int nProfile in oPlan.m_nSchedule)
-            {
-                nHighest = Math.Max(nHighest, nProfile);
-            }
-            foreach (KeyValuePair<DateTime, int> o in oPlan.m_oSpecialDays)
-            {
-                nHighest = Math.Max(nHighest, o.Value);
-            }
-            return nHighest;
-        }
-
-        /// <summary>
-        /// Edits the camera's profiles in the pattern form; an accepted list replaces them.
+        /// Edits the camera's profiles in the pattern form; an accepted list replaces them, each
+        /// profile kept with its values and an added one with the defaults.
         /// </summary>
         private unsafe void profileDlg1_ButtonPattern(object sender, EventArgs e)
         {
             RefreshFromGUI();
             CStandInCameraPlan oPlan = m_pConfigTemp->Object().Plan(m_nCamNo);
-            CLinkedList* pList = Module1.aza((CLinkedList*)Module1.@new(40uL));
-            stCfgFileProfile* pProfile = (stCfgFileProfile*)Module1.@new(PROFILE_SIZE);
-            PatternForm oForm = new PatternForm();
-            try
+            List<string> oNames;
+            int[] nOriginal;
+            if (PatternForm.EditPatterns(this, m_pInstalledPath, oPlan.m_oProfiles.ConvertAll(o => o.m_sName), PATTERN_PROFILE, ref m_pSubForm, out oNames, out nOriginal))
             {
-                Module1.azd(pList, PROFILE_SIZE);
-                foreach (CStandInProfile oProfile in oPlan.m_oProfiles)
+                List<CStandInProfile> oProfiles = new List<CStandInProfile>();
+                for (int i = 0; i < oNames.Count; i++)
                 {
-                    oProfile.ToRecord(pProfile);
-                    NativeMethods.LinkedListAdd(pList, pProfile);
+                    oProfiles.Add((nOriginal[i] > 0) ? oPlan.m_oProfiles[nOriginal[i] - 1].Copy(oNames[i]) : new CStandInProfile { m_sName = oNames[i] });
                 }
-                m_pSubForm = oForm;
-                oForm.SetInstalledPath(m_pInstalledPath);
-                oForm.SetOriginalConfig(pList, PATTERN_PROFILE, HighestProfileInUse(oPlan));
-                oForm.ShowDialog(this);
-                if (oForm.bSelectedAccept())
-                {
-                    CLinkedList* pModified = null;
-                    oForm.GetModifiedConfig(&pModified);
-                    oPlan.m_oProfiles.Clear();
-                    for (int i = 0; i < Module1.azf(pModified); i++)
-                    {
-                        if (Module1.azh(pModified, i, pProfile))
-                        {
-                            oPlan.m_oProfiles.Add(CStandInProfile.FromRecord(pProfile));
-                        }
-                    }
-                }
-            }
-            finally
-            {
-                m_pSubForm = null;
-                oForm.Dispose();
-                Module1.delete(pProfile, PROFILE_SIZE);
-                CLinkedList.Destruct(pList);
-                Module1.delete(pList, 40uL);
+                oPlan.m_oProfiles = oProfiles;
             }
             FillGUI();
         }
@@ -149,7 +106,7 @@ namespace ValroZo
         {
             base.LoadOemSkin();
             profileDlg1.LoadOemSkin(CStandInObjects.ReadString(m_pInstalledPath), CStandInObjects.ReadString(m_sLang));
-            m_sLabelNoHome = m_oIniFile.Read("PROFILE", "LB_NO_HOME", "No home position");
+            m_sLabelNoHome = m_oIniFile.Read("PROFILE", "LB_NO_HOME", "No home");
             m_sMsgResetProfiles1 = m_oIniFile.Read("PROFILE", "MSG_RESET_PROFILES1", "Reset profiles");
             m_sMsgResetProfiles2 = m_oIniFile.Read("PROFILE", "MSG_RESET_PROFILES2", "All profiles of this camera are replaced by one default profile, and its schedule runs it. Continue?");
         }

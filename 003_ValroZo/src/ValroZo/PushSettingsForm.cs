@@ -81,7 +81,9 @@ namespace ValroZo
                 m_bClosing = false;
                 m_bSelectedAccept = false;
 
-                m_pInstalledPath = null;
+                // SetInstalledPath copies into this 260-byte buffer.
+                m_pInstalledPath = (sbyte*)Module1.cis(260);
+                *m_pInstalledPath = 0;
 
                 m_pPushSettingsOriginal = null;
                 m_pPushSettingsTemp = null;

@@ -60,11 +60,12 @@ namespace ValroZo
 			CStandInConfig oConfig = base.m_pConfigTemp->Object();
 			CStandInIniFile oSystem = oConfig.m_oSystem;
 			const string S = CStandInConfig.SECTION_SYSTEM;
+			// The address label is redrawn by the licence and version setters.
+			systemDlg1.IpAddress = CStandInObjects.ReadString(base.m_pAddress);
 			FillLicenseInfo();
 			systemDlg1.SetVersion(base.m_pServerInfo->nVersion.ToString());
 			systemDlg1.SetVersionCamPack(m_pCamPackVersion[0] != 0, CStandInObjects.ReadString(m_pCamPackVersion));
 			systemDlg1.SystemName = oSystem.Read("Recorder", "Name", "");
-			systemDlg1.IpAddress = CStandInObjects.ReadString(base.m_pAddress);
 			systemDlg1.ControlPort = m_pNetworkSettings->nControlPort;
 			systemDlg1.StreamPort = m_pNetworkSettings->nStreamPort;
 			systemDlg1.RtspPort = m_pNetworkSettings->nRtspPort;
@@ -194,7 +195,8 @@ namespace ValroZo
 		private unsafe void FillLicenseInfo()
 		{
 			systemDlg1.SetLicenseInfo(m_pLicenseInfo->bRegistered != 0, m_pLicenseInfo->nDaysLeft);
-			systemDlg1.SetLicenseCounters(m_pLicenseInfo->nCameraCount, m_pLicenseInfo->nPtzCount, m_pLicenseInfo->nAnalyticsCount);
+			// The dialog's counters: most PTZ, fixed and recording cameras.
+			systemDlg1.SetLicenseCounters(m_pLicenseInfo->nPtzCount, m_pLicenseInfo->nCameraCount, m_pLicenseInfo->nAnalyticsCount);
 		}
 
 		/// <summary>

@@ -9,6 +9,7 @@
 namespace ValroZo
 {
     using System;
+    using System.Collections.Generic;
     using GarneNix;
 
     public partial class TourForm
@@ -17,7 +18,6 @@ namespace ValroZo
         /// Pattern kind of tours in the pattern form.
         /// </summary>
         private const int PATTERN_TOUR = 1;
-        private const int TOUR_PATTERN_SIZE = 8468;
 
         /// <summary>
         /// Set while the test tour runs; each timer tick moves the camera to the next stop.
@@ -107,7 +107,8 @@ namespace ValroZo
         }
 
         /// <summary>
-        /// Edits the camera's tour patterns in the pattern form; an accepted list replaces them.
+        /// Edits the camera's tour patterns in the pattern form; an accepted list replaces them,
+        /// each pattern kept with its stops and an added one empty.
         /// </summary>
         private unsafe void tourDlg1_ButtonPattern(object sender, EventArgs e)
         {
@@ -115,42 +116,16 @@ namespace ValroZo
             tourDlg1.SetTestTourButtonState(0);
             RefreshFromGUI();
             CStandInCameraPlan oPlan = m_pConfigTemp->Object().Plan(m_nCamNo);
-            CLinkedList* pList = NativeMethods.CLinkedList_CTor((CLinkedList*)NativeMethods.@new(40uL));
-            stCfgTourPattern* pPattern = (stCfgTourPattern*)NativeMethods.@new(TOUR_PATTERN_SIZE);
-            PatternForm oForm = new PatternForm();
-            try
+            List<string> oNames;
+            int[] nOriginal;
+            if (PatternForm.EditPatterns(this, m_pInstalledPath, oPlan.m_oTours.ConvertAll(o => o.m_sName), PATTERN_TOUR, ref m_pSubForm, out oNames, out nOriginal))
             {
-                NativeMethods.CLinkedList_Initialize(pList, TOUR_PATTERN_SIZE);
-                foreach (CStandInTour oTour in oPlan.m_oTours)
+                List<CStandInTour> oTours = new List<CStandInTour>();
+                for (int i = 0; i < oNames.Count; i++)
                 {
-                    oTour.ToRecord(pPattern);
-                    NativeMethods.LinkedListAdd(pList, pPattern);
+                    oTours.Add((nOriginal[i] > 0) ? oPlan.m_oTours[nOriginal[i] - 1].Copy(oNames[i]) : new CStandInTour { m_sName = oNames[i] });
                 }
-                m_pSubForm = oForm;
-                oForm.SetInstalledPath(m_pInstalledPath);
-                oForm.SetOriginalConfig(pList, PATTERN_TOUR, 0);
-                oForm.ShowDialog(this);
-                if (oForm.bSelectedAccept())
-                {
-                    CLinkedList* pModified = null;
-                    oForm.GetModifiedConfig(&pModified);
-                    oPlan.m_oTours.Clear();
-                    for (int i = 0; i < NativeMethods.CLinkedList_GetSize(pModified); i++)
-                    {
-                        if (NativeMethods.CLinkedList_GetElementValueAt(pModified, i, pPattern))
-                        {
-                            oPlan.m_oTours.Add(CStandInTour.FromRecord(pPattern));
-                        }
-                    }
-                }
-            }
-            finally
-            {
-                m_pSubForm = null;
-                oForm.Dispose();
-                NativeMethods.delete(pPattern, TOUR_PATTERN_SIZE);
-                CLinkedList.Destruct(pList);
-                NativeMethods.delete(pList, 40uL);
+                oPlan.m_oTours = oTours;
             }
             FillGUI();
         }

@@ -1,7 +1,7 @@
 /*
  * The remaining members of VideoAdjustForm: moving the brightness, contrast and saturation of the
- * camera's current pattern between the configuration copy and the dialog, the captions, the
- * pattern button and the release of the native copy and path buffer.
+ * camera's current pattern between the configuration copy and the dialog, the captions and the
+ * release of the native copy and path buffer (the pattern button: VideoAdjustForm.Pattern.cs).
  */
 namespace ValroZo
 {
@@ -46,13 +46,6 @@ namespace ValroZo
         private unsafe void LoadOemSkin()
         {
             this.videoAdjustDlg1.LoadOemSkin(CStandInObjects.ReadString(this.m_pInstalledPath), "English");
-        }
-
-        /// <summary>
-        /// The pattern list editor belongs to the pattern work; the button opens nothing yet.
-        /// </summary>
-        private void videoAdjustDlg1_ButtonPattern(object sender, EventArgs e)
-        {
         }
 
         /// <summary>

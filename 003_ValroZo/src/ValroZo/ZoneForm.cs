@@ -22,13 +22,11 @@ using VstServerFileDll;
 using VstCommon.Systems;
 using VstCommon.Misc;
 using VstCommon.Products;
-using VstConnectionObject.SystemConnection;
-using VstConnectionObject.ConfigClient;
 using ValroZo;
 
 namespace ValroZo
 {
-	public partial class ZoneForm : CVstConfigCamForm
+	public unsafe partial class ZoneForm : CVstConfigCamForm
 	{
 		/// <summary>
 		/// Editor control that raises every zone, PTZ and button event handled below and supplies
@@ -46,8 +44,9 @@ namespace ValroZo
 		private CVideoDisplaySystem m_pVideoDisplaySystem;
 		private bool m_bOpened;
 		/// <summary>
-		/// Zone type chosen in the editor; SwitchEditingMode treats 3 as privacy and 4 as a
-		/// grid-only type unless perspective rendering is on.
+		/// Zone type chosen in the editor (ZoneDlg's: 0 mask, 1 detection, 2 transition, 3
+		/// perspective, 4 motion, 5 all); SwitchEditingMode treats 3 and, unless perspective
+		/// rendering is on, 4 as grid-only types.
 		/// </summary>
 		private int m_nZoneType;
 		private DialogInterface.ZoneDlg.EPerspectiveMode m_ePerspectiveZoneMode;
@@ -217,7 +216,7 @@ namespace ValroZo
 			// The header video window is registered as a display window, while the main video
 			// window goes to the display system below.
 			IntPtr hWnd = zoneDlg1.GetHeaderVideoWnd();
-			DisplayWindowAdd(hWnd, false, true);
+			DisplayWindowAdd((HWND__*)hWnd.ToPointer(), false, true);
 			// The display system is built only once and reused on later openings; it starts at the
 			// default window size until ResizeGUI moves it.
 			if (m_pVideoDisplaySystem == null)
@@ -319,8 +318,8 @@ namespace ValroZo
 			// m_bOpened is false while the viewer restarts and the GUI refills, and becomes true
 			// only once both are done.
 			m_bOpened = false;
-			m_pLiveViewer.InitEx(m_eNetworkType, m_pAddress, m_nPort, m_nCamNo, m_pUsername, m_pPassword, m_eRtspTunneling);
-			m_pLiveViewer.Start();
+			m_pLiveViewer->InitEx(m_eNetworkType, m_pAddress, m_nPort, m_nCamNo, m_pUsername, m_pPassword, m_eRtspTunneling);
+			m_pLiveViewer->Start();
 			FillGUI();
 			m_bOpened = true;
 		}
@@ -333,7 +332,7 @@ namespace ValroZo
 		{
 			// Always covers 64 camera slots, the same limit that zoneDlg1_ButtonCamera clamps to.
 			for (int i = 0; i < 64; i++)
-				zoneDlg1.SetCameraType(i, (int)m_pSystemConnection.GetCamTypeEx(i));
+				zoneDlg1.SetCameraType(i, (int)m_pSystemConnection->GetCamTypeEx(i));
 			GC.KeepAlive(this);
 		}
 
@@ -348,7 +347,7 @@ namespace ValroZo
 			SetCameraTypes(); //set camera types (fixed/mobile)
 			// The returned value becomes both the current camera number and the editor's
 			// selection.
-			int nNewCamCount = m_pUserPermissionManager.RemoveUnavailableCameras(m_nCamNo);
+			int nNewCamCount = m_pUserPermissionManager->RemoveUnavailableCameras(m_nCamNo);
 			m_nCamNo = nNewCamCount;
 			zoneDlg1.SelectCamera(nNewCamCount);
 			//Gray out the camera number that do not actually exist
@@ -358,8 +357,8 @@ namespace ValroZo
 			// 1.
 			for (int nCamNo = 0; nCamNo < m_nCamCount; nCamNo++)
 			{
-				zoneDlg1.LockCamera(nCamNo, !m_pUserPermissionManager.VideoAvailable(nCamNo));
-				if (m_pUserPermissionManager.AnyPermissionAvailable(nCamNo)) nMaxCamNo = nCamNo;
+				zoneDlg1.LockCamera(nCamNo, !m_pUserPermissionManager->VideoAvailable(nCamNo));
+				if (m_pUserPermissionManager->AnyPermissionAvailable(nCamNo)) nMaxCamNo = nCamNo;
 			}
 			zoneDlg1.CameraCount = nMaxCamNo + 1;
 			GC.KeepAlive(this);
@@ -412,10 +411,10 @@ namespace ValroZo
 			// Every caller shown holds m_hSemaphore2, so this method must not acquire it.
 			if (!(m_pZones == CZonesPtr.Empty))
 			{
-				// Privacy zones, and type 4 without perspective rendering, always get grid-size
+				// Perspective zones, and type 4 without perspective rendering, always get grid-size
 				// mode whatever the editing mode; e.g. type 3 in draw mode calls
 				// SetGridSizeExclusive(3).
-				if (m_nZoneType == 3) //If privacy
+				if (m_nZoneType == 3) //If perspective
 				{
 					m_pZones.SetGridSizeExclusive(3);
 					return;
@@ -610,7 +609,7 @@ namespace ValroZo
 		{
 			// Sends pan and tilt with zoom 0; the zoom slider handler uses the opposite flag
 			// pattern with only the zoom value set.
-			m_pLiveViewer.SetAbsolutePanTiltZoom((int)e.nParam1, (int)e.nParam2, 0, true, true, false);
+			m_pLiveViewer->SetAbsolutePanTiltZoom((int)e.nParam1, (int)e.nParam2, 0, true, true, false);
 			GC.KeepAlive(this);
 		}
 
@@ -618,23 +617,23 @@ namespace ValroZo
 		private void zoneDlg1_PtzStart(object sender, GarneNix.SimpleEventArgs e)
 		{
 			// The direction is cast to byte, so only its low 8 bits reach the viewer.
-			m_pLiveViewer.StartPanTilt((byte)e.nParam1);
+			m_pLiveViewer->StartPanTilt((byte)e.nParam1);
 			GC.KeepAlive(this);
 		}
 
 
 		private void zoneDlg1_PtzStop(object sender, System.EventArgs e)
 		{
-			m_pLiveViewer.StopPanTilt();
+			m_pLiveViewer->StopPanTilt();
 			GC.KeepAlive(this);
 		}
 	
 	
 		private void zoneDlg1_PatternChanged(object sender, GarneNix.SimpleEventArgs e)
 		{
-			// Privacy zones reload every selected pattern. Otherwise the GUI is read back under
-			// the old pattern number and refilled under the new one.
-			if (m_nZoneType == 3) //In privacy zone mode
+			// The all-types view reloads the selected pattern of every type. Otherwise the GUI is
+			// read back under the old pattern number and refilled under the new one.
+			if (m_nZoneType == 5) //In all zone types mode
 				AllZonesLoadSelectedPatterns();
 			else
 			{
@@ -717,7 +716,7 @@ namespace ValroZo
 
 		private void zoneDlg1_ZoomSliderChanged(object sender, GarneNix.SimpleEventArgs e)
 		{
-			m_pLiveViewer.SetAbsolutePanTiltZoom(0, 0, (int)e.nParam1, false, false, true);
+			m_pLiveViewer->SetAbsolutePanTiltZoom(0, 0, (int)e.nParam1, false, false, true);
 			GC.KeepAlive(this);
 		}
 
@@ -851,7 +850,7 @@ namespace ValroZo
 		{
 			// Negative indices are ignored and never sent to the viewer.
 			if (e.nParam1 >= 0) //Real preset index
-				m_pLiveViewer.CallPreset((int)e.nParam1);
+				m_pLiveViewer->CallPreset((int)e.nParam1);
 			GC.KeepAlive(this);
 		}
 

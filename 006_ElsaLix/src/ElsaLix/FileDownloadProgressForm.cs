@@ -1,14 +1,18 @@
 /*
  * Progress window of a file download, the base of SoftwareUpgradeProgressForm: the progress
  * dialog with its button, whose label (m_sBtnClose once the download has ended) and description
- * the derived form sets. When a download is complete OnDownloadCompleted handles the file, and
- * the result reaches the owner through OnDownloadDone. Starting the download itself is left to the
- * software upgrade work.
+ * the derived form sets. DownloadFile fetches a file into the temporary folder while the window
+ * shows its progress; a failure is shown in the window, and a complete file goes to
+ * OnDownloadCompleted, whose result reaches the owner through OnDownloadDone. The button hides the
+ * window and stops a download in progress.
  */
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
+using System.Net;
 using System.Windows.Forms;
+using VstTools;
 
 namespace ElsaLix
 {
@@ -20,6 +24,9 @@ namespace ElsaLix
         protected ClientInterface.ProgressDlg UIProgressDlg;
         private System.ComponentModel.IContainer components = null;
         protected string m_sBtnClose;
+        private WebClient m_oWebClient;
+        private string m_sTempPath;
+        private string m_sDownloadedFile;
 
         public FileDownloadProgressForm(bool bEmbeddedMode)
         {
@@ -60,18 +67,60 @@ namespace ElsaLix
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && components != null)
+            if (disposing)
             {
-                components.Dispose();
+                m_oWebClient?.Dispose();
+                components?.Dispose();
             }
             base.Dispose(disposing);
         }
 
         /// <summary>
-        /// Captions of the window, left to the software upgrade work: the design-time texts stay.
+        /// The label of the button once the download has ended, from Main.ini.
         /// </summary>
         public unsafe void LoadOemSkin(sbyte* pInstalledPath, sbyte* pLang)
         {
+            CIniFileTools oIniFile = new CIniFileTools();
+            oIniFile.SetNewPathAndFileName(new string(pInstalledPath), "\\Captions\\" + new string(pLang) + "\\", "Main.ini");
+            m_sBtnClose = oIniFile.Read("BUTTONS", "BTN_CLOSE", m_sBtnClose);
+        }
+
+        /// <summary>
+        /// Downloads sUrl into the temporary folder while this window shows modally over parent.
+        /// </summary>
+        protected void DownloadFile(Form parent, string sUrl)
+        {
+            m_sTempPath = Path.GetTempPath();
+            m_sDownloadedFile = Path.Combine(m_sTempPath, Path.GetFileName(new Uri(sUrl).LocalPath));
+            UIProgressDlg.SetProgress(0);
+            UIProgressDlg.SetDesc(Path.GetFileName(m_sDownloadedFile));
+            m_oWebClient?.Dispose();
+            m_oWebClient = new WebClient();
+            m_oWebClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.WebClient_DownloadProgressChanged);
+            m_oWebClient.DownloadFileCompleted += new AsyncCompletedEventHandler(this.WebClient_DownloadFileCompleted);
+            m_oWebClient.DownloadFileAsync(new Uri(sUrl), m_sDownloadedFile);
+            ShowDialog(parent);
+        }
+
+        private void WebClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
+        {
+            UIProgressDlg.SetProgress(e.ProgressPercentage);
+        }
+
+        private void WebClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+            if (e.Cancelled)
+            {
+                return;
+            }
+            if (e.Error != null)
+            {
+                SetButtonLabel(m_sBtnClose);
+                SetDescToFront(e.Error.Message);
+                return;
+            }
+            UIProgressDlg.SetProgress(100);
+            OnDownloadCompleted(m_sTempPath, m_sDownloadedFile);
         }
 
         public void SetButtonLabel(string sLabel)
@@ -98,6 +147,7 @@ namespace ElsaLix
 
         private void UIProgressDlg_ButtonProgressCancel(object sender, EventArgs e)
         {
+            m_oWebClient?.CancelAsync();
             Hide();
         }
     }

@@ -304,6 +304,7 @@ namespace ElsaLix
         {
             bool bConnected = m_pMultiServerInstance->IsConnected();
             UIMainDlg.SetConnectionState(bConnected);
+            RefreshConfigurator();
             FillCameraNames();
             // The video area shows the cameras of monitor 0.
             int[] nDisplayOrder = new int[m_pMultiServerInstance->GetCameraCount()];

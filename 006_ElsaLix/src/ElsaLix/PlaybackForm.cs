@@ -568,9 +568,25 @@ namespace ElsaLix
             SwitchCamera(m_nCamIdx[m_nWndPos]);
                       
         }
-        private void ShowExportDialog()
+        /// <summary>
+        /// The export's progress dialog, modal until the export ends and the user closes it, or the
+        /// user aborts it, which stops the export.
+        /// </summary>
+        private unsafe void ShowExportDialog()
         {
-        }                
+            m_pExportForm = new ExportForm(m_bEmbeddedMode);
+            m_pExportForm.SetInstalledPath(m_pInstalledPath);
+            m_pExportForm.SetStartTime(Module1.ggd(m_pExportStartTime), Module1.gge(m_pExportStartTime), Module1.ggf(m_pExportStartTime), Module1.ggh(m_pExportStartTime), Module1.ggi(m_pExportStartTime), Module1.ggj(m_pExportStartTime), Module1.ggk(m_pExportStartTime));
+            m_pExportForm.SetStopTime(Module1.ggd(m_pExportEndTime), Module1.gge(m_pExportEndTime), Module1.ggf(m_pExportEndTime), Module1.ggh(m_pExportEndTime), Module1.ggi(m_pExportEndTime), Module1.ggj(m_pExportEndTime), Module1.ggk(m_pExportEndTime));
+            m_pExportForm.ShowDialog(this);
+            if (m_bExporting)
+            {
+                m_pMultiPlaybackViewer->AbortExport();
+                m_bExporting = false;
+            }
+            m_pExportForm.Dispose();
+            m_pExportForm = null;
+        }
 
         protected override void WndProc(ref Message m)
         {

@@ -44,7 +44,7 @@ namespace ElsaLix
                 WebClient client = new WebClient();
                 string request;
 
-                request = @"https://connect.example/services/services.php?action=CheckUpdate&productID=YOUR_PRODUCT_ID&requestVersion=" + nVersion.ToString() + "&platform=VW_CLIENT-A";
+                request = m_sUpgradeUrl + "/services/services.php?action=CheckUpdate&productID=YOUR_PRODUCT_ID&requestVersion=" + nVersion.ToString() + "&platform=VW_CLIENT-A";
                 string s = client.UploadString(request, "");
 
                 string[] ss = s.Split(',');
