@@ -1,9 +1,10 @@
 /*
  * Stand-in for the configuration engine's native records and handles that the configurator's
  * forms hold pointers to: window and module handles, the wizard's per-camera record, the drive
- * list, the licence, registration, network and record-resolution records, the notification
- * settings, user account, preset and pattern items, the error message. Their sizes are those the
- * forms allocate and free; fields are given where the forms or the stand-ins read them.
+ * list, the licence, network and record-resolution records, the preset and pattern items, the
+ * error message (the registration, user account and notification records are in SystemRecords).
+ * Their sizes are those the forms allocate and free; fields are given where the forms or the
+ * stand-ins read them.
  */
 using System;
 using System.Runtime.InteropServices;
