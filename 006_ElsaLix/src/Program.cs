@@ -1,7 +1,8 @@
 /*
  * Entry point of the client (ElsaLix.exe): builds the main window from the command line and runs
- * it. Switches: -autologoff (idle logoff after a minute without input) and -fullscreen (start full
- * screen); '/' may stand for '-'. With -player it runs the player's start window instead, which
+ * it. Switches: -autologoff (idle logoff after a minute without input), -fullscreen (start full
+ * screen) and -server NAME [-camera N] (start on that server; camera N, from 1, is selected once
+ * connected); '/' may stand for '-'. With -player it runs the player's start window instead, which
  * opens at once the recording named by -file=PATH, -folder=PATH or -recorder=ADDRESS:PORT (with
  * -user=NAME and -password=PASSWORD).
  */
@@ -74,10 +75,21 @@ namespace ElsaLix
         {
             bool bAutoLogoffEnabled = false;
             bool bLaunchFullScreen = false;
-            foreach (string sArg in oArgs)
+            string sServerName = null;
+            int nDefaultCam = 0;
+            for (int i = 0; i < oArgs.Length; i++)
             {
-                string sSwitch = sArg.TrimStart('-', '/').ToLowerInvariant();
-                if (sSwitch == "autologoff")
+                string sSwitch = oArgs[i].TrimStart('-', '/').ToLowerInvariant();
+                string sNext = (i + 1 < oArgs.Length) ? oArgs[i + 1] : "";
+                if (sSwitch == "server")
+                {
+                    sServerName = sNext;
+                }
+                else if (sSwitch == "camera")
+                {
+                    int.TryParse(sNext, out nDefaultCam);
+                }
+                else if (sSwitch == "autologoff")
                 {
                     bAutoLogoffEnabled = true;
                 }
@@ -86,7 +98,12 @@ namespace ElsaLix
                     bLaunchFullScreen = true;
                 }
             }
-            return new MainForm(bAutoLogoffEnabled, bLaunchFullScreen);
+            MainForm oForm = new MainForm(bAutoLogoffEnabled, bLaunchFullScreen);
+            if (sServerName != null)
+            {
+                oForm.SetCmdLineServer(sServerName, nDefaultCam);
+            }
+            return oForm;
         }
     }
 }

@@ -13,6 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Net;
 
 internal class CStandInCamera
@@ -94,13 +95,25 @@ internal class CStandInRecorder
     /// <summary>
     /// The recorder of this machine, read from its file on first use.
     /// </summary>
+    /// <summary>
+    /// Time of the last write of recorder.ini that this process has read or made.
+    /// </summary>
+    private static DateTime m_oLoadedWriteTime;
+
+    private static string StatePath()
+    {
+        return Path.Combine(CStandInIniFile.StateFolder(), FILE_NAME);
+    }
+
     public static CStandInRecorder Instance()
     {
         lock (m_oLock)
         {
-            if (m_oInstance == null)
+            // The configurator, another process, may have saved the recorder's state since.
+            if (m_oInstance == null || File.GetLastWriteTimeUtc(StatePath()) != m_oLoadedWriteTime)
             {
                 m_oInstance = new CStandInRecorder();
+                m_oLoadedWriteTime = File.GetLastWriteTimeUtc(StatePath());
             }
             return m_oInstance;
         }
@@ -239,6 +252,7 @@ internal class CStandInRecorder
             }
             oIni.Write("AlarmOutputs", "States", (int)m_nOutputStates);
             oIni.Save();
+            m_oLoadedWriteTime = File.GetLastWriteTimeUtc(StatePath());
         }
     }
 

@@ -117,7 +117,7 @@ namespace ElsaLix
             {
                 UIMainDlg.AddGroup(m_pConfigClientSystem->sGetGroupName(i));
             }
-            UIMainDlg.SelectServer(0);
+            UIMainDlg.SelectServer(CmdLineServerNo());
             FillRememberMe(UIMainDlg.GetSelectedServer());
 
             // Monitor 0 is the live video of this window, 1 to 8 the secondary monitor windows.
@@ -568,6 +568,10 @@ namespace ElsaLix
             string sPassword = UIMainDlg.Password;
             ShowHourglass(5000u);
             bool bConnected = m_pMultiServerInstance->Connect(nServerNo, sUser, sPassword);
+            if (bConnected)
+            {
+                SelectCmdLineCamera(nServerNo);
+            }
             if (bConnected && UIMainDlg.GetCheckRemember())
             {
                 m_pConfigClientSystem->vSetRememberMe(nServerNo, true, sUser, sPassword);

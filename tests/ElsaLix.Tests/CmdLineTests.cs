@@ -1,0 +1,22 @@
+using Xunit;
+
+namespace ElsaLix.Tests
+{
+    public class CmdLineTests
+    {
+        [Fact]
+        public void TheStationsServerAndCameraAreSelected()
+        {
+            using (Client c = new Client("-server", "Old recorder"))
+            {
+                Assert.Equal(1, c.Dlg.GetSelectedServer());
+            }
+            using (Client c = new Client("-server", "Recorder", "-camera", "3"))
+            {
+                c.Connect(0);
+                Assert.Equal(2, c.Field<int>("m_nCurrentCamIdx"));
+                Assert.Equal(2, c.MainSplit.GetSelectedCamera());
+            }
+        }
+    }
+}
