@@ -3,8 +3,8 @@
  * it. Switches: -autologoff (idle logoff after a minute without input), -fullscreen (start full
  * screen) and -server NAME [-camera N] (start on that server; camera N, from 1, is selected once
  * connected); '/' may stand for '-'. With -player it runs the player's start window instead, which
- * opens at once the recording named by -file=PATH, -folder=PATH or -recorder=ADDRESS:PORT (with
- * -user=NAME and -password=PASSWORD).
+ * opens at once the recording named by -file PATH, -folder PATH or -recorder ADDRESS:PORT (with
+ * -user NAME and -password PASSWORD).
  */
 using System;
 using System.Runtime.CompilerServices;
@@ -41,12 +41,10 @@ namespace ElsaLix
             string sPassword = "";
             int nOpenType = -1;
             string sSource = null;
-            foreach (string sArg in oArgs)
+            for (int i = 0; i < oArgs.Length; i++)
             {
-                string sSwitch = sArg.TrimStart('-', '/');
-                int nEqual = sSwitch.IndexOf('=');
-                string sName = (nEqual > 0 ? sSwitch.Substring(0, nEqual) : sSwitch).ToLowerInvariant();
-                string sValue = nEqual > 0 ? sSwitch.Substring(nEqual + 1) : "";
+                string sName = oArgs[i].TrimStart('-', '/').ToLowerInvariant();
+                string sValue = (i + 1 < oArgs.Length) ? oArgs[i + 1] : "";
                 if (sName == "file" || sName == "folder" || sName == "recorder")
                 {
                     nOpenType = (sName == "file") ? ClientInterface.PlayerOpenDlg.OPEN_FILE : (sName == "folder") ? ClientInterface.PlayerOpenDlg.OPEN_FOLDER : ClientInterface.PlayerOpenDlg.OPEN_NETWORK;

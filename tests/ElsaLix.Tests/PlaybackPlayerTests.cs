@@ -46,7 +46,7 @@ namespace ElsaLix.Tests
         [Fact]
         public void PlayerOpensTheRecordingFolderOfItsCommandLine()
         {
-            using (PlayerOpenForm p = Program.CreatePlayerOpenForm(new[] { "-player", "-folder=" + m_sDir }))
+            using (PlayerOpenForm p = Program.CreatePlayerOpenForm(new[] { "-player", "-folder", m_sDir }))
             {
                 p.Show();
                 PlaybackTests.Until(() => Playback(p) != null && Playback(p).Visible);

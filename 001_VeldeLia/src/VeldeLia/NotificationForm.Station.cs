@@ -461,7 +461,7 @@ namespace VeldeLia
             {
                 return true;
             }
-            using (PasswordForm oForm = new PasswordForm())
+            using (PasswordForm oForm = new PasswordForm(false))
             {
                 oForm.ShowDialog(this);
                 return oForm.bAccepted() && oForm.Password == sPassword;
