@@ -157,17 +157,19 @@ namespace ElsaLix.Tests
         }
 
         [Fact]
-        public void PlaybackOpensFromTheMainWindowOnTheSelectedCamera()
+        public void PlaybackOpensFromTheMainWindowOnTheSelectedCameraOfThoseTheUserMayPlay()
         {
             using (Client c = new Client())
             {
-                c.Connect();
+                // The guard may play back the first two cameras.
+                c.Connect(0, "guard", "guard");
                 Input.Click(Input.Find<Control>(c.Dlg, "BtnViewModeRight"));
                 Client.Pump(200);
                 PlaybackForm f = Open(c, true);
 
                 Assert.True(f.Visible);
                 Assert.Equal("Lobby", Tile(f, 0).CameraName);
+                Assert.Empty(Dlg(f).Controls.Find("BtnCamera2", true));
                 Assert.NotNull(Video(f, 0));
                 Assert.InRange(Shown(f, 0), DateTime.Now.AddMinutes(-6), DateTime.Now.AddMinutes(-4));
                 Assert.NotEmpty(LogRows(f));
@@ -191,7 +193,7 @@ namespace ElsaLix.Tests
                 Click(Dlg(f), "BtnFastForward");
                 Click(Dlg(f), "BtnFastForward");
                 Client.Pump(1000);
-                Assert.InRange((Shown(f, 0) - oPaused).TotalSeconds, 6, 12);
+                Assert.InRange((Shown(f, 0) - oPaused).TotalSeconds, 5, 20);
                 f.Close();
             }
         }

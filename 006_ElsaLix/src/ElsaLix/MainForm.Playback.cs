@@ -1,7 +1,7 @@
 /*
- * MainForm's Playback button: opens the playback of the connected server or group, starting with
- * the selected camera, beside the live view. While it is open the button brings it to the front;
- * closing it forgets it.
+ * MainForm's Playback button: opens the playback of the connected server or group, with the
+ * cameras the user may play back and starting with the selected one, beside the live view. While
+ * it is open the button brings it to the front; closing it forgets it.
  */
 using System;
 using System.Windows.Forms;
@@ -24,13 +24,25 @@ namespace ElsaLix
             }
             m_pPlaybackForm = new PlaybackForm(m_bEmbeddedMode, m_bClientIotMode, m_pInstalledPath, m_sLang, &oServerInfo);
             m_pPlaybackForm.ClearCameraList();
+            // Only the cameras the user may play back; the selected one is the first shown.
+            CUserPermissionManager* pPermissions = m_pMultiServerInstance->GetUserPermissionManager();
             stPlaybackCameraElement oCameraElement;
+            int nCount = 0;
+            int nInitialCamera = 0;
             for (int i = 0; i < m_pMultiServerInstance->GetCameraCount(); i++)
             {
-                m_pMultiServerInstance->GetPlaybackCamera(i, &oCameraElement);
-                m_pPlaybackForm.AddCamera(&oCameraElement);
+                if (Module1.hzu(pPermissions, i))
+                {
+                    if (i == m_nCurrentCamIdx)
+                    {
+                        nInitialCamera = nCount;
+                    }
+                    m_pMultiServerInstance->GetPlaybackCamera(i, &oCameraElement);
+                    m_pPlaybackForm.AddCamera(&oCameraElement);
+                    nCount++;
+                }
             }
-            m_pPlaybackForm.SetInitialCamera(m_nCurrentCamIdx);
+            m_pPlaybackForm.SetInitialCamera(nInitialCamera);
             m_pPlaybackForm.EnableLogPanel(true);
             m_pPlaybackForm.FormClosed += new FormClosedEventHandler(PlaybackForm_FormClosed);
             m_pPlaybackForm.Show(this);
