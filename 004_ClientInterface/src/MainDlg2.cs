@@ -1506,8 +1506,16 @@ namespace ClientInterface
             HandleCameraDraggedEvent(e);
         }
 
+        /// <summary>
+        /// The renderer that owns the video windows reorders the cameras as it handles the same drop,
+        /// so the order change begins now and ends once this event is over (nParam1 1 when the
+        /// title was dropped on no tile).
+        /// </summary>
         private void HandleCameraDraggedEvent(GarneNix.CameraDraggedEventArgs e)
         {
+            OnCameraOrderChangeBegin(new SimpleEventArgs(0, 0));
+            long nUnchanged = (e.nDstCam < 0) ? 1 : 0;
+            BeginInvoke(new MethodInvoker(delegate { OnCameraOrderChanged(new SimpleEventArgs(nUnchanged, 0)); }));
         }
 
         private void MonitorCameraRightClickEvent(object sender, GarneNix.SimpleEventArgs e)

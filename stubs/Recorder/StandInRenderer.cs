@@ -242,6 +242,19 @@ internal class CStandInRenderer
                 m_oEngine.Notify(ENotify.CALLBACK_SELECTED_CAMERA, (uint)m_oEngine.m_nSelectedCamera);
             }
         };
+        oSplit.CameraDraggedEvent += delegate (object sender, CameraDraggedEventArgs e)
+        {
+            // A title dropped on another tile of the same window swaps the two cameras.
+            int[] oCameras = m_oEngine.MonitorCameras(nMonitor);
+            if (m_oEngine.m_bConnected && e.nSrcCam >= 0 && e.nSrcCam < oCameras.Length && e.nDstCam >= 0 && e.nDstCam < oCameras.Length)
+            {
+                int nSrc = Array.IndexOf(m_oEngine.m_nDisplayOrder, oCameras[(int)e.nSrcCam]);
+                int nDst = Array.IndexOf(m_oEngine.m_nDisplayOrder, oCameras[(int)e.nDstCam]);
+                m_oEngine.m_nDisplayOrder[nSrc] = oCameras[(int)e.nDstCam];
+                m_oEngine.m_nDisplayOrder[nDst] = oCameras[(int)e.nSrcCam];
+                Render();
+            }
+        };
         oSplit.MousePtzBeginEvent += delegate (object sender, PositionEventArgs e)
         {
             m_bDragging = true;
