@@ -840,6 +840,12 @@ namespace ClientInterface
 				}));
 				return;
 			}
+			// A positive direction goes to the next camera and a negative one to the previous, as
+			// the arrow buttons do.
+			if (nDirection > 0)
+				OnButtonNextCamera(new System.EventArgs());
+			else if (nDirection < 0)
+				OnButtonPreviousCamera(new System.EventArgs());
 		}
 
 		public int GetSelectedPreset()

@@ -280,7 +280,7 @@ namespace ElsaLix.Tests
         }
 
         [Fact]
-        public void TheJoystickMovesTheCameraAndCallsPresets()
+        public void TheJoystickMovesTheCameraCallsPresetsAndSwitchesCameras()
         {
             using (Client c = new Client())
             {
@@ -294,6 +294,11 @@ namespace ElsaLix.Tests
                 CStandInJoystick.Send(2, 2, 0, 0);
                 Client.Pump(200);
                 Assert.Equal("-60", c.Get("recorder.ini", "Camera0", "Pan"));
+
+                CStandInJoystick.Send(3, 1, 0, 0);
+                Assert.Equal(1, c.Field<int>("m_nCurrentCamIdx"));
+                CStandInJoystick.Send(3, -1, 0, 0);
+                Assert.Equal(0, c.Field<int>("m_nCurrentCamIdx"));
             }
         }
 
