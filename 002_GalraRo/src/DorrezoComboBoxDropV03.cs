@@ -248,6 +248,16 @@ namespace GalraRo
         /// on clicks.
         /// </summary>
         protected override bool ShowWithoutActivation { get { return true; } }
+        /// <summary>
+        /// Every Hide() ends the modal list; it ends it through DialogResult, since under Mono a
+        /// modal form ended by hiding leaves its owner disabled.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal && DialogResult == DialogResult.None)
+                DialogResult = DialogResult.Cancel;
+            else base.SetVisibleCore(value);
+        }
 
         private void DorrezoComboBoxDropV03_MouseDown(object sender, MouseEventArgs e)
         {

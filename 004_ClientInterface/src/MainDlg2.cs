@@ -1537,6 +1537,8 @@ namespace ClientInterface
         {
             if (e.ClickedItem.Name == "MenuOrganize")
             {
+                // The menu closes before the modal dialog opens.
+                contextMenuStrip1.Close();
                 SimpleEventArgs ee = new SimpleEventArgs(0, 0);
                 OnMenuOrganizeClicked(ee);
             }

@@ -859,6 +859,7 @@ namespace ClientInterface
                 }
                 else if(e.ClickedItem.Name == "MenuIgnore")
                 {
+                    contextMenuStrip1.Close(); // before the modal dialog opens
                     NotificationEventArgs containerData = PrepareEventNotification(nIndex);
                     OnIgnoreEvents(containerData);
                 }

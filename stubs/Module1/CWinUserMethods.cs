@@ -19,7 +19,16 @@ internal class CWinUserMethods
         Form oForm = Control.FromHandle((IntPtr)hWnd)?.FindForm();
         if (oForm == null || Msg != WM_CLOSE)
             return 0;
-        oForm.BeginInvoke(new MethodInvoker(oForm.Close));
+        // Windows closes a disabled window too, where Mono's Form ignores the close: the form is
+        // enabled for it, and disabled again when the close is cancelled.
+        oForm.BeginInvoke(new MethodInvoker(delegate
+        {
+            bool bEnabled = oForm.Enabled;
+            oForm.Enabled = true;
+            oForm.Close();
+            if (!oForm.IsDisposed)
+                oForm.Enabled = bEnabled;
+        }));
         return 1;
     }
 

@@ -133,15 +133,17 @@ namespace ElsaLix.Tests
         }
 
         /// <summary>
-        /// Closes the window the way a user does (twice: the first close saves and stops, the
-        /// second shuts down).
+        /// Closes the window the way a user does, with one close request.
         /// </summary>
         public void Close()
         {
-            for (int i = 0; i < 2 && !Form.IsDisposed; i++)
+            if (!Form.IsDisposed)
             {
                 Form.Close();
-                Pump(200);
+            }
+            for (int i = 0; i < 20 && !Form.IsDisposed; i++)
+            {
+                Pump(100);
             }
         }
 

@@ -369,7 +369,7 @@ namespace ElsaLix.Tests
         }
 
         [Fact]
-        public void ClosingAsksForTheQuitPassword()
+        public void OneCloseRequestQuitsAfterTheQuitPassword()
         {
             Action<Client> oSetup = o =>
             {

@@ -42,6 +42,44 @@ namespace GalraRo.Tests
             }
         }
 
+        /// <summary>
+        /// Whether the window system lets the form take input (Mono's own record of the window).
+        /// </summary>
+        private static bool TakesInput(Form oForm)
+        {
+            Type t = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            return (bool)t.GetMethod("IsEnabled", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(null, new object[] { oForm.Handle });
+        }
+
+        [Fact]
+        public void APickOrADismissLeavesTheOwnerUsable()
+        {
+            using (Form oForm = new Form())
+            {
+                KeyCombo oCombo = ShowCombo(oForm, "a", "b", "c");
+                oCombo.SelectedIndex = 0;
+                // A click on the second row picks it; a click outside the list dismisses it.
+                foreach (int nRowY in new[] { 1, -50 })
+                {
+                    Timer oTimer = new Timer { Interval = 300 };
+                    oTimer.Tick += (s, e) =>
+                    {
+                        oTimer.Stop();
+                        Form f = System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<DorrezoComboBoxDropV03>(Application.OpenForms), d => d.Visible);
+                        int nY = nRowY < 0 ? nRowY : f.ClientSize.Height / 2;
+                        Cursor.Position = f.PointToScreen(new System.Drawing.Point(10, nY));
+                        MouseEventArgs m = new MouseEventArgs(MouseButtons.Left, 1, 10, nY, 0);
+                        typeof(Control).GetMethod(nRowY < 0 ? "OnMouseDown" : "OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { m });
+                    };
+                    oTimer.Start();
+                    oCombo.Key(Keys.Space);
+                    Application.DoEvents();
+                    Assert.True(TakesInput(oForm));
+                    Assert.Equal(1, oCombo.SelectedIndex);
+                }
+            }
+        }
+
         [Fact]
         public void AllRowInTheOpenDropChecksEveryItem()
         {

@@ -145,6 +145,17 @@ namespace ElsaLix
         {
         }
 
+        /// <summary>
+        /// Hiding the modal window ends it through DialogResult, since under Mono a modal form
+        /// ended by hiding leaves its owner disabled.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal && DialogResult == DialogResult.None)
+                DialogResult = DialogResult.Cancel;
+            else base.SetVisibleCore(value);
+        }
+
         private void UIProgressDlg_ButtonProgressCancel(object sender, EventArgs e)
         {
             m_oWebClient?.CancelAsync();

@@ -224,6 +224,11 @@ namespace ElsaLix
                     }
                 }
             }
+            // Stopped by an accepted close: the second close takes the shutdown branch.
+            if (m_bClosing)
+            {
+                BeginInvoke(new MethodInvoker(PerformLegitClose));
+            }
         }
 
         /// <summary>

@@ -799,8 +799,8 @@ namespace ElsaLix
                         pFormPositionManager.SaveWindowPositionning(this, 0L, (CConfigSystemBase*)m_pConfigClientSystem, 0, 0);
                     }
                     // The close is cancelled even here; setting m_bClosing and m_bThreadStop makes
-                    // the next FormClosing take the shutdown branch once the interface thread has
-                    // stopped.
+                    // the next FormClosing take the shutdown branch: the interface thread issues
+                    // that close once it has stopped.
                     m_bClosing = true;
                     m_bThreadStop = true;
                     e.Cancel = true;
