@@ -304,11 +304,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Brings the preview cells up to the preview time; the scrolling time is not drawn.
+    /// Brings the preview cells up to the preview time, then draws the hovered cell for the
+    /// scrolling time (an hour cell with bScrollingHours, else a minute cell).
     /// </summary>
     internal static unsafe void hcl(CPlaybackPreview* self, CDorrezoTime* pPreviewTime, CDorrezoTime* pScrollingTime, [MarshalAs(UnmanagedType.U1)] bool bScrollingHours)
     {
         self->Preview().Update(pPreviewTime->Value());
+        self->Preview().Scroll(pScrollingTime->Value(), bScrollingHours);
     }
 
     /// <summary>

@@ -11,8 +11,8 @@
  * window position for that time to the video callback (Module1.hif), null where nothing was
  * recorded. An export writes one frame a second of its range and reports through the same
  * callback. Skip back and forward move the time by SKIP_SECONDS. The preview draws the frames at
- * half past each hour of the day and at each minute of the hour into the grid cells; the scrolling
- * preview is not drawn.
+ * half past each hour of the day and at each minute of the hour into the grid cells, and the
+ * hovered cell (the scrolling preview) at its own time.
  */
 using System;
 using System.Collections.Generic;
@@ -136,8 +136,8 @@ public unsafe struct CMultiPlaybackViewer
 
     /// <summary>
     /// Opens the source of pServerInfo with the cameras of pCameraElement (nCameraCount 0: all of
-    /// the source's cameras); the playback starts five minutes before now, or at the first frame
-    /// of the files.
+    /// the source's cameras) that the recorder's user may play back; the playback starts five
+    /// minutes before now, or at the first frame of the files.
     /// </summary>
     public void Open(stServerInfo* pServerInfo, stPlaybackCameraElement* pCameraElement, int nCameraCount)
     {
@@ -304,9 +304,11 @@ internal class CStandInPlaybackViewer
         else
         {
             CStandInRecorder oRecorder = CStandInRecorder.Instance();
+            CStandInUser oUser = null;
             if (oRecorder.Answers(sAddress, pServerInfo->nPort))
             {
-                m_bAccessRefused = oRecorder.Authenticate(new string(pServerInfo->sUser), new string(pServerInfo->sPassword)) == null;
+                oUser = oRecorder.Authenticate(new string(pServerInfo->sUser), new string(pServerInfo->sPassword));
+                m_bAccessRefused = oUser == null;
                 m_bConnected = !m_bAccessRefused;
             }
             if (m_bConnected)
@@ -316,13 +318,14 @@ internal class CStandInPlaybackViewer
                 for (int i = 0; i < (nCameraCount > 0 ? nCameraCount : oRecorder.m_oCameras.Count); i++)
                 {
                     int nCamNo = (nCameraCount > 0) ? pCameraElement[i].nCamNo : i;
-                    if (oRecorder.Camera(nCamNo) != null)
+                    if (oRecorder.Camera(nCamNo) != null && oUser.HasCameraRight("Playback", nCamNo))
                     {
                         m_oCameraNos.Add(nCamNo);
                         m_oNames.Add(oRecorder.Camera(nCamNo).m_sName);
                     }
                 }
                 m_oTime = DateTime.Now.AddMinutes(-5);
+                m_bConnected = m_oNames.Count > 0;
             }
         }
         if (m_bConnected)
@@ -903,9 +906,16 @@ internal class CStandInScreenshot
 
     public void ZoomTo(int nX1, int nY1, int nX2, int nY2)
     {
+        if (m_oPicture == null)
+        {
+            return;
+        }
         PointF a = ToPicture(Math.Min(nX1, nX2), Math.Min(nY1, nY2));
         PointF b = ToPicture(Math.Max(nX1, nX2), Math.Max(nY1, nY2));
-        SetView(a.X, a.Y, b.X - a.X, b.Y - a.Y);
+        // Grown around its centre to the picture's proportions, which zooming out then scales back.
+        float fWidth = Math.Max(b.X - a.X, (b.Y - a.Y) * m_oPicture.Width / m_oPicture.Height);
+        float fHeight = fWidth * m_oPicture.Height / m_oPicture.Width;
+        SetView((a.X + b.X - fWidth) / 2, (a.Y + b.Y - fHeight) / 2, fWidth, fHeight);
     }
 
     /// <summary>
@@ -950,7 +960,7 @@ internal class CStandInScreenshot
 /// <summary>
 /// The hour and minute preview of a viewer's camera: a frame in each hour cell of the preview
 /// day and in each minute cell of its hour (Module1.hcl draws them when the day, hour or camera
-/// changed; hch is never busy, the drawing is done at once).
+/// changed, and the hovered cell at its time; hch is never busy, the drawing is done at once).
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
 public unsafe struct CPlaybackPreview
@@ -1006,6 +1016,8 @@ internal class CStandInPreview
     public int m_nCamIdx = -1;
     public int m_nDrawnCamIdx = -1;
     private DateTime m_oDrawnHour;
+    private DateTime m_oScrolled;
+    private bool m_bScrolledHours;
     public bool m_bClosed;
 
     /// <summary>
@@ -1021,6 +1033,7 @@ internal class CStandInPreview
         bool bDay = m_nCamIdx != m_nDrawnCamIdx || oHour.Date != m_oDrawnHour.Date;
         m_nDrawnCamIdx = m_nCamIdx;
         m_oDrawnHour = oHour;
+        m_oScrolled = DateTime.MinValue;
         for (int i = 0; i < 24 && bDay; i++)
         {
             Draw(m_hHours[i], oHour.Date.AddHours(i).AddMinutes(30));
@@ -1028,6 +1041,27 @@ internal class CStandInPreview
         for (int i = 0; i < 60; i++)
         {
             Draw(m_hMinutes[i], oHour.AddMinutes(i).AddSeconds(30));
+        }
+    }
+
+    /// <summary>
+    /// Draws the hovered cell of the drawn day (bHours) or hour at oTime when the hover moved.
+    /// </summary>
+    public void Scroll(DateTime oTime, bool bHours)
+    {
+        if (m_bClosed || m_nCamIdx < 0 || (oTime == m_oScrolled && bHours == m_bScrolledHours))
+        {
+            return;
+        }
+        m_oScrolled = oTime;
+        m_bScrolledHours = bHours;
+        if (bHours && oTime.Date == m_oDrawnHour.Date)
+        {
+            Draw(m_hHours[oTime.Hour], oTime);
+        }
+        else if (!bHours && oTime.Date.AddHours(oTime.Hour) == m_oDrawnHour)
+        {
+            Draw(m_hMinutes[oTime.Minute], oTime);
         }
     }
 

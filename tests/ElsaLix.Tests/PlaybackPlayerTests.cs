@@ -66,6 +66,24 @@ namespace ElsaLix.Tests
         }
 
         [Fact]
+        public void PlayerOnARecorderListsTheCamerasItsUserMayPlayBack()
+        {
+            // The guard may play back the first two of the recorder's four cameras.
+            using (Client c = new Client())
+            using (PlayerOpenForm p = Program.CreatePlayerOpenForm(new[] { "-player", "-recorder", c.Get("recorder.ini", "Recorder", "Address") + ":" + c.Get("recorder.ini", "Recorder", "Port"), "-user", "guard", "-password", "guard" }))
+            {
+                p.Show();
+                PlaybackTests.Until(() => Playback(p) != null && Playback(p).Visible);
+                PlaybackForm f = Playback(p);
+                Client.Pump(300);
+
+                Assert.NotEmpty(f.Controls.Find("BtnCamera1", true));
+                Assert.Empty(f.Controls.Find("BtnCamera2", true));
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void PlayerOpensTheFileChosenInItsWindow()
         {
             using (PlayerOpenForm p = Program.CreatePlayerOpenForm(new[] { "-player" }))

@@ -94,6 +94,22 @@ namespace ElsaLix.Tests
             return (IntPtr)oGet.Invoke(null, new[] { o });
         }
 
+        private static unsafe CScreenshotToolsWrapper* Tools(PlaybackForm f)
+        {
+            return (CScreenshotToolsWrapper*)PointerField(f, "m_pScreenshotTools").ToPointer();
+        }
+
+        /// <summary>
+        /// Drags the left button over a window from one point to another.
+        /// </summary>
+        private static void Drag(Control o, int nX1, int nY1, int nX2, int nY2)
+        {
+            MouseEventArgs oDown = new MouseEventArgs(MouseButtons.Left, 1, nX1, nY1, 0);
+            MouseEventArgs oUp = new MouseEventArgs(MouseButtons.Left, 1, nX2, nY2, 0);
+            foreach (string sMethod in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+                typeof(Control).GetMethod(sMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { sMethod == "OnMouseDown" ? oDown : oUp });
+        }
+
         /// <summary>
         /// Logs in to the recorder (unless bConnected) and opens the playback, once its day's log
         /// is shown.
@@ -258,6 +274,27 @@ namespace ElsaLix.Tests
         }
 
         [Fact]
+        public void HoveringAPreviewCellDrawsItsPictureForItsTime()
+        {
+            // The first camera recorded until a quarter past one: the 13 o'clock cell, drawn at
+            // half past, shows nothing until the pointer is over it (1 p.m.).
+            using (Client c = new Client(o => o.Set("recorder.ini", "Recordings", "Camera0", "00:00-13:15")))
+            {
+                PlaybackForm f = Open(c);
+                GoTo(f, m_oYesterday.AddHours(12));
+                Click(Dlg(f), "BtnPreview");
+                Client.Pump(300);
+                Control oCell = Control.FromHandle(Dlg(f).GetPreviewHourWnd(13));
+                Assert.Null(oCell.BackgroundImage);
+
+                Cursor.Position = oCell.PointToScreen(new Point(oCell.Width / 2, oCell.Height / 2));
+                Client.Pump(400);
+                Assert.NotNull(oCell.BackgroundImage);
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void EventLogDownloadShowsProgressCanBeCancelledAndIsFiltered()
         {
             using (Client c = new Client())
@@ -280,6 +317,29 @@ namespace ElsaLix.Tests
                 Click(Dlg(f), "checkFilterEvent");
                 Until(() => !Downloading(f));
                 Assert.StartsWith("00:00:00", Assert.Single(LogRows(f)));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void ACancelledDayIsDownloadedWhenAskedForAgain()
+        {
+            using (Client c = new Client())
+            {
+                PlaybackForm f = Open(c);
+                Assert.NotEmpty(LogRows(f));
+
+                // Go to a day before the recordings, cancelled: today's rows stay.
+                DateTime oDay = DateTime.Today.AddDays(-10);
+                Input.Find<VstDateTimePickerV01>(Dlg(f), "DTPickDate").Value = oDay;
+                Click(Dlg(f), "BtnGo");
+                Click(Field<ProgressForm>(f, "m_pProgressForm"), "BtnCancel");
+                Until(() => !Downloading(f));
+                Assert.NotEmpty(LogRows(f));
+
+                // Go to that day again: its log, which is empty, is downloaded.
+                GoTo(f, oDay.AddHours(1));
+                Assert.Empty(LogRows(f));
                 f.Close();
             }
         }
@@ -375,13 +435,9 @@ namespace ElsaLix.Tests
                 Assert.NotNull(oScreenshot.BackgroundImage);
 
                 // A drag over the upper left quarter zooms into it; right moves it a quarter on.
-                MouseEventArgs oDown = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
-                MouseEventArgs oUp = new MouseEventArgs(MouseButtons.Left, 1, oScreenshot.Width / 2, oScreenshot.Height / 2, 0);
-                foreach (string sMethod in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
-                    typeof(Control).GetMethod(sMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oScreenshot, new object[] { sMethod == "OnMouseDown" ? oDown : oUp });
+                Drag(oScreenshot, 0, 0, oScreenshot.Width / 2, oScreenshot.Height / 2);
                 Click(Dlg(f), "BtnRight");
-                CScreenshotToolsWrapper* pTools = (CScreenshotToolsWrapper*)PointerField(f, "m_pScreenshotTools").ToPointer();
-                RectangleF oView = pTools->GetView();
+                RectangleF oView = Tools(f)->GetView();
                 Assert.InRange(oView.X, 79f, 81f);
                 Assert.InRange(oView.Width, 319f, 321f);
                 Assert.InRange(oView.Height, 239f, 241f);
@@ -391,6 +447,47 @@ namespace ElsaLix.Tests
                 {
                     Assert.Equal(new Size((int)oView.Width, (int)oView.Height), oImage.Size);
                 }
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public unsafe void TheScreenshotIsTheSelectedWindowsLastFrame()
+        {
+            using (Client c = new Client())
+            {
+                PlaybackForm f = Open(c);
+                GoTo(f, m_oYesterday.AddHours(12));
+                Click(Dlg(f), "BtnCamera1");
+                Client.Pump(300);
+                Click(Dlg(f), "BtnExportTab");
+                Click(Dlg(f), "RadioBtnImage");
+
+                Bitmap oFrame = (Bitmap)Video(f, 0);
+                Bitmap oPicture = Tools(f)->Tools().m_oPicture;
+                for (int y = 0; y < oFrame.Height; y += 16)
+                    for (int x = 0; x < oFrame.Width; x += 16)
+                        Assert.Equal(oFrame.GetPixel(x, y), oPicture.GetPixel(x, y));
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public unsafe void ZoomingOutUndoesARectangleZoom()
+        {
+            using (Client c = new Client())
+            {
+                PlaybackForm f = Open(c);
+                GoTo(f, m_oYesterday.AddHours(12));
+                Click(Dlg(f), "BtnExportTab");
+                Click(Dlg(f), "RadioBtnImage");
+                VideoWnd oScreenshot = Input.Find<VideoWnd>(Dlg(f), "screenshotWnd");
+
+                // A flat band under half the picture's width: two steps out show it whole again.
+                Drag(oScreenshot, 10, oScreenshot.Height / 2, oScreenshot.Width / 2, oScreenshot.Height / 2 + 10);
+                Click(Dlg(f), "BtnZoomOut");
+                Click(Dlg(f), "BtnZoomOut");
+                Assert.Equal(new RectangleF(0, 0, 640, 480), Tools(f)->GetView());
                 f.Close();
             }
         }

@@ -26,6 +26,10 @@ namespace ElsaLix
         private const int MAX_CAMERA = 64;
         private const int MAX_PATH = 260;
         private const int MAX_TEMP_PATH = 520;
+        /// <summary>
+        /// The selected window has shown a frame since the screenshot's picture was made.
+        /// </summary>
+        private bool m_bNewFrameSinceScreenshot;
 
         /// <summary>
         /// pServerInfo is the source: a recorder, or with port 0 a recording file or folder. The
@@ -282,6 +286,7 @@ namespace ElsaLix
                 Buffer.MemoryCopy(pFrame->pData, m_pRgbBuf, m_nRgbBufSize, nSize);
                 m_nCurrentWidth = pFrame->nWidth;
                 m_nCurrentHeight = pFrame->nHeight;
+                m_bNewFrameSinceScreenshot = true;
                 if (bSizeChanged || m_bScreenshotVisible)
                     RefreshResolutionFromCallback();
             }
@@ -420,20 +425,21 @@ namespace ElsaLix
                 string sTimestamp = m_bMustShowTimestamp ? m_pDisplayTime->Value().ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : null;
                 m_pScreenshotTools->SetPicture(m_pRgbBuf, m_nCurrentWidth, m_nCurrentHeight, (m_nCurrentWidth * 3 + 3) & ~3, sTimestamp);
                 m_nLastScreenshotWndPos = m_nWndPos;
+                m_bNewFrameSinceScreenshot = false;
             }
             PaintScreenshot(bReset);
         }
 
         /// <summary>
         /// Paints the part of the screenshot the tools show into the screenshot window (bReset:
-        /// the whole picture); a picture is made first when there is none of this window. Runs
-        /// under the semaphore.
+        /// the whole picture); a picture is made first when there is none of this window's last
+        /// frame. Runs under the semaphore.
         /// </summary>
         private unsafe void PaintScreenshot(bool bReset)
         {
             if (!m_bScreenshotVisible)
                 return;
-            if (m_pRgbBuf != null && (!m_pScreenshotTools->HasPicture() || m_nLastScreenshotWndPos != m_nWndPos))
+            if (m_pRgbBuf != null && (!m_pScreenshotTools->HasPicture() || m_nLastScreenshotWndPos != m_nWndPos || m_bNewFrameSinceScreenshot))
             {
                 CreateAndPaintScreenshot(bReset);
                 return;

@@ -816,6 +816,7 @@ namespace ElsaLix
                     if (m_pProgressForm.bWasCancelled())
                     {
                         Module1.gvt(m_pMultiPlaybackViewer);
+                        m_bMustDownloadLog = true;
                     }
                     if (!Module1.gvu(m_pMultiPlaybackViewer))
                     {
