@@ -59,7 +59,7 @@ namespace VeldeLia.Tests
                 Func<string> fnStates = () => string.Join(",", Enumerable.Range(0, oServers.GetCount()).Select(i => oServers.Get(i).GetType().GetField("m_nState").GetValue(oServers.Get(i))));
 
                 Assert.True(Station.WaitFor(() => fnStates() == "1,0,-1"), fnStates());
-                Assert.Equal(" 1/3", Input.Find<Label>(o.Dlg, "labelConnections").Text);
+                Assert.Equal("Connections: 1/3", Input.Find<Label>(o.Dlg, "labelConnections").Text);
             }
         }
 
@@ -238,7 +238,7 @@ namespace VeldeLia.Tests
                 Assert.True(bTestSoundPlayed);
                 Assert.Equal(new[] { "1", "Depot", "Chime", "1234", "guard@localhost" },
                     new[] { o.Get("cms.ini", "Servers", "Count"), o.Get("cms.ini", "Server0", "Name"), o.Get("cms.ini", "Options", "Audio"), o.Get("cms.ini", "Options", "Password"), o.Get("cms.ini", "Email", "SendTo") });
-                Assert.True(Station.WaitFor(() => Input.Find<Label>(o.Dlg, "labelConnections").Text == " 1/1"));
+                Assert.True(Station.WaitFor(() => Input.Find<Label>(o.Dlg, "labelConnections").Text == "Connections: 1/1"));
             }
         }
 
