@@ -2,8 +2,8 @@
  * The configuration session of CVstConfigForm: the constructor (the 256-byte connection buffers,
  * the native configuration, connection, permission manager, server details and callback helper,
  * the loading form and the Shown and FormClosed wiring), opening the connection while the loading
- * form shows and closing it, saving the edited configuration, the server details, the captions of
- * the session's messages, and the updating thread that carries the connection's notifications to
+ * form shows and closing it, saving the edited configuration, the server details, the session's
+ * messages (unset here), and the updating thread that carries the connection's notifications to
  * the form's thread.
  */
 using System;
@@ -13,11 +13,6 @@ using System.Windows.Forms;
 
 public abstract partial class CVstConfigForm
 {
-    /// <summary>
-    /// Reads Config.ini of the caption folder; every message has an English default.
-    /// </summary>
-    protected VstTools.CIniFileTools m_oIniFile = new VstTools.CIniFileTools();
-
     protected unsafe CVstConfigForm()
     {
         bool bInitialized = false;
@@ -151,33 +146,11 @@ public abstract partial class CVstConfigForm
     }
 
     /// <summary>
-    /// Reads the session messages from Config.ini of the caption folder.
+    /// The session messages come from the native dialog module's string table, as the wizard's
+    /// do; that module is not here, so they stay unset.
     /// </summary>
-    protected unsafe void LoadOemSkin()
+    protected void LoadOemSkin()
     {
-        m_oIniFile.SetNewPathAndFileName(CStandInObjects.ReadString(this.m_pInstalledPath), "\\Captions\\" + CStandInObjects.ReadString(this.m_sLang) + "\\", "Config.ini");
-        this.m_sMsgAccessLost1 = m_oIniFile.Read("MESSAGES", "MSG_ACCESS_LOST1", "Configuration access lost");
-        this.m_sMsgAccessLost2 = m_oIniFile.Read("MESSAGES", "MSG_ACCESS_LOST2", "Another user has taken over the configuration. Your changes are not saved.");
-        this.m_sMsgConnectionLost1 = m_oIniFile.Read("MESSAGES", "MSG_CONNECTION_LOST1", "Connection lost");
-        this.m_sMsgConnectionLost2 = m_oIniFile.Read("MESSAGES", "MSG_CONNECTION_LOST2", "The connection to the server was lost. Your changes are not saved.");
-        this.m_sMsgConnectionFailed1 = m_oIniFile.Read("MESSAGES", "MSG_CONNECTION_FAILED1", "Connection failed");
-        this.m_sMsgConnectionFailed2 = m_oIniFile.Read("MESSAGES", "MSG_CONNECTION_FAILED2", "The server could not be reached.");
-        this.m_sMsgLoadingConfig1 = m_oIniFile.Read("MESSAGES", "MSG_LOADING_CONFIG1", "Loading configuration");
-        this.m_sMsgLoadingConfig2 = m_oIniFile.Read("MESSAGES", "MSG_LOADING_CONFIG2", "The configuration could not be loaded.");
-        this.m_sMsgSavingFailed1 = m_oIniFile.Read("MESSAGES", "MSG_SAVING_FAILED1", "Saving failed");
-        this.m_sMsgSavingFailed2 = m_oIniFile.Read("MESSAGES", "MSG_SAVING_FAILED2", "The configuration could not be saved.");
-        this.m_sMsgConfigInUse1 = m_oIniFile.Read("MESSAGES", "MSG_CONFIG_IN_USE1", "Configuration in use");
-        this.m_sMsgConfigInUse2 = m_oIniFile.Read("MESSAGES", "MSG_CONFIG_IN_USE2", "Another user is configuring this server. Take over the configuration?");
-        this.m_sMsgInvalidBridgeCam1 = m_oIniFile.Read("MESSAGES", "MSG_INVALID_BRIDGE_CAM1", "Invalid licence");
-        this.m_sMsgInvalidBridgeCam2 = m_oIniFile.Read("MESSAGES", "MSG_INVALID_BRIDGE_CAM2", "The licence does not allow this camera.");
-        this.m_sMsgInvalidUsername = m_oIniFile.Read("MESSAGES", "MSG_INVALID_USERNAME", "Invalid user name.");
-        this.m_sMsgInvalidPassword = m_oIniFile.Read("MESSAGES", "MSG_INVALID_PASSWORD", "Invalid password.");
-        this.m_sMsgInvalidDialog = m_oIniFile.Read("MESSAGES", "MSG_INVALID_DIALOG", "The server does not support this dialog.");
-        this.m_sMsgWrongVersion = m_oIniFile.Read("MESSAGES", "MSG_WRONG_VERSION", "The server version is not supported.");
-        this.m_sMsgUnknownError = m_oIniFile.Read("MESSAGES", "MSG_UNKNOWN_ERROR", "Unknown error.");
-        this.m_sMsgConnecting = m_oIniFile.Read("MESSAGES", "MSG_CONNECTING", "Connecting, Please Wait...");
-        this.m_sMsgUnsupportedFormat = m_oIniFile.Read("MESSAGES", "MSG_UNSUPPORTED_FORMAT", "Unsupported video format.");
-        GC.KeepAlive(this);
     }
 
     /// <summary>

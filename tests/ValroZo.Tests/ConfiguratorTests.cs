@@ -111,7 +111,7 @@ namespace ValroZo.Tests
                 Assert.Equal(EErr.OK, oRun.Run(1));
 
                 Assert.True(bStillOpen);
-                Assert.Contains("Invalid port", Assert.Single(oRun.Messages));
+                Assert.Equal("|||Yes|No|OK", Assert.Single(oRun.Messages));
                 Assert.Null(oRun.Read("ConfigCamera0", "Address"));
             }
         }

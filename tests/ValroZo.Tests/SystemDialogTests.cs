@@ -163,7 +163,7 @@ namespace ValroZo.Tests
 
                 Assert.Equal(EErr.WARNING_RESTART, oRun.Run(9));
 
-                Assert.Equal(2, oRun.Messages.Count(s => s.Contains("succeeded")));
+                Assert.Equal(new[] { "|||Yes|No|OK", "|||Yes|No|OK" }, oRun.Messages);
                 Assert.Equal("Hall", oRun.Read("Camera1", "Name"));
                 Assert.Equal("Hall", CStandInRecorder.Instance().Camera(1).m_sName);
             }
@@ -244,7 +244,7 @@ namespace ValroZo.Tests
                     Assert.Equal(EErr.WARNING_RESTART, oRun.Run(9));
                 }
 
-                Assert.Contains("Another account has this username.", Assert.Single(oRun.Messages));
+                Assert.Equal("|||Yes|No|OK", Assert.Single(oRun.Messages));
                 Assert.Equal("2", oRun.Read("Users", "Count"));
                 Assert.Equal("ops", oRun.Read("Users", "User1"));
                 Assert.Equal("0,1", oRun.Read("Users", "Cameras1"));
@@ -395,7 +395,7 @@ namespace ValroZo.Tests
                 Assert.Equal(EErr.OK, oRun.Run(9));
 
                 Assert.True(bAddStillOpen);
-                Assert.Equal(2, oRun.Messages.Count(s => s.Contains("The codes were refused.")));
+                Assert.Equal(new[] { "|||Yes|No|OK", "|||Yes|No|OK" }, oRun.Messages);
                 Assert.Equal("Unregistered", sLicenceState);
             }
         }

@@ -303,7 +303,7 @@ namespace ValroZo.Tests
                 Assert.Equal(EErr.OK, oRun.Run(7));
 
                 Assert.False(bChecked);
-                Assert.Contains("Bridge already defined", Assert.Single(oRun.Messages));
+                Assert.Equal("|||Yes|No|OK", Assert.Single(oRun.Messages));
             }
         }
 
@@ -334,7 +334,7 @@ namespace ValroZo.Tests
             {
                 Assert.Equal(EErr.ERR_LICENSE_NOT_VALID, oRun.Run(7, "/user=guard", "/password=guard"));
 
-                Assert.Contains("Invalid licence", Assert.Single(oRun.Messages));
+                Assert.Equal("|||Yes|No|OK", Assert.Single(oRun.Messages));
             }
         }
     }

@@ -38,25 +38,13 @@ namespace ValroZo
 		}
 
 		/// <summary>
-		/// The dialog's captions (Activation.ini of the English caption folder) and this form's
-		/// messages (Config.ini there, section ACTIVATION).
+		/// The dialog's captions (Activation.ini of the English caption folder); this form's
+		/// messages, like the wizard's, come from the string table and stay unset.
 		/// </summary>
 		private unsafe void LoadOemSkin()
 		{
 			string sPath = CStandInObjects.ReadString(m_pInstalledPath);
 			activationAddDlg1.LoadOemSkin(sPath, "English");
-			VstTools.CIniFileTools oIniFile = new VstTools.CIniFileTools();
-			oIniFile.SetNewPathAndFileName(sPath, "\\Captions\\English\\", "Config.ini");
-			m_sMsgActivateSucceed1 = oIniFile.Read("ACTIVATION", "MSG_ACTIVATE_SUCCEED1", "Activation");
-			m_sMsgActivateSucceed2 = oIniFile.Read("ACTIVATION", "MSG_ACTIVATE_SUCCEED2", "The licence is activated.");
-			m_sMsgRemovalSucceed1 = oIniFile.Read("ACTIVATION", "MSG_REMOVAL_SUCCEED1", "Removal");
-			m_sMsgRemovalSucceed2 = oIniFile.Read("ACTIVATION", "MSG_REMOVAL_SUCCEED2", "The activation is removed.");
-			m_sMsgActivateFailed1 = oIniFile.Read("ACTIVATION", "MSG_ACTIVATE_FAILED1", "Activation failed");
-			m_sMsgActivateFailed2 = oIniFile.Read("ACTIVATION", "MSG_ACTIVATE_FAILED2", "The codes were refused.");
-			m_sMsgRemoveByPhoneSucceed1 = oIniFile.Read("ACTIVATION", "MSG_REMOVE_BY_PHONE_SUCCEED1", "Removal");
-			m_sMsgRemoveByPhoneSucceed2 = oIniFile.Read("ACTIVATION", "MSG_REMOVE_BY_PHONE_SUCCEED2", "The activation is removed. Read out the removal code.");
-			m_sMsgAccessing1 = oIniFile.Read("ACTIVATION", "MSG_ACCESSING1", "Accessing");
-			m_sMsgAccessing2 = oIniFile.Read("ACTIVATION", "MSG_ACCESSING2", "Accessing the licence server...");
 		}
 
 		/// <summary>

@@ -33,23 +33,13 @@ namespace ValroZo
 		}
 
 		/// <summary>
-		/// The dialog's captions (Activation.ini of the English caption folder) and this form's
-		/// messages (Config.ini there, section ACTIVATION).
+		/// The dialog's captions (Activation.ini of the English caption folder); this form's
+		/// messages, like the wizard's, come from the string table and stay unset.
 		/// </summary>
 		private unsafe void LoadOemSkin()
 		{
 			string sPath = CStandInObjects.ReadString(m_pInstalledPath);
 			activationDlg1.LoadOemSkin(sPath, "English");
-			VstTools.CIniFileTools oIniFile = new VstTools.CIniFileTools();
-			oIniFile.SetNewPathAndFileName(sPath, "\\Captions\\English\\", "Config.ini");
-			m_sMsgValidateOnlineSucceed1 = oIniFile.Read("ACTIVATION", "MSG_VALIDATE_ONLINE_SUCCEED1", "Validation");
-			m_sMsgValidateOnlineSucceed2 = oIniFile.Read("ACTIVATION", "MSG_VALIDATE_ONLINE_SUCCEED2", "The activation is valid.");
-			m_sMsgValidateOnlineInaccessible1 = oIniFile.Read("ACTIVATION", "MSG_VALIDATE_ONLINE_INACCESSIBLE1", "Validation");
-			m_sMsgValidateOnlineInaccessible2 = oIniFile.Read("ACTIVATION", "MSG_VALIDATE_ONLINE_INACCESSIBLE2", "The licence server could not be reached.");
-			m_sMsgValidateOnlineFailed1 = oIniFile.Read("ACTIVATION", "MSG_VALIDATE_ONLINE_FAILED1", "Validation");
-			m_sMsgValidateOnlineFailed2 = oIniFile.Read("ACTIVATION", "MSG_VALIDATE_ONLINE_FAILED2", "The activation is not valid.");
-			m_sMsgAccessing1 = oIniFile.Read("ACTIVATION", "MSG_ACCESSING1", "Accessing");
-			m_sMsgAccessing2 = oIniFile.Read("ACTIVATION", "MSG_ACCESSING2", "Accessing the licence server...");
 		}
 
 		/// <summary>

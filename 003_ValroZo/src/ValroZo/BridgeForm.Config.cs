@@ -61,15 +61,13 @@ namespace ValroZo
         }
 
         /// <summary>
-        /// The session's messages, the dialog's captions (Bridge.ini) and this form's own message
-        /// (Config.ini, section BRIDGE).
+        /// The session's messages and the dialog's captions (Bridge.ini); this form's own message,
+        /// like the wizard's, comes from the string table and stays unset.
         /// </summary>
         private new void LoadOemSkin()
         {
             base.LoadOemSkin();
             bridgeDlg1.LoadOemSkin(CStandInObjects.ReadString(m_pInstalledPath), CStandInObjects.ReadString(m_sLang));
-            m_sMsgBridgeDefined1 = m_oIniFile.Read("BRIDGE", "MSG_BRIDGE_DEFINED1", "Bridge already defined");
-            m_sMsgBridgeDefined2 = m_oIniFile.Read("BRIDGE", "MSG_BRIDGE_DEFINED2", "This fixed camera is already bridged to another PTZ camera.");
         }
 
         private bool IsBridgeCamera(int nCamNo, ECamType eType)

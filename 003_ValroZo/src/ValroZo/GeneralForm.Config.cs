@@ -245,36 +245,13 @@ namespace ValroZo
         }
 
         /// <summary>
-        /// The session's messages, the dialog's captions (General.ini) and this form's own
-        /// messages and labels (Config.ini, section GENERAL).
+        /// The session's messages and the dialog's captions (General.ini); this form's own messages
+        /// and labels, like the wizard's, come from the string table and stay unset.
         /// </summary>
         private new unsafe void LoadOemSkin()
         {
             base.LoadOemSkin();
             this.generalDlg1.LoadOemSkin(CStandInObjects.ReadString(base.m_pInstalledPath), CStandInObjects.ReadString(base.m_sLang), base.m_bHealthMode);
-            this.m_sMsgInvalidSource1 = m_oIniFile.Read("GENERAL", "MSG_INVALID_SOURCE1", "Invalid video source");
-            this.m_sMsgInvalidSource2 = m_oIniFile.Read("GENERAL", "MSG_INVALID_SOURCE2", "Enter the camera's network address.");
-            this.m_sMsgSameSource1 = m_oIniFile.Read("GENERAL", "MSG_SAME_SOURCE1", "Same video source");
-            this.m_sMsgSameSource2 = m_oIniFile.Read("GENERAL", "MSG_SAME_SOURCE2", "Another camera already uses this video source.");
-            this.m_sMsgInvalidPort1 = m_oIniFile.Read("GENERAL", "MSG_INVALID_PORT1", "Invalid port");
-            this.m_sMsgInvalidPort2 = m_oIniFile.Read("GENERAL", "MSG_INVALID_PORT2", "Ports run from 1 to 65535.");
-            this.m_sMsgInvalidProtocol1 = m_oIniFile.Read("GENERAL", "MSG_INVALID_PROTOCOL1", "Invalid protocol");
-            this.m_sMsgInvalidProtocol2 = m_oIniFile.Read("GENERAL", "MSG_INVALID_PROTOCOL2", "Choose the camera's protocol.");
-            this.m_sMsgInvalidProtocol3 = m_oIniFile.Read("GENERAL", "MSG_INVALID_PROTOCOL3", "The protocol does not suit this camera.");
-            this.m_sMsgInvalidCamId1 = m_oIniFile.Read("GENERAL", "MSG_INVALID_CAM_ID1", "Invalid camera ID");
-            this.m_sMsgInvalidCamId2 = m_oIniFile.Read("GENERAL", "MSG_INVALID_CAM_ID2", "Each camera needs its own ID, from 1 up.");
-            this.m_sMsgTooManyCameras = m_oIniFile.Read("GENERAL", "MSG_TOO_MANY_CAMERAS", "The licence does not allow that many cameras.");
-            this.m_sMsgTooManyPtz = m_oIniFile.Read("GENERAL", "MSG_TOO_MANY_PTZ", "The licence does not allow that many PTZ cameras.");
-            this.m_sMsgTooManyFixed = m_oIniFile.Read("GENERAL", "MSG_TOO_MANY_FIXED", "The licence does not allow that many fixed cameras.");
-            this.m_sMsgTooManyRecord = m_oIniFile.Read("GENERAL", "MSG_TOO_MANY_RECORD", "The licence does not allow that many recording cameras.");
-            this.m_sMsgSamePortAsAlarm1 = m_oIniFile.Read("GENERAL", "MSG_SAME_PORT_AS_ALARM1", "Port in use");
-            this.m_sMsgSamePortAsAlarm2 = m_oIniFile.Read("GENERAL", "MSG_SAME_PORT_AS_ALARM2", "The alarm device uses this serial port.");
-            this.m_sLabelCaptureNone = m_oIniFile.Read("GENERAL", "LB_CAPTURE_NONE", "None");
-            this.m_sLabelBrandGeneric = m_oIniFile.Read("GENERAL", "LB_BRAND_GENERIC", "Generic");
-            this.m_sLabelMjpeg = m_oIniFile.Read("GENERAL", "LB_MJPEG", "MJPEG");
-            this.m_sLabelMpeg4Tcp = m_oIniFile.Read("GENERAL", "LB_MPEG4_TCP", "MPEG-4 TCP");
-            this.m_sLabelMpeg4Udp = m_oIniFile.Read("GENERAL", "LB_MPEG4_UDP", "MPEG-4 UDP");
-            this.m_sLabelSameAsSource = m_oIniFile.Read("GENERAL", "LB_SAME_AS_SOURCE", "Same as source");
         }
 
         /// <summary>

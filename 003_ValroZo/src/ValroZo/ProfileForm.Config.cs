@@ -99,16 +99,13 @@ namespace ValroZo
         }
 
         /// <summary>
-        /// The session's messages, the dialog's captions (Profile.ini) and this form's own
-        /// labels and messages (Config.ini, section PROFILE).
+        /// The session's messages and the dialog's captions (Profile.ini); this form's own labels
+        /// and messages, like the wizard's, come from the string table and stay unset.
         /// </summary>
         private new unsafe void LoadOemSkin()
         {
             base.LoadOemSkin();
             profileDlg1.LoadOemSkin(CStandInObjects.ReadString(m_pInstalledPath), CStandInObjects.ReadString(m_sLang));
-            m_sLabelNoHome = m_oIniFile.Read("PROFILE", "LB_NO_HOME", "No home");
-            m_sMsgResetProfiles1 = m_oIniFile.Read("PROFILE", "MSG_RESET_PROFILES1", "Reset profiles");
-            m_sMsgResetProfiles2 = m_oIniFile.Read("PROFILE", "MSG_RESET_PROFILES2", "All profiles of this camera are replaced by one default profile, and its schedule runs it. Continue?");
         }
     }
 }

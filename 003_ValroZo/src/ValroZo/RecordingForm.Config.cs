@@ -124,18 +124,13 @@ namespace ValroZo
         }
 
         /// <summary>
-        /// The session's messages, the dialog's captions (Recording.ini) and the resolution names
-        /// (Config.ini, section RECORDING).
+        /// The session's messages and the dialog's captions (Recording.ini); the resolution names,
+        /// like the wizard's texts, come from the string table and stay unset.
         /// </summary>
         private new unsafe void LoadOemSkin()
         {
             base.LoadOemSkin();
             recordingDlg1.LoadOemSkin(CStandInObjects.ReadString(m_pInstalledPath), CStandInObjects.ReadString(m_sLang));
-            m_sOemResSameAsSource = m_oIniFile.Read("RECORDING", "LB_RES_SAME_AS_SOURCE", "Same as source");
-            m_sOemResLow = m_oIniFile.Read("RECORDING", "LB_RES_LOW", "Low");
-            m_sOemResMedium = m_oIniFile.Read("RECORDING", "LB_RES_MEDIUM", "Medium");
-            m_sOemResHigh = m_oIniFile.Read("RECORDING", "LB_RES_HIGH", "High");
-            m_sOemResHidef = m_oIniFile.Read("RECORDING", "LB_RES_HIDEF", "High definition");
         }
     }
 }

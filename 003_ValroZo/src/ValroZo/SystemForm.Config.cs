@@ -216,31 +216,13 @@ namespace ValroZo
 		}
 
 		/// <summary>
-		/// The session's messages, the dialog's captions (System.ini) and this form's messages
-		/// (Config.ini, section SYSTEM).
+		/// The session's messages and the dialog's captions (System.ini); this form's messages, like
+		/// the wizard's, come from the string table and stay unset.
 		/// </summary>
 		private new unsafe void LoadOemSkin()
 		{
 			base.LoadOemSkin();
 			systemDlg1.LoadOemSkin(CStandInObjects.ReadString(base.m_pInstalledPath), CStandInObjects.ReadString(base.m_sLang), base.m_bHealthMode, base.m_bIotMode);
-			m_sMsgRemoveRefused1 = m_oIniFile.Read("SYSTEM", "MSG_REMOVE_REFUSED1", "Licence removal refused");
-			m_sMsgRemoveRefused2 = m_oIniFile.Read("SYSTEM", "MSG_REMOVE_REFUSED2", "The licence cannot be removed.");
-			m_sMsgRemoveLicenseConfirm1 = m_oIniFile.Read("SYSTEM", "MSG_REMOVE_LICENSE_CONFIRM1", "Remove licence");
-			m_sMsgRemoveLicenseConfirm2 = m_oIniFile.Read("SYSTEM", "MSG_REMOVE_LICENSE_CONFIRM2", "Remove the licence of this server?");
-			m_sMsgRemoveLicenseFailed1 = m_oIniFile.Read("SYSTEM", "MSG_REMOVE_LICENSE_FAILED1", "Licence removal failed");
-			m_sMsgRemoveLicenseFailed2 = m_oIniFile.Read("SYSTEM", "MSG_REMOVE_LICENSE_FAILED2", "The server refused to remove its licence.");
-			m_sMsgOldActivation1 = m_oIniFile.Read("SYSTEM", "MSG_OLD_ACTIVATION1", "Old activation");
-			m_sMsgOldActivation2 = m_oIniFile.Read("SYSTEM", "MSG_OLD_ACTIVATION2", "This licence was activated by an older version.");
-			m_sMsgImportPassword = m_oIniFile.Read("SYSTEM", "MSG_IMPORT_PASSWORD", "Enter the password of the configuration file.");
-			m_sMsgImportFailed = m_oIniFile.Read("SYSTEM", "MSG_IMPORT_FAILED", "Import failed");
-			m_sMsgImportFailed2 = m_oIniFile.Read("SYSTEM", "MSG_IMPORT_FAILED2", "The file is not a configuration file.");
-			m_sMsgImportFailed3 = m_oIniFile.Read("SYSTEM", "MSG_IMPORT_FAILED3", "The server did not take the configuration.");
-			m_sMsgImportSucceed = m_oIniFile.Read("SYSTEM", "MSG_IMPORT_SUCCEED", "Import succeeded");
-			m_sMsgImportSucceed2 = m_oIniFile.Read("SYSTEM", "MSG_IMPORT_SUCCEED2", "The configuration was replaced; the server restarts.");
-			m_sMsgExportFailed = m_oIniFile.Read("SYSTEM", "MSG_EXPORT_FAILED", "Export failed");
-			m_sMsgExportFailed2 = m_oIniFile.Read("SYSTEM", "MSG_EXPORT_FAILED2", "The file could not be written.");
-			m_sMsgExportSucceed = m_oIniFile.Read("SYSTEM", "MSG_EXPORT_SUCCEED", "Export succeeded");
-			m_sMsgExportSucceed2 = m_oIniFile.Read("SYSTEM", "MSG_EXPORT_SUCCEED2", "The configuration was saved to the file.");
 			GC.KeepAlive(this);
 		}
 

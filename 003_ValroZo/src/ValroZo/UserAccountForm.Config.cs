@@ -54,19 +54,13 @@ namespace ValroZo
 		}
 
 		/// <summary>
-		/// The dialog's captions (UserAccount.ini of the English caption folder) and this form's
-		/// messages (Config.ini there, section USER_ACCOUNT).
+		/// The dialog's captions (UserAccount.ini of the English caption folder); this form's
+		/// messages, like the wizard's, come from the string table and stay unset.
 		/// </summary>
 		private unsafe void LoadOemSkin()
 		{
 			string sPath = CStandInObjects.ReadString(m_pInstalledPath);
 			userAccountDlg1.LoadOemSkin(sPath, "English");
-			VstTools.CIniFileTools oIniFile = new VstTools.CIniFileTools();
-			oIniFile.SetNewPathAndFileName(sPath, "\\Captions\\English\\", "Config.ini");
-			m_sMsgUsernameExist1 = oIniFile.Read("USER_ACCOUNT", "MSG_USERNAME_EXIST1", "Invalid Username");
-			m_sMsgUsernameExist2 = oIniFile.Read("USER_ACCOUNT", "MSG_USERNAME_EXIST2", "Another account has this username.");
-			m_sMsgUsernameReserved1 = oIniFile.Read("USER_ACCOUNT", "MSG_USERNAME_RESERVED1", "Invalid Username");
-			m_sMsgUsernameReserved2 = oIniFile.Read("USER_ACCOUNT", "MSG_USERNAME_RESERVED2", "This username is reserved.");
 		}
 
 		private unsafe void FillGUI()
