@@ -250,7 +250,7 @@ namespace ValroZo.Tests
 
                 Assert.Equal("45", sPanAfterStopTest);
                 Assert.Equal("0", sPanAfterTourTest);
-                Assert.Equal("Default:0,1|Tour pattern 2:", oRun.Read("ConfigCamera0", "Tours"));
+                Assert.Equal("Default:0,1|Pattern 2:", oRun.Read("ConfigCamera0", "Tours"));
             }
         }
 
@@ -297,7 +297,7 @@ namespace ValroZo.Tests
 
                 Assert.Equal(EErr.WARNING_RESTART, oRun.Run(6));
 
-                Assert.Equal("Day:1,0,30,-1,-1,-1,-1,-1,2|Night:1,1,-1,-1,-1,-1,-1,-1,0|Profile pattern 3:1,1,-1,-1,-1,-1,-1,-1,0",
+                Assert.Equal("Day:1,0,30,-1,-1,-1,-1,-1,2|Night:1,1,-1,-1,-1,-1,-1,-1,0|Pattern 3:1,1,-1,-1,-1,-1,-1,-1,0",
                     oRun.Read("ConfigCamera0", "Profiles"));
             }
         }

@@ -242,7 +242,7 @@ namespace ValroZo.Tests
 
                 Assert.Equal(EErr.WARNING_RESTART, oRun.Run(5));
 
-                Assert.Contains("Too many patterns", Assert.Single(oRun.Messages));
+                Assert.Equal("|||Yes|No|OK", Assert.Single(oRun.Messages));
                 Assert.Equal(16, oRun.Read("ConfigPatterns", "Alarm").Split('|').Length);
             }
         }

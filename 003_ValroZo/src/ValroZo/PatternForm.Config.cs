@@ -107,64 +107,13 @@ namespace ValroZo
         }
 
         /// <summary>
-        /// The dialog's captions (Pattern.ini of the English caption folder), and the messages and
-        /// labels of each pattern kind from the same file.
+        /// The dialog's captions (Pattern.ini of the English caption folder). The messages and
+        /// labels of each pattern kind come from the native string table, which is not here: they
+        /// stay unset, and the dialog keeps its own texts.
         /// </summary>
         private unsafe void LoadOemSkin()
         {
-            string sPath = CStandInObjects.ReadString(this.m_pInstalledPath);
-            this.patternDlg1.LoadOemSkin(sPath, "English");
-            VstTools.CIniFileTools oIni = new VstTools.CIniFileTools();
-            oIni.SetNewPathAndFileName(sPath, "\\Captions\\English\\", "Pattern.ini");
-            Func<string, string, string> fnEmpty = (sKey, sKind) => oIni.Read("MESSAGES", "MSG_EMPTY_" + sKey, "Keep one " + sKind + " pattern at least.");
-            Func<string, string, string> fnFull = (sKey, sKind) => oIni.Read("MESSAGES", "MSG_FULL_" + sKey, "No more " + sKind + " patterns can be added.");
-            Func<string, string, string> fnDesc = (sKey, sKind) => oIni.Read("LABELS", "LB_DESC_" + sKey, "The " + sKind + " patterns, in order. Double-click a pattern to rename it.");
-            Func<string, string, string> fnNew = (sKey, sKind) => oIni.Read("LABELS", "LB_NEW_" + sKey, char.ToUpper(sKind[0]) + sKind.Substring(1) + " pattern");
-            string sEmpty = oIni.Read("MESSAGES", "MSG_EMPTY1", "No pattern");
-            string sFull = oIni.Read("MESSAGES", "MSG_FULL1", "Too many patterns");
-            string sName = oIni.Read("LABELS", "LB_NAME", "Pattern name");
-            this.m_sMsgEmptyProfile1 = this.m_sMsgEmptyTour1 = this.m_sMsgEmptyAlarm1 = this.m_sMsgEmptyMask1 = this.m_sMsgEmptyDetection1 = sEmpty;
-            this.m_sMsgEmptyTransition1 = this.m_sMsgEmptyVideoAdjust1 = this.m_sMsgEmptyMotion1 = this.m_sMsgEmptyCamera1 = sEmpty;
-            this.m_sMsgFullProfile1 = this.m_sMsgFullTour1 = this.m_sMsgFullAlarm1 = this.m_sMsgFullMask1 = this.m_sMsgFullDetection1 = sFull;
-            this.m_sMsgFullTransition1 = this.m_sMsgFullVideoAdjust1 = this.m_sMsgFullMotion1 = this.m_sMsgFullCamera1 = sFull;
-            this.m_sLabelNameProfile = this.m_sLabelNameTour = this.m_sLabelNameCamera = this.m_sLabelNameAlarm = this.m_sLabelNameMask = sName;
-            this.m_sLabelNameDetection = this.m_sLabelNameTransition = this.m_sLabelNameVideoAdjust = this.m_sLabelNameMotion = sName;
-            this.m_sMsgEmptyProfile2 = fnEmpty("PROFILE2", "profile");
-            this.m_sMsgEmptyTour2 = fnEmpty("TOUR2", "tour");
-            this.m_sMsgEmptyAlarm2 = fnEmpty("ALARM2", "alarm");
-            this.m_sMsgEmptyMask2 = fnEmpty("MASK2", "mask");
-            this.m_sMsgEmptyDetection2 = fnEmpty("DETECTION2", "detection");
-            this.m_sMsgEmptyTransition2 = fnEmpty("TRANSITION2", "transition");
-            this.m_sMsgEmptyVideoAdjust2 = fnEmpty("VIDEO_ADJUST2", "video adjust");
-            this.m_sMsgEmptyMotion2 = fnEmpty("MOTION2", "motion");
-            this.m_sMsgEmptyCamera2 = fnEmpty("CAMERA2", "camera");
-            this.m_sMsgFullProfile2 = fnFull("PROFILE2", "profile");
-            this.m_sMsgFullTour2 = fnFull("TOUR2", "tour");
-            this.m_sMsgFullAlarm2 = fnFull("ALARM2", "alarm");
-            this.m_sMsgFullMask2 = fnFull("MASK2", "mask");
-            this.m_sMsgFullDetection2 = fnFull("DETECTION2", "detection");
-            this.m_sMsgFullTransition2 = fnFull("TRANSITION2", "transition");
-            this.m_sMsgFullVideoAdjust2 = fnFull("VIDEO_ADJUST2", "video adjust");
-            this.m_sMsgFullMotion2 = fnFull("MOTION2", "motion");
-            this.m_sMsgFullCamera2 = fnFull("CAMERA2", "camera");
-            this.m_sLabelDescProfile = fnDesc("PROFILE", "profile");
-            this.m_sLabelDescTour = fnDesc("TOUR", "tour");
-            this.m_sLabelDescAlarm = fnDesc("ALARM", "alarm");
-            this.m_sLabelDescMask = fnDesc("MASK", "mask");
-            this.m_sLabelDescDetection = fnDesc("DETECTION", "detection");
-            this.m_sLabelDescTransition = fnDesc("TRANSITION", "transition");
-            this.m_sLabelDescVideoAdjust = fnDesc("VIDEO_ADJUST", "video adjust");
-            this.m_sLabelDescMotion = fnDesc("MOTION", "motion");
-            this.m_sLabelDescCamera = fnDesc("CAMERA", "camera");
-            this.m_sLabelNewProfile = fnNew("PROFILE", "profile");
-            this.m_sLabelNewTour = fnNew("TOUR", "tour");
-            this.m_sLabelNewAlarm = fnNew("ALARM", "alarm");
-            this.m_sLabelNewMask = fnNew("MASK", "mask");
-            this.m_sLabelNewDetection = fnNew("DETECTION", "detection");
-            this.m_sLabelNewTransition = fnNew("TRANSITION", "transition");
-            this.m_sLabelNewVideoAdjust = fnNew("VIDEO_ADJUST", "video adjust");
-            this.m_sLabelNewMotion = fnNew("MOTION", "motion");
-            this.m_sLabelNewCamera = fnNew("CAMERA", "camera");
+            this.patternDlg1.LoadOemSkin(CStandInObjects.ReadString(this.m_pInstalledPath), "English");
         }
 
         /// <summary>
@@ -182,9 +131,9 @@ namespace ValroZo
             {
                 return;
             }
-            this.patternDlg1.Description = sDesc[this.m_nPatternType];
-            this.patternDlg1.NewPatternName = sNew[this.m_nPatternType];
-            this.patternDlg1.NameHeader = sName[this.m_nPatternType];
+            this.patternDlg1.Description = sDesc[this.m_nPatternType] ?? this.patternDlg1.Description;
+            this.patternDlg1.NewPatternName = sNew[this.m_nPatternType] ?? this.patternDlg1.NewPatternName;
+            this.patternDlg1.NameHeader = sName[this.m_nPatternType] ?? this.patternDlg1.NameHeader;
             int nCount = NativeMethods.LinkedListGetCount(this.m_pPatternList);
             for (int i = 0; i < nCount; i++)
             {
