@@ -1,7 +1,8 @@
 /*
  * Entry point of the client (ElsaLix.exe): builds the main window from the command line and runs
  * it. Switches: -autologoff (idle logoff after a minute without input), -fullscreen (start full
- * screen) and -server NAME [-camera N] (start on that server; camera N, from 1, is selected once
+ * screen) and -server NAME [-address ADDRESS -port PORT] [-camera N] (start on that server, or on
+ * the one at that address and port when the name isn't listed; camera N, from 1, is selected once
  * connected); '/' may stand for '-'. With -player it runs the player's start window instead, which
  * opens at once the recording named by -file PATH, -folder PATH or -recorder ADDRESS:PORT (with
  * -user NAME and -password PASSWORD).
@@ -74,6 +75,8 @@ namespace ElsaLix
             bool bAutoLogoffEnabled = false;
             bool bLaunchFullScreen = false;
             string sServerName = null;
+            string sAddress = null;
+            int nPort = 0;
             int nDefaultCam = 0;
             for (int i = 0; i < oArgs.Length; i++)
             {
@@ -82,6 +85,14 @@ namespace ElsaLix
                 if (sSwitch == "server")
                 {
                     sServerName = sNext;
+                }
+                else if (sSwitch == "address")
+                {
+                    sAddress = sNext;
+                }
+                else if (sSwitch == "port")
+                {
+                    int.TryParse(sNext, out nPort);
                 }
                 else if (sSwitch == "camera")
                 {
@@ -99,7 +110,7 @@ namespace ElsaLix
             MainForm oForm = new MainForm(bAutoLogoffEnabled, bLaunchFullScreen);
             if (sServerName != null)
             {
-                oForm.SetCmdLineServer(sServerName, nDefaultCam);
+                oForm.SetCmdLineServer(sServerName, sAddress, nPort, nDefaultCam);
             }
             return oForm;
         }

@@ -18,5 +18,14 @@ namespace ElsaLix.Tests
                 Assert.Equal(2, c.MainSplit.GetSelectedCamera());
             }
         }
+
+        [Fact]
+        public void AServerNotListedByNameIsFoundByItsAddressAndPort()
+        {
+            using (Client c = new Client("-server", "Warehouse", "-address", "127.0.0.1", "-port", "9394"))
+            {
+                Assert.Equal(1, c.Dlg.GetSelectedServer());
+            }
+        }
     }
 }

@@ -1,24 +1,33 @@
 /*
  * The server and camera the command line names (the notification station starts the client with
- * -server NAME -camera N to open an alarm): the login panel starts on that server, and once it is
+ * -server NAME -address ADDRESS -port PORT -camera N to open an alarm): the login panel starts on
+ * that server, or on the one at that address and port when the name isn't listed, and once it is
  * connected camera N (counted from 1) becomes the selected camera.
  */
 using System;
+using System.Linq;
+using System.Net;
 using System.Runtime.InteropServices;
 
 namespace ElsaLix
 {
     public partial class MainForm
     {
-        internal unsafe void SetCmdLineServer(string sServerName, int nDefaultCam)
+        string m_sCmdLineAddress;
+        int m_nCmdLinePort;
+
+        internal unsafe void SetCmdLineServer(string sServerName, string sAddress, int nPort, int nDefaultCam)
         {
             m_bCmdLineServer = true;
             m_pCmdLineServerName = (sbyte*)Marshal.StringToHGlobalAnsi(sServerName).ToPointer();
+            m_sCmdLineAddress = sAddress;
+            m_nCmdLinePort = nPort;
             m_nCmdLineDefaultCam = nDefaultCam;
         }
 
         /// <summary>
-        /// Number of the server the command line names, 0 when it names none or one not listed.
+        /// Number of the server the command line names, else of the one at its address (a name or
+        /// number of the same host) and port; 0 when it names none or one not listed.
         /// </summary>
         unsafe int CmdLineServerNo()
         {
@@ -34,7 +43,26 @@ namespace ElsaLix
                     return i;
                 }
             }
+            for (int i = 0; i < m_pConfigClientSystem->nGetTotalServer() && m_sCmdLineAddress != null; i++)
+            {
+                if (m_pConfigClientSystem->nGetServerPort(i) == m_nCmdLinePort && SameHost(m_pConfigClientSystem->sGetServerAddress(i), m_sCmdLineAddress))
+                {
+                    return i;
+                }
+            }
             return 0;
+        }
+
+        static bool SameHost(string sAddress1, string sAddress2)
+        {
+            try
+            {
+                return Dns.GetHostAddresses(sAddress1).Intersect(Dns.GetHostAddresses(sAddress2)).Any();
+            }
+            catch (Exception)
+            {
+                return string.Equals(sAddress1, sAddress2, StringComparison.OrdinalIgnoreCase);
+            }
         }
 
         unsafe void SelectCmdLineCamera(int nServerNo)
