@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ClientCms;
 using ClientInterface;
@@ -304,6 +306,27 @@ namespace VeldeLia.Tests
                 Station.Pump(1200);
                 o.Dlg.ListSelect(o.Rows()[2].m_nUtcTimeID, 0, true);
                 Station.Pump(300);
+                Assert.Equal("Parking", o.Split.GetCameraName(0));
+            }
+        }
+
+        [Fact]
+        public void TheCameraSwitchLocksTheInterfaceUntilItIsDone()
+        {
+            using (Station o = new Station())
+            {
+                Assert.True(Station.WaitFor(() => o.Rows().Count == 3));
+                o.Dlg.ListSelect(o.Rows()[1].m_nUtcTimeID, 0, true);
+                Station.Pump(600);
+                FieldInfo oLocked = typeof(NotificationDlg).GetField("m_bLockedUI", BindingFlags.Instance | BindingFlags.NonPublic);
+                List<bool> oLockedWhileBlack = new List<bool>();
+                Control oLive = Control.FromHandle(o.Split.GetVideoWnd(0));
+                oLive.BackgroundImageChanged += (s, e) => { if (oLive.BackgroundImage == null) oLockedWhileBlack.Add((bool)oLocked.GetValue(o.Dlg)); };
+
+                o.Dlg.ListSelect(o.Rows()[2].m_nUtcTimeID, 0, true);
+                Station.Pump(300);
+                Assert.Equal(new[] { true }, oLockedWhileBlack);
+                Assert.False((bool)oLocked.GetValue(o.Dlg));
                 Assert.Equal("Parking", o.Split.GetCameraName(0));
             }
         }

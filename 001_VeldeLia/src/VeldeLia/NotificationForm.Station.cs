@@ -302,8 +302,8 @@ namespace VeldeLia
 
         /// <summary>
         /// Shows the cameras of an alarm (none for an empty selection): live, and played back
-        /// paused from the alarm time less its pre-buffer. Ignored while switching or locked; with
-        /// bMustInvoke it runs later from the message loop.
+        /// paused from the alarm time less its pre-buffer, with the UI locked for the switch.
+        /// Ignored while switching or locked; with bMustInvoke it runs later from the message loop.
         /// </summary>
         protected unsafe void ExecuteNotification(GarneNix.NotificationEventArgs e, bool bMustInvoke)
         {
@@ -321,6 +321,7 @@ namespace VeldeLia
             }
 
             m_bSwitching = true;
+            LockUI();
             int[] nCameras = { e.nCamNo1, (e.nCamNo1 < 0) ? -1 : e.nCamNo2 };
             m_nCameraCount = (nCameras[0] < 0) ? 0 : (nCameras[1] < 0) ? 1 : 2;
             m_nServerNo = e.nServerNo;
@@ -341,6 +342,7 @@ namespace VeldeLia
             CDorrezoTime.SetUtcTime(m_pDisplayTime, nStart);
             PrepareSyncMode(1, m_nCameraCount, nStart, true);
             m_bSwitching = false;
+            UnlockUI(0);
             RefreshFrameTime();
         }
 
