@@ -357,6 +357,31 @@ namespace VeldeLia.Tests
         }
 
         [Fact]
+        public void OptionsAskForThePassword()
+        {
+            using (Station o = new Station(s => s.Set("cms.ini", "Options", "Password", "1234")))
+            {
+                int nOpened = 0;
+                Station.WhenShown<NotificationSetupForm>(f =>
+                {
+                    nOpened++;
+                    Input.Click(Input.Find<VstButtonV04>(f, "BtnCancel2"));
+                });
+                foreach (string sPassword in new[] { "4321", "1234" })
+                {
+                    Station.WhenShown<PasswordForm>(f =>
+                    {
+                        Input.Find<Control>(f, "tbPassword").Text = sPassword;
+                        Input.Click(Input.Find<VstButtonV04>(f, "BtnOk"));
+                    });
+                    Input.Raise(o.Dlg, "OnButtonOptions", EventArgs.Empty);
+                    Station.Pump(300);
+                    Assert.Equal((sPassword == "1234") ? 1 : 0, nOpened);
+                }
+            }
+        }
+
+        [Fact]
         public void TheWindowPositionIsSavedOnCloseAndRestoredAtStart()
         {
             using (Station o = new Station())

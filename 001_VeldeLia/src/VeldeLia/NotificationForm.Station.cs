@@ -471,11 +471,15 @@ namespace VeldeLia
         }
 
         /// <summary>
-        /// Opens the options on a copy of the configuration; accepted options are saved, the
-        /// servers reconnected and the alarm on show shown again.
+        /// Opens the options, once the password is given, on a copy of the configuration; accepted
+        /// options are saved, the servers reconnected and the alarm on show shown again.
         /// </summary>
         private unsafe void UINotificationDlg1_ButtonOptions(object sender, EventArgs e)
         {
+            if (!ShowPasswordBox())
+            {
+                return;
+            }
             NotificationSetupForm oForm = new NotificationSetupForm();
             oForm.SetInstalledPath(m_pInstalledPath);
             oForm.SetVersionString(Application.ProductVersion);

@@ -1,7 +1,7 @@
 /*
- * Modal box asking for the password to quit before the client or the notification station closes
- * (both programs compile this file). OK or Enter accept what was typed, Cancel or Esc give up; the
- * caller compares the typed password with the configured one.
+ * Modal box asking for the password before the client or the notification station closes or opens
+ * its settings (both programs compile this file). OK or Enter accept what was typed, Cancel or Esc
+ * give up; the caller compares the typed password with the configured one.
  */
 using System;
 using System.ComponentModel;
@@ -41,7 +41,7 @@ public class PasswordForm : Form
         this.labelPassword.Name = "labelPassword";
         this.labelPassword.Size = new System.Drawing.Size(276, 20);
         this.labelPassword.TabIndex = 0;
-        this.labelPassword.Text = "Enter the password to quit:";
+        this.labelPassword.Text = "Enter the password:";
         // 
         // tbPassword
         // 
