@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ClientCms;
 using ClientInterface;
@@ -50,6 +53,51 @@ namespace VeldeLia.Tests
             DateTime oStart = DateTime.UtcNow;
             Station.Pump(1500);
             return (PlaybackTime(o) - nStart) / (double)(DateTime.UtcNow - oStart).Ticks;
+        }
+
+        [Fact]
+        public void ALostRecorderIsMailed()
+        {
+            TcpListener oListener = new TcpListener(IPAddress.Loopback, 0);
+            oListener.Start();
+            List<string> oMail = new List<string>();
+            // A tiny SMTP responder: takes one mail, answers the rest with OK.
+            Thread oServer = new Thread(() =>
+            {
+                try
+                {
+                    using (TcpClient oClient = oListener.AcceptTcpClient())
+                    using (StreamReader oReader = new StreamReader(oClient.GetStream()))
+                    using (StreamWriter oWriter = new StreamWriter(oClient.GetStream()) { NewLine = "\r\n", AutoFlush = true })
+                    {
+                        oWriter.WriteLine("220 test");
+                        for (string sLine = oReader.ReadLine(); sLine != null && sLine != "QUIT"; sLine = oReader.ReadLine())
+                        {
+                            lock (oMail)
+                                oMail.Add(sLine);
+                            oWriter.WriteLine(sLine == "DATA" ? "354 go on" : "250 OK");
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true };
+            oServer.Start();
+            using (Station o = new Station(s =>
+            {
+                s.Set("cms.ini", "Options", "CommLostEmail", "1");
+                s.Set("cms.ini", "Options", "CommLostDelay", "0");
+                s.Set("cms.ini", "Email", "SmtpPort", ((IPEndPoint)oListener.LocalEndpoint).Port.ToString());
+            }))
+            {
+                Assert.True(Station.WaitFor(() => o.Rows().Count == 3));
+                o.Set("recorder.ini", "Recorder", "Port", "9395");
+                Station.Pump(5000);
+                Assert.True(Station.WaitFor(() => { lock (oMail) return oMail.Contains("."); }));
+                Assert.Contains("Subject: Recorder: Communication lost", oMail);
+            }
+            oListener.Stop();
         }
 
         [Fact]

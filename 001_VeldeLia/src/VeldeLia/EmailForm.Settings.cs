@@ -1,7 +1,8 @@
 /*
  * The e-mail dialog's own work: its blocks (install path, the settings as given and as edited),
  * the settings it starts from, its captions, the panel filled from the edited block and read back
- * into it, and the test mail, sent with the panel's settings to its SMTP server.
+ * into it, and the test mail, sent with the panel's settings to its SMTP server by the path that
+ * the station's communication-lost mails take.
  */
 using System;
 using System.Net;
@@ -74,31 +75,40 @@ namespace VeldeLia
         }
 
         /// <summary>
+        /// Sends a mail to the SMTP server of the settings; throws what SmtpClient throws.
+        /// </summary>
+        internal static unsafe void SendEmail(stCfgFileEmailSettings oSettings, string sSubject, string sBody)
+        {
+            using (SmtpClient oClient = new SmtpClient(CStandInAnsi.Get(oSettings.szSmtpServer), oSettings.nSmtpPort))
+            using (MailMessage oMessage = new MailMessage(CStandInAnsi.Get(oSettings.szSendFrom), CStandInAnsi.Get(oSettings.szSendTo), sSubject, sBody))
+            {
+                if (CStandInAnsi.Get(oSettings.szSendToCC).Length > 0)
+                {
+                    oMessage.CC.Add(CStandInAnsi.Get(oSettings.szSendToCC));
+                }
+                oClient.EnableSsl = oSettings.bUseSSL != 0;
+                oClient.Timeout = 10000;
+                if (oSettings.bUseAuthentication != 0)
+                {
+                    oClient.Credentials = new NetworkCredential(CStandInAnsi.Get(oSettings.szUsername), CStandInAnsi.Get(oSettings.szPassword));
+                }
+                oClient.Send(oMessage);
+            }
+        }
+
+        /// <summary>
         /// Sends the panel's test mail and shows how it went: the SMTP reply code when the server
         /// answered, a connection error when it didn't.
         /// </summary>
-        private void notificationEmailForm1_ButtonTest(object sender, EventArgs e)
+        private unsafe void notificationEmailForm1_ButtonTest(object sender, EventArgs e)
         {
             string sSubject = "";
             string sBody = "";
             notificationEmailForm1.GetTestEmail(ref sSubject, ref sBody);
             try
             {
-                using (SmtpClient oClient = new SmtpClient(notificationEmailForm1.SmtpServer, notificationEmailForm1.SmtpPort))
-                using (MailMessage oMessage = new MailMessage(notificationEmailForm1.SendFrom, notificationEmailForm1.SendTo, sSubject, sBody))
-                {
-                    if (notificationEmailForm1.SendToCC.Length > 0)
-                    {
-                        oMessage.CC.Add(notificationEmailForm1.SendToCC);
-                    }
-                    oClient.EnableSsl = notificationEmailForm1.UseSSL;
-                    oClient.Timeout = 10000;
-                    if (notificationEmailForm1.UseAuthentication)
-                    {
-                        oClient.Credentials = new NetworkCredential(notificationEmailForm1.Username, notificationEmailForm1.Password);
-                    }
-                    oClient.Send(oMessage);
-                }
+                RefreshFromGUI();
+                SendEmail(*m_pEmailSettingsTemp, sSubject, sBody);
                 notificationEmailForm1.DisplayTestResult(true, 0);
             }
             catch (SmtpException ex)

@@ -13,6 +13,7 @@ namespace VeldeLia
     using System.ComponentModel;
     using System.Diagnostics;
     using System.IO;
+    using System.Threading;
     using System.Windows.Forms;
     using ClientCms;
     using ClientInterface;
@@ -238,7 +239,8 @@ namespace VeldeLia
 
         /// <summary>
         /// Shows each server's state and how many are connected. A server that stays disconnected
-        /// for the configured delay after being connected is reported once in the list.
+        /// for the configured delay after being connected is reported once in the list, and by
+        /// e-mail when the options say so.
         /// </summary>
         protected unsafe void UpdateConnectionStates()
         {
@@ -267,9 +269,43 @@ namespace VeldeLia
                     m_oCommLostSince[i] = DateTime.MinValue;
                     UINotificationDlg1.ListAddOrUpdate(DateTime.UtcNow.ToFileTimeUtc(), i, 0, 0, m_sOemCmsCommunicationLost, -1, -1, 0, 0);
                     PlayAlertSound();
+                    if (m_pConfigCmsSystem->bGetCommLostEmail())
+                    {
+                        SendCommLostEmail(i);
+                    }
                 }
             }
             UINotificationDlg1.SetConnectionCount(nConnected, nCount);
+        }
+
+        /// <summary>
+        /// Mails a server's lost connection through the e-mail settings, when they are enabled, off
+        /// the UI thread; a mail that can't be sent is dropped.
+        /// </summary>
+        protected unsafe void SendCommLostEmail(int nServerNo)
+        {
+            stCfgFileEmailSettings oRead;
+            m_pConfigCmsSystem->vGetEmailSettings(&oRead);
+            if (oRead.bEnableEmailNotifications == 0)
+            {
+                return;
+            }
+            // The sending thread gets a copy of its own.
+            stCfgFileEmailSettings oSettings = oRead;
+            stNotifServerElement oServer = new stNotifServerElement();
+            m_pConfigCmsSystem->vGetServer(nServerNo, ref oServer);
+            string sSubject = oServer.sName + ": " + m_sOemCmsCommunicationLost;
+            string sBody = sSubject + " (" + oServer.sAddressV4 + ":" + oServer.nPort + ", " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + ")";
+            ThreadPool.QueueUserWorkItem(delegate
+            {
+                try
+                {
+                    EmailForm.SendEmail(oSettings, sSubject, sBody);
+                }
+                catch (Exception)
+                {
+                }
+            });
         }
 
         /// <summary>
