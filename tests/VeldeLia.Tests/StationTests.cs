@@ -201,6 +201,19 @@ namespace VeldeLia.Tests
         }
 
         [Fact]
+        public unsafe void TheAlertSoundGoesOnAfterAnAlarmsAudioAlertFile()
+        {
+            using (Station o = new Station())
+            {
+                Assert.True(Station.WaitFor(() => o.Rows().Count == 3));
+                Input.Raise(o.Dlg, "OnPlayAudioAlert", new StringEventArgs(0, 0, "Chime"));
+                Assert.True(CAudioPlayerInstance.Player((CAudioPlayerInstance*)o.Pointer("m_pAudioAlertFilePlayer")).m_sFile.EndsWith("Chime.wav"));
+                Station.Pump(1200);
+                Assert.True(o.AlertPlaying);
+            }
+        }
+
+        [Fact]
         public void AlarmsOfAnIgnoredCameraArriveAcknowledgedAndSilent()
         {
             using (Station o = new Station(s => s.Set("alarms.ini", "Alarm0", "Server", "1")))

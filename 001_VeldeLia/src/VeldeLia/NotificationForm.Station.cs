@@ -1,11 +1,12 @@
 /*
  * The station's own work in its main window: building the engine objects (configuration, server
- * connections, live and playback viewers with their video callbacks, audio player, one display per
- * video window) and loading (captions, server list, saved position, connections, timer); the
- * timer's work (alarms received into the list with the alert sound, connection states, the
- * recorders' audio alert files, frame times); a selected alarm's cameras shown live and played
- * back from the alarm time less its pre-buffer; mouse PTZ; the options; opening an alarm in the
- * client; the password asked to close; and the release of all it holds.
+ * connections, live and playback viewers with their video callbacks, audio players for the alert
+ * sound and the alarms' alert files, one display per video window) and loading (captions, server
+ * list, saved position, connections, timer); the timer's work (alarms received into the list with
+ * the alert sound, connection states, the recorders' audio alert files, frame times); a selected
+ * alarm's cameras shown live and played back from the alarm time less its pre-buffer; mouse PTZ;
+ * the options; opening an alarm in the client; the password asked to close; e-mails of lost
+ * connections; and the release of all it holds.
  */
 namespace VeldeLia
 {
@@ -41,6 +42,11 @@ namespace VeldeLia
         /// </summary>
         protected DateTime[] m_oCommLostSince = new DateTime[0];
 
+        /// <summary>
+        /// Plays the audio alert files chosen on alarms, beside the alert sound's player.
+        /// </summary>
+        protected unsafe CAudioPlayerInstance* m_pAudioAlertFilePlayer;
+
         public unsafe NotificationForm()
         {
             // The form moves and resizes during InitializeComponent already.
@@ -65,6 +71,7 @@ namespace VeldeLia
             m_pMultiLiveViewer = CMultiLiveViewer.Create(m_pLiveVideoCallback);
             m_pMultiPlaybackViewer = CMultiPlaybackViewer.Create(m_pPlaybackVideoCallback);
             m_pAudioPlayerInstance = CAudioPlayerInstance.Create();
+            m_pAudioAlertFilePlayer = CAudioPlayerInstance.Create();
         }
 
         protected unsafe string InstalledPath()
@@ -174,6 +181,11 @@ namespace VeldeLia
             {
                 CAudioPlayerInstance.Delete(m_pAudioPlayerInstance);
                 m_pAudioPlayerInstance = null;
+            }
+            if (m_pAudioAlertFilePlayer != null)
+            {
+                CAudioPlayerInstance.Delete(m_pAudioAlertFilePlayer);
+                m_pAudioAlertFilePlayer = null;
             }
             DeleteVideoWindows();
             for (int i = 0; i < 4; i++)
@@ -583,11 +595,11 @@ namespace VeldeLia
         }
 
         /// <summary>
-        /// Plays an audio alert file chosen on an alarm, once.
+        /// Plays an audio alert file chosen on an alarm, once, while the alert sound goes on.
         /// </summary>
         private unsafe void UINotificationDlg1_PlayAudioAlert(object sender, StringEventArgs e)
         {
-            CAudioPlayerInstance.Play(m_pAudioPlayerInstance, SoundFile(e.oString), false);
+            CAudioPlayerInstance.Play(m_pAudioAlertFilePlayer, SoundFile(e.oString), false);
         }
 
         private unsafe void UINotificationDlg1_MousePtzBegin(object sender, PositionEventArgs e)

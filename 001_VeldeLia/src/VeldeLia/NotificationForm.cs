@@ -594,6 +594,7 @@ namespace VeldeLia
             }
             // Runs on every tick, after any Stop.
             CAudioPlayerInstance.Update(m_pAudioPlayerInstance);
+            CAudioPlayerInstance.Update(m_pAudioAlertFilePlayer);
         }
 
         /// <summary>
