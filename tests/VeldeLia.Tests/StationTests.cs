@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ClientCms;
 using ClientInterface;
@@ -48,6 +53,51 @@ namespace VeldeLia.Tests
             DateTime oStart = DateTime.UtcNow;
             Station.Pump(1500);
             return (PlaybackTime(o) - nStart) / (double)(DateTime.UtcNow - oStart).Ticks;
+        }
+
+        [Fact]
+        public void ALostRecorderIsMailed()
+        {
+            TcpListener oListener = new TcpListener(IPAddress.Loopback, 0);
+            oListener.Start();
+            List<string> oMail = new List<string>();
+            // A tiny SMTP responder: takes one mail, answers the rest with OK.
+            Thread oServer = new Thread(() =>
+            {
+                try
+                {
+                    using (TcpClient oClient = oListener.AcceptTcpClient())
+                    using (StreamReader oReader = new StreamReader(oClient.GetStream()))
+                    using (StreamWriter oWriter = new StreamWriter(oClient.GetStream()) { NewLine = "\r\n", AutoFlush = true })
+                    {
+                        oWriter.WriteLine("220 test");
+                        for (string sLine = oReader.ReadLine(); sLine != null && sLine != "QUIT"; sLine = oReader.ReadLine())
+                        {
+                            lock (oMail)
+                                oMail.Add(sLine);
+                            oWriter.WriteLine(sLine == "DATA" ? "354 go on" : "250 OK");
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true };
+            oServer.Start();
+            using (Station o = new Station(s =>
+            {
+                s.Set("cms.ini", "Options", "CommLostEmail", "1");
+                s.Set("cms.ini", "Options", "CommLostDelay", "0");
+                s.Set("cms.ini", "Email", "SmtpPort", ((IPEndPoint)oListener.LocalEndpoint).Port.ToString());
+            }))
+            {
+                Assert.True(Station.WaitFor(() => o.Rows().Count == 3));
+                o.Set("recorder.ini", "Recorder", "Port", "9395");
+                Station.Pump(5000);
+                Assert.True(Station.WaitFor(() => { lock (oMail) return oMail.Contains("."); }));
+                Assert.Contains("Subject: Recorder: Communication lost", oMail);
+            }
+            oListener.Stop();
         }
 
         [Fact]
@@ -147,6 +197,19 @@ namespace VeldeLia.Tests
                 Input.Click(oAck);
                 Station.Pump(600);
                 Assert.False(o.AlertPlaying);
+            }
+        }
+
+        [Fact]
+        public unsafe void TheAlertSoundGoesOnAfterAnAlarmsAudioAlertFile()
+        {
+            using (Station o = new Station())
+            {
+                Assert.True(Station.WaitFor(() => o.Rows().Count == 3));
+                Input.Raise(o.Dlg, "OnPlayAudioAlert", new StringEventArgs(0, 0, "Chime"));
+                Assert.True(CAudioPlayerInstance.Player((CAudioPlayerInstance*)o.Pointer("m_pAudioAlertFilePlayer")).m_sFile.EndsWith("Chime.wav"));
+                Station.Pump(1200);
+                Assert.True(o.AlertPlaying);
             }
         }
 
@@ -309,6 +372,27 @@ namespace VeldeLia.Tests
         }
 
         [Fact]
+        public void TheCameraSwitchLocksTheInterfaceUntilItIsDone()
+        {
+            using (Station o = new Station())
+            {
+                Assert.True(Station.WaitFor(() => o.Rows().Count == 3));
+                o.Dlg.ListSelect(o.Rows()[1].m_nUtcTimeID, 0, true);
+                Station.Pump(600);
+                FieldInfo oLocked = typeof(NotificationDlg).GetField("m_bLockedUI", BindingFlags.Instance | BindingFlags.NonPublic);
+                List<bool> oLockedWhileBlack = new List<bool>();
+                Control oLive = Control.FromHandle(o.Split.GetVideoWnd(0));
+                oLive.BackgroundImageChanged += (s, e) => { if (oLive.BackgroundImage == null) oLockedWhileBlack.Add((bool)oLocked.GetValue(o.Dlg)); };
+
+                o.Dlg.ListSelect(o.Rows()[2].m_nUtcTimeID, 0, true);
+                Station.Pump(300);
+                Assert.Equal(new[] { true }, oLockedWhileBlack);
+                Assert.False((bool)oLocked.GetValue(o.Dlg));
+                Assert.Equal("Parking", o.Split.GetCameraName(0));
+            }
+        }
+
+        [Fact]
         public void ClosingAsksForThePassword()
         {
             using (Station o = new Station(s => s.Set("cms.ini", "Options", "Password", "1234")))
@@ -330,6 +414,31 @@ namespace VeldeLia.Tests
                 o.Form.Close();
                 Station.Pump(300);
                 Assert.True(o.Form.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void OptionsAskForThePassword()
+        {
+            using (Station o = new Station(s => s.Set("cms.ini", "Options", "Password", "1234")))
+            {
+                int nOpened = 0;
+                Station.WhenShown<NotificationSetupForm>(f =>
+                {
+                    nOpened++;
+                    Input.Click(Input.Find<VstButtonV04>(f, "BtnCancel2"));
+                });
+                foreach (string sPassword in new[] { "4321", "1234" })
+                {
+                    Station.WhenShown<PasswordForm>(f =>
+                    {
+                        Input.Find<Control>(f, "tbPassword").Text = sPassword;
+                        Input.Click(Input.Find<VstButtonV04>(f, "BtnOk"));
+                    });
+                    Input.Raise(o.Dlg, "OnButtonOptions", EventArgs.Empty);
+                    Station.Pump(300);
+                    Assert.Equal((sPassword == "1234") ? 1 : 0, nOpened);
+                }
             }
         }
 

@@ -1,11 +1,12 @@
 /*
  * The station's own work in its main window: building the engine objects (configuration, server
- * connections, live and playback viewers with their video callbacks, audio player, one display per
- * video window) and loading (captions, server list, saved position, connections, timer); the
- * timer's work (alarms received into the list with the alert sound, connection states, the
- * recorders' audio alert files, frame times); a selected alarm's cameras shown live and played
- * back from the alarm time less its pre-buffer; mouse PTZ; the options; opening an alarm in the
- * client; the password asked to close; and the release of all it holds.
+ * connections, live and playback viewers with their video callbacks, audio players for the alert
+ * sound and the alarms' alert files, one display per video window) and loading (captions, server
+ * list, saved position, connections, timer); the timer's work (alarms received into the list with
+ * the alert sound, connection states, the recorders' audio alert files, frame times); a selected
+ * alarm's cameras shown live and played back from the alarm time less its pre-buffer; mouse PTZ;
+ * the options; opening an alarm in the client; the password asked to close; e-mails of lost
+ * connections; and the release of all it holds.
  */
 namespace VeldeLia
 {
@@ -13,6 +14,7 @@ namespace VeldeLia
     using System.ComponentModel;
     using System.Diagnostics;
     using System.IO;
+    using System.Threading;
     using System.Windows.Forms;
     using ClientCms;
     using ClientInterface;
@@ -40,6 +42,11 @@ namespace VeldeLia
         /// </summary>
         protected DateTime[] m_oCommLostSince = new DateTime[0];
 
+        /// <summary>
+        /// Plays the audio alert files chosen on alarms, beside the alert sound's player.
+        /// </summary>
+        protected unsafe CAudioPlayerInstance* m_pAudioAlertFilePlayer;
+
         public unsafe NotificationForm()
         {
             // The form moves and resizes during InitializeComponent already.
@@ -64,6 +71,7 @@ namespace VeldeLia
             m_pMultiLiveViewer = CMultiLiveViewer.Create(m_pLiveVideoCallback);
             m_pMultiPlaybackViewer = CMultiPlaybackViewer.Create(m_pPlaybackVideoCallback);
             m_pAudioPlayerInstance = CAudioPlayerInstance.Create();
+            m_pAudioAlertFilePlayer = CAudioPlayerInstance.Create();
         }
 
         protected unsafe string InstalledPath()
@@ -174,6 +182,11 @@ namespace VeldeLia
                 CAudioPlayerInstance.Delete(m_pAudioPlayerInstance);
                 m_pAudioPlayerInstance = null;
             }
+            if (m_pAudioAlertFilePlayer != null)
+            {
+                CAudioPlayerInstance.Delete(m_pAudioAlertFilePlayer);
+                m_pAudioAlertFilePlayer = null;
+            }
             DeleteVideoWindows();
             for (int i = 0; i < 4; i++)
             {
@@ -238,7 +251,8 @@ namespace VeldeLia
 
         /// <summary>
         /// Shows each server's state and how many are connected. A server that stays disconnected
-        /// for the configured delay after being connected is reported once in the list.
+        /// for the configured delay after being connected is reported once in the list, and by
+        /// e-mail when the options say so.
         /// </summary>
         protected unsafe void UpdateConnectionStates()
         {
@@ -267,9 +281,43 @@ namespace VeldeLia
                     m_oCommLostSince[i] = DateTime.MinValue;
                     UINotificationDlg1.ListAddOrUpdate(DateTime.UtcNow.ToFileTimeUtc(), i, 0, 0, m_sOemCmsCommunicationLost, -1, -1, 0, 0);
                     PlayAlertSound();
+                    if (m_pConfigCmsSystem->bGetCommLostEmail())
+                    {
+                        SendCommLostEmail(i);
+                    }
                 }
             }
             UINotificationDlg1.SetConnectionCount(nConnected, nCount);
+        }
+
+        /// <summary>
+        /// Mails a server's lost connection through the e-mail settings, when they are enabled, off
+        /// the UI thread; a mail that can't be sent is dropped.
+        /// </summary>
+        protected unsafe void SendCommLostEmail(int nServerNo)
+        {
+            stCfgFileEmailSettings oRead;
+            m_pConfigCmsSystem->vGetEmailSettings(&oRead);
+            if (oRead.bEnableEmailNotifications == 0)
+            {
+                return;
+            }
+            // The sending thread gets a copy of its own.
+            stCfgFileEmailSettings oSettings = oRead;
+            stNotifServerElement oServer = new stNotifServerElement();
+            m_pConfigCmsSystem->vGetServer(nServerNo, ref oServer);
+            string sSubject = oServer.sName + ": " + m_sOemCmsCommunicationLost;
+            string sBody = sSubject + " (" + oServer.sAddressV4 + ":" + oServer.nPort + ", " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + ")";
+            ThreadPool.QueueUserWorkItem(delegate
+            {
+                try
+                {
+                    EmailForm.SendEmail(oSettings, sSubject, sBody);
+                }
+                catch (Exception)
+                {
+                }
+            });
         }
 
         /// <summary>
@@ -302,8 +350,8 @@ namespace VeldeLia
 
         /// <summary>
         /// Shows the cameras of an alarm (none for an empty selection): live, and played back
-        /// paused from the alarm time less its pre-buffer. Ignored while switching or locked; with
-        /// bMustInvoke it runs later from the message loop.
+        /// paused from the alarm time less its pre-buffer, with the UI locked for the switch.
+        /// Ignored while switching or locked; with bMustInvoke it runs later from the message loop.
         /// </summary>
         protected unsafe void ExecuteNotification(GarneNix.NotificationEventArgs e, bool bMustInvoke)
         {
@@ -321,6 +369,7 @@ namespace VeldeLia
             }
 
             m_bSwitching = true;
+            LockUI();
             int[] nCameras = { e.nCamNo1, (e.nCamNo1 < 0) ? -1 : e.nCamNo2 };
             m_nCameraCount = (nCameras[0] < 0) ? 0 : (nCameras[1] < 0) ? 1 : 2;
             m_nServerNo = e.nServerNo;
@@ -341,6 +390,7 @@ namespace VeldeLia
             CDorrezoTime.SetUtcTime(m_pDisplayTime, nStart);
             PrepareSyncMode(1, m_nCameraCount, nStart, true);
             m_bSwitching = false;
+            UnlockUI(0);
             RefreshFrameTime();
         }
 
@@ -469,11 +519,15 @@ namespace VeldeLia
         }
 
         /// <summary>
-        /// Opens the options on a copy of the configuration; accepted options are saved, the
-        /// servers reconnected and the alarm on show shown again.
+        /// Opens the options, once the password is given, on a copy of the configuration; accepted
+        /// options are saved, the servers reconnected and the alarm on show shown again.
         /// </summary>
         private unsafe void UINotificationDlg1_ButtonOptions(object sender, EventArgs e)
         {
+            if (!ShowPasswordBox())
+            {
+                return;
+            }
             NotificationSetupForm oForm = new NotificationSetupForm();
             oForm.SetInstalledPath(m_pInstalledPath);
             oForm.SetVersionString(Application.ProductVersion);
@@ -541,11 +595,11 @@ namespace VeldeLia
         }
 
         /// <summary>
-        /// Plays an audio alert file chosen on an alarm, once.
+        /// Plays an audio alert file chosen on an alarm, once, while the alert sound goes on.
         /// </summary>
         private unsafe void UINotificationDlg1_PlayAudioAlert(object sender, StringEventArgs e)
         {
-            CAudioPlayerInstance.Play(m_pAudioPlayerInstance, SoundFile(e.oString), false);
+            CAudioPlayerInstance.Play(m_pAudioAlertFilePlayer, SoundFile(e.oString), false);
         }
 
         private unsafe void UINotificationDlg1_MousePtzBegin(object sender, PositionEventArgs e)
