@@ -312,7 +312,7 @@ internal partial class CStandInConfig
 
     public CStandInCameraPlan Plan(int nCamNo)
     {
-        return m_oPlans[Math.Max(0, Math.Min(MAX_CAMERAS - 1, nCamNo))];
+        return (nCamNo < 0) ? new CStandInCameraPlan() : m_oPlans[Math.Min(MAX_CAMERAS - 1, nCamNo)];
     }
 
     private void CopyPlansTo(CStandInConfig oOther)

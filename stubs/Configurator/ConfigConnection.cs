@@ -200,8 +200,8 @@ internal class CStandInConfigConnection
     }
 
     /// <summary>
-    /// nPreferred when the user has sRight on it, else the first camera they have it on, else
-    /// nPreferred.
+    /// nPreferred when the user has sRight on it, else the first camera they have it on, else -1
+    /// (no camera).
     /// </summary>
     public int FirstAllowedCamera(string sRight, int nPreferred)
     {
@@ -216,7 +216,7 @@ internal class CStandInConfigConnection
                 return i;
             }
         }
-        return Math.Max(0, nPreferred);
+        return -1;
     }
 
     #endregion

@@ -108,9 +108,13 @@ internal partial class CStandInConfig
         }
     }
 
+    /// <summary>
+    /// The record of camera nCamNo; no camera (-1) gets a blank record of its own, which no save
+    /// writes.
+    /// </summary>
     public CStandInCameraConfig Camera(int nCamNo)
     {
-        return m_oCameras[Math.Max(0, Math.Min(MAX_CAMERAS - 1, nCamNo))];
+        return (nCamNo < 0) ? new CStandInCameraConfig() : m_oCameras[Math.Min(MAX_CAMERAS - 1, nCamNo)];
     }
 
     public void CopyTo(CStandInConfig oOther)

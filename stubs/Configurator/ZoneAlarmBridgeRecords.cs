@@ -482,7 +482,7 @@ internal class CStandInAnalysisConfig
 
     public CStandInCameraAnalysis Camera(int nCamNo)
     {
-        return m_oCameras[Math.Max(0, Math.Min(CStandInConfig.MAX_CAMERAS - 1, nCamNo))];
+        return (nCamNo < 0) ? new CStandInCameraAnalysis() : m_oCameras[Math.Min(CStandInConfig.MAX_CAMERAS - 1, nCamNo)];
     }
 
     public CStandInAlarmOutput[] SystemOutputs(int nPattern)

@@ -93,6 +93,31 @@ namespace ValroZo.Tests
         }
 
         [Fact]
+        public void AfterTheTrialNoCameraIsOpenAndNoneIsSaved()
+        {
+            using (ConfiguratorRun oRun = new ConfiguratorRun())
+            {
+                CStandInIniFile oIni = new CStandInIniFile("recorder.ini");
+                oIni.Write("Recorder", "FirstWritten", DateTime.Today.AddDays(-60).ToString("yyyy-MM-dd"));
+                oIni.Save();
+                CStandInRecorder.Reload();
+                oRun.On<GeneralForm>(f =>
+                {
+                    GeneralDlg oDlg = ConfiguratorRun.Find<GeneralDlg>(f, "generalDlg1");
+                    oDlg.CameraName = "Front door";
+                    oDlg.SetCameraType(BriveVan.ECameraType.Fixed);
+                    oDlg.SetCamera(0, 0, 0, 0, 0, 0, 5, 10, 5, 0, 0, 0);
+                    oDlg.NetworkAddress = "10.0.0.5";
+                    ConfiguratorRun.Click(f, "BtnAccept");
+                });
+
+                oRun.Run(1);
+
+                Assert.Equal("Entrance", oRun.Read("Camera0", "Name"));
+            }
+        }
+
+        [Fact]
         public void AnInvalidPortIsRefusedWithItsMessageAndNothingIsSaved()
         {
             using (ConfiguratorRun oRun = new ConfiguratorRun())
