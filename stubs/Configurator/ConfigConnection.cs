@@ -6,6 +6,7 @@
  * the recorder's version, the user and the password, takes the configuration session (or reports
  * it in use) and reads the configuration; saving writes it back while the session is still this
  * connection's; Poll reports a session taken over by another connection (N_CONFIG_ACCESS_LOST).
+ * The connection also gives the recorder's camera catalogue (brands, models, protocols by id).
  * The permission manager answers per camera from the user's rights (recorder.ini [Users]) and the
  * licence: a camera is available while it exists and the trial has not expired.
  */
@@ -174,6 +175,72 @@ internal class CStandInConfigConnection
         }
         m_oPreviewAdjust[nCamNo] = n;
     }
+
+    #region Camera catalogue
+
+    /// <summary>
+    /// The brands the recorder drives: id, name, network camera, for PTZ cameras, for fixed ones
+    /// (the catalogue the general dialog lists).
+    /// </summary>
+    public void Brands(Action<int, string, bool, bool, bool> fnAdd)
+    {
+        fnAdd(0, "Generic (Analog)", false, true, false);
+        fnAdd(1, "Pelco", false, true, false);
+        fnAdd(2, "Panasonic", true, true, false);
+        fnAdd(3, "Elmo", false, true, false);
+        fnAdd(4, "Sony", false, true, false);
+        fnAdd(5, "Axis", true, true, false);
+        fnAdd(5, "Axis", true, false, true);
+        fnAdd(4, "Sony", false, false, true);
+    }
+
+    /// <summary>
+    /// The models: brand id, model id, name, for PTZ cameras, for fixed ones.
+    /// </summary>
+    public void Models(Action<int, int, string, bool, bool> fnAdd)
+    {
+        fnAdd(2, 3, "Panamodel A", true, false);
+        fnAdd(2, 5, "Panamodel C", true, false);
+        fnAdd(2, 4, "Panamodel B", true, false);
+        fnAdd(2, 6, "Panamodel D", true, false);
+        fnAdd(1, 0, "Spectra III v1.13", true, false);
+        fnAdd(1, 1, "Spectra III v1.1", true, false);
+        fnAdd(1, 2, "Spectra III v1.2", true, false);
+        fnAdd(4, 7, "Sony Comm Z", true, false);
+        fnAdd(4, 8, "Sony Comm Y", true, false);
+        fnAdd(4, 9, "Sony Comm X", true, false);
+        fnAdd(4, 7, "Sony Comm Z", false, true);
+        fnAdd(4, 8, "Sony Comm Y", false, true);
+        fnAdd(5, 10, "AXa", true, false);
+        fnAdd(5, 11, "AXb", true, false);
+        fnAdd(5, 10, "AXa", false, true);
+        fnAdd(5, 11, "AXb", false, true);
+    }
+
+    /// <summary>
+    /// The protocols: model id, protocol id, name, absolute, relative and one-way absolute moves,
+    /// camera reset, asynchronous, for PTZ cameras, for fixed ones.
+    /// </summary>
+    public void Protocols(Action<int, int, string, bool, bool, bool, bool, bool, bool, bool> fnAdd)
+    {
+        fnAdd(0, 0, "Pelco D", true, true, true, true, false, true, false);
+        fnAdd(0, 1, "Pelco P", true, true, true, false, false, true, false);
+        fnAdd(1, 0, "Pelco D", true, true, false, false, false, true, false);
+        fnAdd(2, 0, "Pelco D", true, false, false, false, false, true, false);
+        fnAdd(2, 1, "Pelco P", false, true, false, false, false, true, false);
+        fnAdd(3, 2, "Panaprot A", true, true, false, false, false, true, false);
+        fnAdd(4, 3, "Panaprot B", true, true, false, false, false, true, false);
+        fnAdd(5, 2, "Panaprot A", true, true, false, false, false, true, false);
+        fnAdd(6, 3, "Panaprot B", true, true, false, false, false, true, false);
+        fnAdd(9, 4, "Ipela", false, true, false, true, false, true, false);
+        fnAdd(9, 4, "Ipela", false, true, false, true, false, false, true);
+        fnAdd(10, 5, "Axis proto", false, true, false, true, false, true, false);
+        fnAdd(11, 5, "Axis proto", false, true, false, true, false, true, false);
+        fnAdd(10, 5, "Axis proto", false, true, false, true, false, false, true);
+        fnAdd(11, 5, "Axis proto", false, true, false, true, false, false, true);
+    }
+
+    #endregion
 
     #region Permissions
 

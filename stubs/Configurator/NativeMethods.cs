@@ -129,6 +129,21 @@ internal static class NativeMethods
 
     #region System connection and permissions
 
+    internal static unsafe void SystemConnectionGetBrands(CVstSystemConnectionWrapper* pConnection, Action<int, string, bool, bool, bool> fnAdd)
+    {
+        pConnection->Object().Brands(fnAdd);
+    }
+
+    internal static unsafe void SystemConnectionGetModels(CVstSystemConnectionWrapper* pConnection, Action<int, int, string, bool, bool> fnAdd)
+    {
+        pConnection->Object().Models(fnAdd);
+    }
+
+    internal static unsafe void SystemConnectionGetProtocols(CVstSystemConnectionWrapper* pConnection, Action<int, int, string, bool, bool, bool, bool, bool, bool, bool> fnAdd)
+    {
+        pConnection->Object().Protocols(fnAdd);
+    }
+
     internal static unsafe ECamType SystemConnectionGetCameraType(CVstSystemConnectionWrapper* pConnection, int nCamNo)
     {
         return Module1.bmb(pConnection, nCamNo);

@@ -167,6 +167,31 @@ namespace ValroZo.Tests
         }
 
         [Fact]
+        public void TheWizardListsTheCatalogueSoFinishKeepsACameraItDidNotChange()
+        {
+            using (ConfiguratorRun oRun = new ConfiguratorRun())
+            {
+                CStandInIniFile oIni = new CStandInIniFile("recorder.ini");
+                oIni.Write("ConfigCamera0", "Protocol", "5,10,5,0,0,0,0,0,0,0,0,0");
+                oIni.Write("ConfigCamera0", "PtzMode", 1);
+                oIni.Write("ConfigCamera0", "Address", "10.0.0.5");
+                oIni.Save();
+                oRun.On<WizardForm>(f =>
+                {
+                    WizardDlg oWizard = ConfiguratorRun.Find<WizardDlg>(f, "wizardDlg1");
+                    for (int i = 0; i < 8 && oWizard.GetStep() < 7; i++)
+                        ConfiguratorRun.Click(oWizard, "BtnNext");
+                    ConfiguratorRun.Click(oWizard, "BtnFinish");
+                });
+
+                Assert.Equal(EErr.WARNING_RESTART, oRun.Run(0, "/wizard"));
+
+                Assert.StartsWith("5,10,5,", oRun.Read("ConfigCamera0", "Protocol"));
+                Assert.Equal("1", oRun.Read("ConfigCamera0", "PtzMode"));
+            }
+        }
+
+        [Fact]
         public void TheWizardRefusesASecondCameraOnTheSameSourceThenFinishes()
         {
             using (ConfiguratorRun oRun = new ConfiguratorRun())

@@ -1,6 +1,7 @@
 /*
  * The configuration work of WizardForm: opening (the cameras of the configuration into the
- * wizard's camera records, their count and kinds, recording mode and drives, the live video),
+ * wizard's camera records, their count and kinds, the recorder's camera catalogue, recording mode
+ * and drives, the live video),
  * moving a camera's record between the records and the wizard (and the records into the
  * configuration that Finish saves), the checks of each step, the kinds of a new camera count, the
  * recorder's drives, the PTZ home position, the video source and PTZ settings shown while
@@ -26,8 +27,8 @@ namespace ValroZo
 		private int m_nLang = 0;
 
 		/// <summary>
-		/// Loads the records of every camera, shows the camera count and kinds, the recording mode
-		/// and drives, then enters the first camera.
+		/// Loads the records of every camera, shows the camera count and kinds, the catalogue, the
+		/// recording mode and drives, then enters the first camera.
 		/// </summary>
 		protected override unsafe EErr OnFormOpened(EErr nConnectionResult)
 		{
@@ -47,6 +48,15 @@ namespace ValroZo
 				wizardDlg1.SetCameraType(nCam, (int)m_pWizardCameraArray[nCam].nType);
 
 			FillVideoFormats();
+			wizardDlg1.BeginAddBrand();
+			NativeMethods.SystemConnectionGetBrands(m_pSystemConnection, wizardDlg1.AddBrand);
+			wizardDlg1.DoneAddBrand(true);
+			wizardDlg1.BeginAddModel();
+			NativeMethods.SystemConnectionGetModels(m_pSystemConnection, wizardDlg1.AddModel);
+			wizardDlg1.DoneAddModel();
+			wizardDlg1.BeginAddProtocol();
+			NativeMethods.SystemConnectionGetProtocols(m_pSystemConnection, wizardDlg1.AddProtocol);
+			wizardDlg1.DoneAddProtocol();
 			wizardDlg1.SetRecordingMode(oConfig.m_nRecordingMode);
 			for (int nDrive = 0; nDrive < stDrivesInfo.MAX_DRIVES; nDrive++)
 			{
