@@ -52,6 +52,7 @@ public unsafe struct stCfgFileWizardCamera
     public float fHomePan;
     public float fHomeTilt;
     public float fHomeZoom;
+    public fixed sbyte strHomeName[64];
 }
 
 /// <summary>

@@ -3,8 +3,9 @@
  * stand-in recorder's own file (recorder.ini, CStandInIniFile.StateFolder()): each camera's name
  * and type in the recorder's [CameraN] sections and [Cameras] Count (what the client shows), its
  * other settings (ID, connection, protocol, network, serial, stream, PTZ mode, licence kind, video
- * adjust per pattern, wizard home position) in [ConfigCameraN], the video adjust pattern names in
- * [ConfigVideoAdjust] and the wizard's data (recording mode, excluded drives, done) in
+ * adjust per pattern, wizard home position and its name) in [ConfigCameraN], the video adjust
+ * pattern names in [ConfigVideoAdjust] and the wizard's data (recording mode, excluded drives,
+ * network drives, done) in
  * [ConfigWizard] and [Recorder] WizardDone; the records of the recording, schedule, preset, tour
  * and profile dialogs are CameraPlanRecords'. A configuration is read whole when a session opens and
  * written whole by a save; the recorder then reads its file again (a restart). One configuration
@@ -61,6 +62,7 @@ internal class CStandInCameraConfig
     public List<int[]> m_oVideoAdjust = new List<int[]>();
     public bool m_bHomeSet;
     public float[] m_fHome = new float[3];
+    public string m_sHomeName = "";
 
     public int[] VideoAdjust(int nPattern)
     {
@@ -99,6 +101,7 @@ internal partial class CStandInConfig
     public bool m_bWizardDone;
     public int m_nRecordingMode;
     public List<string> m_oExcludedDrives = new List<string>();
+    public List<string> m_oNetworkDrives = new List<string>();
 
     public CStandInConfig()
     {
@@ -128,6 +131,7 @@ internal partial class CStandInConfig
         oOther.m_bWizardDone = m_bWizardDone;
         oOther.m_nRecordingMode = m_nRecordingMode;
         oOther.m_oExcludedDrives = new List<string>(m_oExcludedDrives);
+        oOther.m_oNetworkDrives = new List<string>(m_oNetworkDrives);
         CopyPlansTo(oOther);
         CopySystemTo(oOther);
         CopyAnalysisTo(oOther);
@@ -214,6 +218,7 @@ internal partial class CStandInConfig
                 c.m_oVideoAdjust.Add(ParseInts(sPattern, 3));
             }
             string sHome = oIni.Read(sc, "Home", "");
+            c.m_sHomeName = oIni.Read(sc, "HomeName", "");
             c.m_bHomeSet = sHome.Length > 0;
             string[] oHome = sHome.Split(':');
             for (int n = 0; n < 3 && n < oHome.Length; n++)
@@ -225,6 +230,7 @@ internal partial class CStandInConfig
         o.m_bWizardDone = oIni.ReadBool("Recorder", "WizardDone", true);
         o.m_nRecordingMode = oIni.ReadInt("ConfigWizard", "RecordingMode", 0);
         o.m_oExcludedDrives.AddRange(oIni.Read("ConfigWizard", "ExcludedDrives", "").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries));
+        o.m_oNetworkDrives.AddRange(oIni.Read("ConfigWizard", "NetworkDrives", "").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries));
         o.LoadPlans(oIni);
         o.LoadSystem(oIni);
         o.LoadAnalysis(oIni);
@@ -271,12 +277,14 @@ internal partial class CStandInConfig
             if (c.m_bHomeSet)
             {
                 oIni.Write(sc, "Home", string.Format(CultureInfo.InvariantCulture, "{0}:{1}:{2}", c.m_fHome[0], c.m_fHome[1], c.m_fHome[2]));
+                oIni.Write(sc, "HomeName", c.m_sHomeName);
             }
         }
         oIni.Write("ConfigVideoAdjust", "Patterns", string.Join("|", m_oVideoAdjustPatterns));
         oIni.Write("Recorder", "WizardDone", m_bWizardDone);
         oIni.Write("ConfigWizard", "RecordingMode", m_nRecordingMode);
         oIni.Write("ConfigWizard", "ExcludedDrives", string.Join("|", m_oExcludedDrives));
+        oIni.Write("ConfigWizard", "NetworkDrives", string.Join("|", m_oNetworkDrives));
         SavePlans(oIni);
         SaveSystem(oIni);
         SaveAnalysis(oIni);

@@ -192,6 +192,34 @@ namespace ValroZo.Tests
         }
 
         [Fact]
+        public void TheWizardSavesTheHomePositionNameAndTheNetworkDrives()
+        {
+            using (ConfiguratorRun oRun = new ConfiguratorRun())
+            {
+                CStandInIniFile oIni = new CStandInIniFile("recorder.ini");
+                oIni.Write("ConfigCamera0", "Address", "10.0.0.5");
+                oIni.Write("ConfigCamera0", "Home", "10:5:0");
+                oIni.Save();
+                oRun.On<WizardForm>(f =>
+                {
+                    WizardDlg oWizard = ConfiguratorRun.Find<WizardDlg>(f, "wizardDlg1");
+                    for (int i = 0; i < 8 && oWizard.GetStep() < 5; i++)
+                        ConfiguratorRun.Click(oWizard, "BtnNext");
+                    oWizard.HomePosition = "Gate view";
+                    ConfiguratorRun.Click(oWizard, "BtnNext");
+                    oWizard.AddNetworkDrive(@"\\nas\video");
+                    ConfiguratorRun.Click(oWizard, "BtnNext");
+                    ConfiguratorRun.Click(oWizard, "BtnFinish");
+                });
+
+                Assert.Equal(EErr.WARNING_RESTART, oRun.Run(0, "/wizard"));
+
+                Assert.Equal("Gate view", oRun.Read("ConfigCamera0", "HomeName"));
+                Assert.Equal(@"\\nas\video", oRun.Read("ConfigWizard", "NetworkDrives"));
+            }
+        }
+
+        [Fact]
         public void TheWizardRefusesASecondCameraOnTheSameSourceThenFinishes()
         {
             using (ConfiguratorRun oRun = new ConfiguratorRun())

@@ -65,6 +65,9 @@ namespace ValroZo
 				if (sName.Length > 0)
 					wizardDlg1.SetLocalDrive(nDrive, !oConfig.m_oExcludedDrives.Contains(sName), pDrive[stDrivesInfo.DRIVE_SIZE - 1] != 0, sName);
 			}
+			wizardDlg1.ClearNetworkDrives();
+			foreach (string sPath in oConfig.m_oNetworkDrives)
+				wizardDlg1.AddNetworkDrive(sPath);
 
 			DisplayWindowAdd((HWND__*)wizardDlg1.GetVideoWnd().ToPointer(), true, true);
 			if (m_nCamNo >= nFixedCount + nPtzCount)
@@ -76,7 +79,8 @@ namespace ValroZo
 		}
 
 		/// <summary>
-		/// A configuration camera into a wizard record.
+		/// A configuration camera into a wizard record; a home position without a name takes the
+		/// wizard's own.
 		/// </summary>
 		private unsafe void StoreCamera(CStandInCameraConfig oCamera, stCfgFileWizardCamera* pCamera)
 		{
@@ -105,6 +109,7 @@ namespace ValroZo
 			pCamera->fHomePan = oCamera.m_fHome[0];
 			pCamera->fHomeTilt = oCamera.m_fHome[1];
 			pCamera->fHomeZoom = oCamera.m_fHome[2];
+			CStandInObjects.CopyString(pCamera->strHomeName, 64, (oCamera.m_sHomeName.Length > 0) ? oCamera.m_sHomeName : wizardDlg1.HomePosition);
 		}
 
 		/// <summary>
@@ -136,6 +141,7 @@ namespace ValroZo
 			oCamera.m_fHome[0] = pCamera->fHomePan;
 			oCamera.m_fHome[1] = pCamera->fHomeTilt;
 			oCamera.m_fHome[2] = pCamera->fHomeZoom;
+			oCamera.m_sHomeName = CStandInObjects.ReadString(pCamera->strHomeName);
 		}
 
 		/// <summary>
@@ -161,12 +167,14 @@ namespace ValroZo
 			wizardDlg1.BaudRate = pCamera->nBaudRate;
 			wizardDlg1.SetPtzMode(pCamera->nPtzMode);
 			wizardDlg1.SetTrackingType(pCamera->nTrackingType);
+			wizardDlg1.HomePosition = CStandInObjects.ReadString(pCamera->strHomeName);
 			GC.KeepAlive(this);
 		}
 
 		/// <summary>
 		/// The wizard's values into the record of camera m_nCamNo, then every record, the camera
-		/// count, the recording mode and drives into the configuration, marked as set up.
+		/// count, the recording mode, local and network drives into the configuration, marked as
+		/// set up.
 		/// </summary>
 		private unsafe void RefreshFromGUI()
 		{
@@ -191,6 +199,7 @@ namespace ValroZo
 			pCamera->nBaudRate = wizardDlg1.BaudRate;
 			pCamera->nPtzMode = wizardDlg1.GetPtzMode();
 			pCamera->nTrackingType = wizardDlg1.GetTrackingType();
+			CStandInObjects.CopyString(pCamera->strHomeName, 64, wizardDlg1.HomePosition);
 
 			CStandInConfig oConfig = m_pConfigTemp->Object();
 			int nFixedCount = 0;
@@ -210,6 +219,9 @@ namespace ValroZo
 				if (sName.Length > 0 && !wizardDlg1.GetLocalDrive(nDrive))
 					oConfig.m_oExcludedDrives.Add(sName);
 			}
+			oConfig.m_oNetworkDrives.Clear();
+			for (int nDrive = 0; nDrive < wizardDlg1.GetNetworkDriveCount(); nDrive++)
+				oConfig.m_oNetworkDrives.Add(wizardDlg1.GetNetworkDrive(nDrive));
 			oConfig.m_bWizardDone = true;
 			GC.KeepAlive(this);
 		}
