@@ -161,7 +161,7 @@ internal partial class CStandInConfig
     /// <summary>
     /// Recorder rights of the camera flags 1 to 8; flag 0 (camera visible) is the camera list.
     /// </summary>
-    private static readonly string[] CAMERA_RIGHTS = { null, "Ptz", "Zone", "Schedule", "Preset", "Tour", "Alarm", "Profile", "Playback" };
+    private static readonly string[] CAMERA_RIGHTS = CStandInUser.CAMERA_RIGHTS;
 
     /// <summary>
     /// The system sections and [Recorder] Name and Port as the configuration holds them (kept in
@@ -322,9 +322,9 @@ internal partial class CStandInConfig
     }
 
     /// <summary>
-    /// Writes the list's accounts as the configuration's users. A camera right reaches the
-    /// recorder's RightsN only when it holds on every camera the user sees (the recorder keeps one
-    /// camera list per user); the flags per camera are kept in CameraFlagsN.
+    /// Writes the list's accounts as the configuration's users. A camera right is in the
+    /// recorder's RightsN when it holds on a camera the user sees; the cameras of each right are
+    /// in CameraFlagsN, which the recorder reads too.
     /// </summary>
     public unsafe void WriteUsers(CLinkedList* pList)
     {
@@ -358,7 +358,7 @@ internal partial class CStandInConfig
             }
             for (int f = 1; f < stCfgFileUserAccount.CAMERA_FLAGS; f++)
             {
-                if (nMasks[0] != 0 && (nMasks[f] & nMasks[0]) == nMasks[0])
+                if ((nMasks[f] & nMasks[0]) != 0)
                 {
                     oRights.Add(CAMERA_RIGHTS[f]);
                 }

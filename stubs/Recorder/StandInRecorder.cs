@@ -45,6 +45,12 @@ internal class CStandInUser
     /// Cameras the per-camera rights apply to; null for every camera.
     /// </summary>
     public HashSet<int> m_oCameras;
+    /// <summary>
+    /// The rights of the account's camera flags 1 to 8 (flag 0 is the camera list), and the
+    /// cameras each holds on (CameraFlagsN, a hex mask per flag); null without the flags.
+    /// </summary>
+    public static readonly string[] CAMERA_RIGHTS = { null, "Ptz", "Zone", "Schedule", "Preset", "Tour", "Alarm", "Profile", "Playback" };
+    public ulong[] m_nCameraFlags;
 
     public bool HasRight(string sRight)
     {
@@ -53,7 +59,9 @@ internal class CStandInUser
 
     public bool HasCameraRight(string sRight, int nCamera)
     {
-        return m_oRights.Contains(sRight) && nCamera >= 0 && (m_oCameras == null || m_oCameras.Contains(nCamera));
+        int nFlag = Array.IndexOf(CAMERA_RIGHTS, sRight);
+        return m_oRights.Contains(sRight) && nCamera >= 0 && (m_oCameras == null || m_oCameras.Contains(nCamera))
+            && (m_nCameraFlags == null || nFlag < 0 || nCamera >= 64 || ((m_nCameraFlags[nFlag] >> nCamera) & 1UL) != 0);
     }
 }
 
@@ -203,6 +211,11 @@ internal class CStandInRecorder
                         o.m_oCameras.Add(n);
                     }
                 }
+            }
+            string[] sFlags = m_oIni.Read("Users", "CameraFlags" + i, "").Split(',');
+            if (sFlags.Length == CStandInUser.CAMERA_RIGHTS.Length)
+            {
+                o.m_nCameraFlags = Array.ConvertAll(sFlags, s => { ulong n; ulong.TryParse(s, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out n); return n; });
             }
             m_oUsers.Add(o);
         }

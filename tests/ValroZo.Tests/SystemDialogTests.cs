@@ -250,8 +250,38 @@ namespace ValroZo.Tests
                 Assert.Equal("0,1", oRun.Read("Users", "Cameras1"));
                 CStandInUser oUser = CStandInRecorder.Instance().Authenticate("ops", "pw");
                 Assert.True(oUser.HasCameraRight("System", 1) && oUser.HasCameraRight("Ptz", 1));
-                Assert.False(oUser.HasRight("Playback"));
+                Assert.False(oUser.HasCameraRight("Playback", 0));
                 Assert.Null(CStandInRecorder.Instance().Authenticate("guard", "guard"));
+            }
+        }
+
+        [Fact]
+        public void EditingAUserKeepsTheRightsOfEachCameraForTheClient()
+        {
+            using (ConfiguratorRun oRun = new ConfiguratorRun())
+            {
+                using (Each<UserAccountForm>(f =>
+                {
+                    UserAccountDlg oDlg = ConfiguratorRun.Find<UserAccountDlg>(f, "userAccountDlg1");
+                    oDlg.Username = "watch";
+                    oDlg.SetCameraFlag(0, 0, true);
+                    ConfiguratorRun.Click(f, "BtnAccept");
+                }))
+                {
+                    oRun.On<SystemForm>(f =>
+                    {
+                        GalraRo.ConfigurableList oList = ConfiguratorRun.Find<GalraRo.ConfigurableList>(f, "ListUsers");
+                        oList.SelectLine(1);
+                        ConfiguratorRun.Click(oList, "BtnModify");
+                        ConfiguratorRun.Click(f, "BtnAccept");
+                    });
+
+                    Assert.Equal(EErr.WARNING_RESTART, oRun.Run(9));
+                }
+
+                CStandInUser oUser = CStandInRecorder.Instance().Authenticate("watch", "guard");
+                Assert.True(oUser.HasCameraRight("Ptz", 1));
+                Assert.False(oUser.HasCameraRight("Ptz", 0));
             }
         }
 
