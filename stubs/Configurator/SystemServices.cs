@@ -1,7 +1,7 @@
 /*
  * Stand-in for what the recorder does for the system dialog besides keeping its records: the
- * test mail (the recorder reports whether the SMTP server it is given answers: a real SMTP
- * greeting over TCP, connect, the 220 banner, EHLO, QUIT), the scan of an alarm device (one on
+ * test mail (the recorder sends it through the SMTP server of the settings and reports whether
+ * the server took it), the scan of an alarm device (one on
  * this machine answers with the recorder's alarm inputs of recorder.ini), the licence
  * registration data and activations (the recorder is unregistered: it holds no activation, no
  * check code is valid, and activation and removal go to CStandInRecorder, which refuses them),
@@ -12,8 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
+using System.Net.Mail;
 using BriveVan;
 
 internal static class CStandInSystemServices
@@ -24,70 +23,43 @@ internal static class CStandInSystemServices
     #region Test mail
 
     /// <summary>
-    /// Greets the SMTP server. False when it can't be reached or closes at once; otherwise true,
-    /// with nSmtpCode 0 when it greeted (220) and accepted EHLO (250), else the code it answered.
+    /// Sends the test mail of the settings (server, port, SSL, login, sender and recipients) with
+    /// the subject and body given. False when the server can't be reached; otherwise true, with
+    /// nSmtpCode 0 when it took the mail, else the code it refused it with.
     /// </summary>
-    public static bool TestSmtpServer(string sServer, int nPort, out short nSmtpCode)
+    public static unsafe bool SendTestMail(stCfgFileEmailSettings* p, string sSubject, string sBody, out short nSmtpCode)
     {
         nSmtpCode = 0;
         try
         {
-            using (TcpClient oClient = new TcpClient())
+            using (SmtpClient oClient = new SmtpClient(CStandInObjects.ReadString(p->strSmtpServer), p->nSmtpPort))
+            using (MailMessage oMessage = new MailMessage(CStandInObjects.ReadString(p->strSendFrom), CStandInObjects.ReadString(p->strSendTo), sSubject, sBody))
             {
-                IAsyncResult oConnect = oClient.BeginConnect(sServer, nPort, null, null);
-                if (!oConnect.AsyncWaitHandle.WaitOne(SMTP_TIMEOUT_MS))
+                string sCC = CStandInObjects.ReadString(p->strSendToCC);
+                if (sCC.Length > 0)
                 {
-                    return false;
+                    oMessage.CC.Add(sCC);
                 }
-                oClient.EndConnect(oConnect);
-                oClient.ReceiveTimeout = SMTP_TIMEOUT_MS;
-                oClient.SendTimeout = SMTP_TIMEOUT_MS;
-                NetworkStream oStream = oClient.GetStream();
-                StreamReader oReader = new StreamReader(oStream, Encoding.ASCII);
-                StreamWriter oWriter = new StreamWriter(oStream, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true };
-                int nCode = ReadReply(oReader);
-                if (nCode < 0)
+                oClient.EnableSsl = p->bUseSSL != 0;
+                oClient.Timeout = SMTP_TIMEOUT_MS;
+                if (p->bUseAuthentication != 0)
                 {
-                    return false;
+                    oClient.Credentials = new NetworkCredential(CStandInObjects.ReadString(p->strUsername), CStandInObjects.ReadString(p->strPassword));
                 }
-                if (nCode == 220)
-                {
-                    oWriter.WriteLine("EHLO " + Dns.GetHostName());
-                    nCode = ReadReply(oReader);
-                }
-                oWriter.WriteLine("QUIT");
-                nSmtpCode = (short)((nCode == 250) ? 0 : Math.Max(0, nCode));
-                return true;
+                oClient.Send(oMessage);
             }
+            return true;
         }
-        catch (SocketException)
+        catch (SmtpException ex)
         {
+            bool bAnswered = ex.StatusCode != SmtpStatusCode.GeneralFailure;
+            nSmtpCode = (short)(bAnswered ? (int)ex.StatusCode : 0);
+            return bAnswered;
+        }
+        catch (Exception)
+        {
+            // Addresses that aren't e-mail addresses.
             return false;
-        }
-        catch (IOException)
-        {
-            return false;
-        }
-    }
-
-    /// <summary>
-    /// The code of an SMTP reply (its last line has a space after the code); -1 when the
-    /// connection ends first.
-    /// </summary>
-    private static int ReadReply(StreamReader oReader)
-    {
-        while (true)
-        {
-            string sLine = oReader.ReadLine();
-            int nCode;
-            if (sLine == null || sLine.Length < 3 || !int.TryParse(sLine.Substring(0, 3), out nCode))
-            {
-                return -1;
-            }
-            if (sLine.Length == 3 || sLine[3] != '-')
-            {
-                return nCode;
-            }
         }
     }
 

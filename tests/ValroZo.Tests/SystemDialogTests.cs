@@ -286,7 +286,7 @@ namespace ValroZo.Tests
         }
 
         [Fact]
-        public void EmailSettingsAreSavedAndTheTestMailGreetsTheSmtpServer()
+        public void EmailSettingsAreSavedAndTheTestMailIsSentThroughTheSmtpServer()
         {
             using (ConfiguratorRun oRun = new ConfiguratorRun())
             {
@@ -294,7 +294,8 @@ namespace ValroZo.Tests
                 oListener.Start();
                 int nPort = ((IPEndPoint)oListener.LocalEndpoint).Port;
                 List<string> oCommands = new List<string>();
-                // A tiny SMTP responder: greets, answers EHLO and QUIT.
+                // A tiny SMTP responder: greets, takes every command and the mail's lines, and
+                // answers QUIT.
                 Thread oServer = new Thread(() =>
                 {
                     try
@@ -304,9 +305,11 @@ namespace ValroZo.Tests
                         using (StreamWriter oWriter = new StreamWriter(oClient.GetStream()) { NewLine = "\r\n", AutoFlush = true })
                         {
                             oWriter.WriteLine("220 test ESMTP");
-                            oCommands.Add(oReader.ReadLine());
-                            oWriter.WriteLine("250-test\r\n250 OK");
-                            oCommands.Add(oReader.ReadLine());
+                            for (string sLine = oReader.ReadLine(); sLine != null && sLine != "QUIT"; sLine = oReader.ReadLine())
+                            {
+                                oCommands.Add(sLine);
+                                oWriter.WriteLine(sLine == "DATA" ? "354 go on" : (sLine == "." ? "250 queued" : "250 OK"));
+                            }
                             oWriter.WriteLine("221 bye");
                         }
                     }
@@ -316,13 +319,16 @@ namespace ValroZo.Tests
                 }) { IsBackground = true };
                 oServer.Start();
                 string sResult = null;
+                string sSubject = "", sBody = "";
                 oRun.On<EmailSettingsForm>(f =>
                 {
                     EmailSettingsDlg oDlg = ConfiguratorRun.Find<EmailSettingsDlg>(f, "emailSettingsDlg1");
                     oDlg.EnableEmailNotifications = true;
                     oDlg.SmtpServer = "127.0.0.1";
                     oDlg.SmtpPort = nPort;
+                    oDlg.SendFrom = "recorder@example.com";
                     oDlg.SendTo = "guard@example.com";
+                    oDlg.GetTestEmail(ref sSubject, ref sBody);
                     ConfiguratorRun.Click(f, "BtnTest");
                     Control oResult = ConfiguratorRun.Find<Control>(f, "lbTestResult");
                     for (int i = 0; i < 100 && oResult.Text.StartsWith("Sending"); i++)
@@ -344,8 +350,9 @@ namespace ValroZo.Tests
                 oServer.Join(5000);
                 oListener.Stop();
                 Assert.Equal("Email sent successfully", sResult);
-                Assert.StartsWith("EHLO ", oCommands[0]);
-                Assert.Equal("QUIT", oCommands[1]);
+                Assert.Contains("RCPT TO:<guard@example.com>", oCommands);
+                Assert.Contains("Subject: " + sSubject, oCommands);
+                Assert.Contains(sBody, oCommands);
                 Assert.Equal("127.0.0.1", oRun.Read("ConfigEmail", "SmtpServer"));
                 Assert.Equal(nPort.ToString(), oRun.Read("ConfigEmail", "SmtpPort"));
                 Assert.Equal("guard@example.com", oRun.Read("ConfigEmail", "SendTo"));

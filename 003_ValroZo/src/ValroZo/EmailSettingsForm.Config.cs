@@ -1,8 +1,8 @@
 /*
  * The settings work of EmailSettingsForm: its constructor and records, the settings given by the
- * system form, moving them between the record and the dialog, the test mail (the recorder greets
- * the SMTP server the dialog names and reports whether it answered), the captions, and the C
- * runtime calls the form makes under its own names (strcpy_s, delete, DeleteArray).
+ * system form, moving them between the record and the dialog, the test mail (the recorder sends
+ * it through the SMTP server the dialog names and reports whether it was taken), the captions,
+ * and the C runtime calls the form makes under its own names (strcpy_s, delete, DeleteArray).
  */
 namespace ValroZo
 {
@@ -95,8 +95,8 @@ namespace ValroZo
         }
 
         /// <summary>
-        /// The test mail goes through the recorder of the connection with the server and port on
-        /// screen; no connection is a failed test.
+        /// The test mail, with the dialog's test subject and body, goes through the recorder of the
+        /// connection to the recipients and SMTP server on screen; no connection is a failed test.
         /// </summary>
         private unsafe void emailSettingsDlg1_ButtonTest(object sender, EventArgs e)
         {
@@ -104,7 +104,8 @@ namespace ValroZo
             string sBody = "";
             this.emailSettingsDlg1.GetTestEmail(ref sSubject, ref sBody);
             short nSmtpCode = 0;
-            bool bConnected = (this.m_pSystemConnection != null) && CStandInSystemServices.TestSmtpServer(this.emailSettingsDlg1.SmtpServer, this.emailSettingsDlg1.SmtpPort, out nSmtpCode);
+            this.RefreshFromGUI();
+            bool bConnected = (this.m_pSystemConnection != null) && CStandInSystemServices.SendTestMail(this.m_pEmailSettingsTemp, sSubject, sBody, out nSmtpCode);
             this.emailSettingsDlg1.DisplayTestResult(bConnected, nSmtpCode);
             GC.KeepAlive(this);
         }
