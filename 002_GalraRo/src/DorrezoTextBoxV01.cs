@@ -825,6 +825,19 @@ namespace GalraRo
         }
       }
       /// <summary>
+      /// A character typed while the hint still shows (the box has the focus without OnEnter, as
+      /// the box focused when its form opens has under Mono) clears the hint first, as OnEnter
+      /// does, so the typing replaces it.
+      /// </summary>
+      protected override void OnKeyPress(KeyPressEventArgs e)
+      {
+        base.OnKeyPress(e);
+        if (m_bShowingHint && !e.Handled)
+        {
+          OnEnter(EventArgs.Empty);
+        }
+      }
+      /// <summary>
       /// On losing focus with nothing typed, puts the hint back unmasked in the hint colour;
       /// otherwise it restores masking.
       /// </summary>

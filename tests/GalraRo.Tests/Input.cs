@@ -46,6 +46,16 @@ namespace GalraRo.Tests
         }
 
         /// <summary>
+        /// Types one character through the control's window procedure (WM_CHAR), which raises
+        /// KeyPress and, unless handled, puts the character in.
+        /// </summary>
+        public static void Type(Control oControl, char cKey)
+        {
+            Message m = Message.Create(oControl.Handle, 0x0102, (IntPtr)cKey, IntPtr.Zero);
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oControl, new object[] { m });
+        }
+
+        /// <summary>
         /// The innermost TextBox of a composite control.
         /// </summary>
         public static TextBox InnerTextBox(Control oControl)

@@ -22,6 +22,23 @@ namespace GalraRo.Tests
         }
 
         [Fact]
+        public void TypingIntoTheBoxFocusedAsItsFormOpensReplacesTheHint()
+        {
+            using (Form oForm = new Form())
+            {
+                UserControl oPanel = new UserControl();
+                VstTextBoxV01 oText = new VstTextBoxV01 { Hint = "Enter Username" };
+                oPanel.Controls.Add(oText);
+                oForm.Controls.Add(oPanel);
+                oForm.Show();
+                TextBox oInner = Input.InnerTextBox(oText);
+                foreach (char c in "ops")
+                    Input.Type(oInner, c);
+                Assert.Equal("ops", oText.Text);
+            }
+        }
+
+        [Fact]
         public void ClearedTextReadsEmptyWhileTheHintShows()
         {
             using (VstTextBoxV01 oText = new VstTextBoxV01())
