@@ -249,6 +249,19 @@ namespace GalraRo
         /// </summary>
         protected override bool ShowWithoutActivation { get { return true; } }
         /// <summary>
+        /// The list draws its own border. Mono gives a form without its icon (ShowIcon false) a
+        /// dialog frame even when it has no border, which took 3 px off each side of the rows.
+        /// </summary>
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                CreateParams cp = base.CreateParams;
+                cp.ExStyle &= ~0x1; // WS_EX_DLGMODALFRAME
+                return cp;
+            }
+        }
+        /// <summary>
         /// Every Hide() ends the modal list; it ends it through DialogResult, since under Mono a
         /// modal form ended by hiding leaves its owner disabled.
         /// </summary>

@@ -81,6 +81,30 @@ namespace GalraRo.Tests
         }
 
         [Fact]
+        public void TheOpenDropShowsEveryRow()
+        {
+            using (Form oForm = new Form())
+            {
+                KeyCombo oCombo = ShowCombo(oForm, "Socket", "HTTP");
+                int nRowsHeight = 0;
+                int nClientHeight = 0;
+                Timer oTimer = new Timer { Interval = 300 };
+                oTimer.Tick += (s, e) =>
+                {
+                    oTimer.Stop();
+                    Form f = System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<DorrezoComboBoxDropV03>(Application.OpenForms), d => d.Visible);
+                    nRowsHeight = 2 * (int)typeof(DorrezoComboBoxDropV03).GetField("m_nItemHeight", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+                    nClientHeight = f.ClientSize.Height;
+                    oCombo.Key(Keys.Escape);
+                };
+                oTimer.Start();
+                oCombo.Key(Keys.Space);
+
+                Assert.True(nClientHeight >= nRowsHeight + 2, nClientHeight + " < " + nRowsHeight);
+            }
+        }
+
+        [Fact]
         public void AllRowInTheOpenDropChecksEveryItem()
         {
             using (Form oForm = new Form())
