@@ -1,11 +1,11 @@
 /*
  * The configuration work of WizardForm: opening (the cameras of the configuration into the
  * wizard's camera records, their count and kinds, the recorder's camera catalogue, recording mode
- * and drives, the live video),
- * moving a camera's record between the records and the wizard (and the records into the
- * configuration that Finish saves), the checks of each step, the kinds of a new camera count, the
- * recorder's drives, the PTZ home position, the video source and PTZ settings shown while
- * editing, the box zoom and zoom out on the video, the captions and the release of the records.
+ * and drives, the live video), moving a camera's record between the records and the wizard (and
+ * the records into the configuration that Finish saves), the checks of each step, the kinds of a
+ * new camera count, the recorder's drives, the PTZ home position, the video source and PTZ
+ * settings shown while editing, the box zoom and zoom out on the video, the captions and the
+ * release of the records.
  * The wizard's own captions and messages come from the native dialog module's string table
  * (m_hInstDialog), which is not here: the design-time texts stand.
  */
