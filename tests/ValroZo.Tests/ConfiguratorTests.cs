@@ -93,6 +93,31 @@ namespace ValroZo.Tests
         }
 
         [Fact]
+        public void AfterTheTrialNoCameraIsOpenAndNoneIsSaved()
+        {
+            using (ConfiguratorRun oRun = new ConfiguratorRun())
+            {
+                CStandInIniFile oIni = new CStandInIniFile("recorder.ini");
+                oIni.Write("Recorder", "FirstWritten", DateTime.Today.AddDays(-60).ToString("yyyy-MM-dd"));
+                oIni.Save();
+                CStandInRecorder.Reload();
+                oRun.On<GeneralForm>(f =>
+                {
+                    GeneralDlg oDlg = ConfiguratorRun.Find<GeneralDlg>(f, "generalDlg1");
+                    oDlg.CameraName = "Front door";
+                    oDlg.SetCameraType(BriveVan.ECameraType.Fixed);
+                    oDlg.SetCamera(0, 0, 0, 0, 0, 0, 5, 10, 5, 0, 0, 0);
+                    oDlg.NetworkAddress = "10.0.0.5";
+                    ConfiguratorRun.Click(f, "BtnAccept");
+                });
+
+                oRun.Run(1);
+
+                Assert.Equal("Entrance", oRun.Read("Camera0", "Name"));
+            }
+        }
+
+        [Fact]
         public void AnInvalidPortIsRefusedWithItsMessageAndNothingIsSaved()
         {
             using (ConfiguratorRun oRun = new ConfiguratorRun())
@@ -138,6 +163,59 @@ namespace ValroZo.Tests
                 Assert.Equal("Lens IrisOpen", oRun.Read("Camera0", "LastAction"));
                 Assert.Equal("60", oRun.Read("Camera0", "Zoom"));
                 Assert.NotNull(oRun.Read("ConfigCommands", "WatchdogTest"));
+            }
+        }
+
+        [Fact]
+        public void TheWizardListsTheCatalogueSoFinishKeepsACameraItDidNotChange()
+        {
+            using (ConfiguratorRun oRun = new ConfiguratorRun())
+            {
+                CStandInIniFile oIni = new CStandInIniFile("recorder.ini");
+                oIni.Write("ConfigCamera0", "Protocol", "5,10,5,0,0,0,0,0,0,0,0,0");
+                oIni.Write("ConfigCamera0", "PtzMode", 1);
+                oIni.Write("ConfigCamera0", "Address", "10.0.0.5");
+                oIni.Save();
+                oRun.On<WizardForm>(f =>
+                {
+                    WizardDlg oWizard = ConfiguratorRun.Find<WizardDlg>(f, "wizardDlg1");
+                    for (int i = 0; i < 8 && oWizard.GetStep() < 7; i++)
+                        ConfiguratorRun.Click(oWizard, "BtnNext");
+                    ConfiguratorRun.Click(oWizard, "BtnFinish");
+                });
+
+                Assert.Equal(EErr.WARNING_RESTART, oRun.Run(0, "/wizard"));
+
+                Assert.StartsWith("5,10,5,", oRun.Read("ConfigCamera0", "Protocol"));
+                Assert.Equal("1", oRun.Read("ConfigCamera0", "PtzMode"));
+            }
+        }
+
+        [Fact]
+        public void TheWizardSavesTheHomePositionNameAndTheNetworkDrives()
+        {
+            using (ConfiguratorRun oRun = new ConfiguratorRun())
+            {
+                CStandInIniFile oIni = new CStandInIniFile("recorder.ini");
+                oIni.Write("ConfigCamera0", "Address", "10.0.0.5");
+                oIni.Write("ConfigCamera0", "Home", "10:5:0");
+                oIni.Save();
+                oRun.On<WizardForm>(f =>
+                {
+                    WizardDlg oWizard = ConfiguratorRun.Find<WizardDlg>(f, "wizardDlg1");
+                    for (int i = 0; i < 8 && oWizard.GetStep() < 5; i++)
+                        ConfiguratorRun.Click(oWizard, "BtnNext");
+                    oWizard.HomePosition = "Gate view";
+                    ConfiguratorRun.Click(oWizard, "BtnNext");
+                    oWizard.AddNetworkDrive(@"\\nas\video");
+                    ConfiguratorRun.Click(oWizard, "BtnNext");
+                    ConfiguratorRun.Click(oWizard, "BtnFinish");
+                });
+
+                Assert.Equal(EErr.WARNING_RESTART, oRun.Run(0, "/wizard"));
+
+                Assert.Equal("Gate view", oRun.Read("ConfigCamera0", "HomeName"));
+                Assert.Equal(@"\\nas\video", oRun.Read("ConfigWizard", "NetworkDrives"));
             }
         }
 

@@ -1,10 +1,11 @@
 /*
  * The configuration work of WizardForm: opening (the cameras of the configuration into the
- * wizard's camera records, their count and kinds, recording mode and drives, the live video),
- * moving a camera's record between the records and the wizard (and the records into the
- * configuration that Finish saves), the checks of each step, the kinds of a new camera count, the
- * recorder's drives, the PTZ home position, the video source and PTZ settings shown while
- * editing, the box zoom and zoom out on the video, the captions and the release of the records.
+ * wizard's camera records, their count and kinds, the recorder's camera catalogue, recording mode
+ * and drives, the live video), moving a camera's record between the records and the wizard (and
+ * the records into the configuration that Finish saves), the checks of each step, the kinds of a
+ * new camera count, the recorder's drives, the PTZ home position, the video source and PTZ
+ * settings shown while editing, the box zoom and zoom out on the video, the captions and the
+ * release of the records.
  * The wizard's own captions and messages come from the native dialog module's string table
  * (m_hInstDialog), which is not here: the design-time texts stand.
  */
@@ -26,8 +27,8 @@ namespace ValroZo
 		private int m_nLang = 0;
 
 		/// <summary>
-		/// Loads the records of every camera, shows the camera count and kinds, the recording mode
-		/// and drives, then enters the first camera.
+		/// Loads the records of every camera, shows the camera count and kinds, the catalogue, the
+		/// recording mode and drives, then enters the first camera.
 		/// </summary>
 		protected override unsafe EErr OnFormOpened(EErr nConnectionResult)
 		{
@@ -47,6 +48,15 @@ namespace ValroZo
 				wizardDlg1.SetCameraType(nCam, (int)m_pWizardCameraArray[nCam].nType);
 
 			FillVideoFormats();
+			wizardDlg1.BeginAddBrand();
+			NativeMethods.SystemConnectionGetBrands(m_pSystemConnection, wizardDlg1.AddBrand);
+			wizardDlg1.DoneAddBrand(true);
+			wizardDlg1.BeginAddModel();
+			NativeMethods.SystemConnectionGetModels(m_pSystemConnection, wizardDlg1.AddModel);
+			wizardDlg1.DoneAddModel();
+			wizardDlg1.BeginAddProtocol();
+			NativeMethods.SystemConnectionGetProtocols(m_pSystemConnection, wizardDlg1.AddProtocol);
+			wizardDlg1.DoneAddProtocol();
 			wizardDlg1.SetRecordingMode(oConfig.m_nRecordingMode);
 			for (int nDrive = 0; nDrive < stDrivesInfo.MAX_DRIVES; nDrive++)
 			{
@@ -55,6 +65,9 @@ namespace ValroZo
 				if (sName.Length > 0)
 					wizardDlg1.SetLocalDrive(nDrive, !oConfig.m_oExcludedDrives.Contains(sName), pDrive[stDrivesInfo.DRIVE_SIZE - 1] != 0, sName);
 			}
+			wizardDlg1.ClearNetworkDrives();
+			foreach (string sPath in oConfig.m_oNetworkDrives)
+				wizardDlg1.AddNetworkDrive(sPath);
 
 			DisplayWindowAdd((HWND__*)wizardDlg1.GetVideoWnd().ToPointer(), true, true);
 			if (m_nCamNo >= nFixedCount + nPtzCount)
@@ -66,7 +79,8 @@ namespace ValroZo
 		}
 
 		/// <summary>
-		/// A configuration camera into a wizard record.
+		/// A configuration camera into a wizard record; a home position without a name takes the
+		/// wizard's own.
 		/// </summary>
 		private unsafe void StoreCamera(CStandInCameraConfig oCamera, stCfgFileWizardCamera* pCamera)
 		{
@@ -95,6 +109,7 @@ namespace ValroZo
 			pCamera->fHomePan = oCamera.m_fHome[0];
 			pCamera->fHomeTilt = oCamera.m_fHome[1];
 			pCamera->fHomeZoom = oCamera.m_fHome[2];
+			CStandInObjects.CopyString(pCamera->strHomeName, 64, (oCamera.m_sHomeName.Length > 0) ? oCamera.m_sHomeName : wizardDlg1.HomePosition);
 		}
 
 		/// <summary>
@@ -126,6 +141,7 @@ namespace ValroZo
 			oCamera.m_fHome[0] = pCamera->fHomePan;
 			oCamera.m_fHome[1] = pCamera->fHomeTilt;
 			oCamera.m_fHome[2] = pCamera->fHomeZoom;
+			oCamera.m_sHomeName = CStandInObjects.ReadString(pCamera->strHomeName);
 		}
 
 		/// <summary>
@@ -151,12 +167,14 @@ namespace ValroZo
 			wizardDlg1.BaudRate = pCamera->nBaudRate;
 			wizardDlg1.SetPtzMode(pCamera->nPtzMode);
 			wizardDlg1.SetTrackingType(pCamera->nTrackingType);
+			wizardDlg1.HomePosition = CStandInObjects.ReadString(pCamera->strHomeName);
 			GC.KeepAlive(this);
 		}
 
 		/// <summary>
 		/// The wizard's values into the record of camera m_nCamNo, then every record, the camera
-		/// count, the recording mode and drives into the configuration, marked as set up.
+		/// count, the recording mode, local and network drives into the configuration, marked as
+		/// set up.
 		/// </summary>
 		private unsafe void RefreshFromGUI()
 		{
@@ -181,6 +199,7 @@ namespace ValroZo
 			pCamera->nBaudRate = wizardDlg1.BaudRate;
 			pCamera->nPtzMode = wizardDlg1.GetPtzMode();
 			pCamera->nTrackingType = wizardDlg1.GetTrackingType();
+			CStandInObjects.CopyString(pCamera->strHomeName, 64, wizardDlg1.HomePosition);
 
 			CStandInConfig oConfig = m_pConfigTemp->Object();
 			int nFixedCount = 0;
@@ -200,6 +219,9 @@ namespace ValroZo
 				if (sName.Length > 0 && !wizardDlg1.GetLocalDrive(nDrive))
 					oConfig.m_oExcludedDrives.Add(sName);
 			}
+			oConfig.m_oNetworkDrives.Clear();
+			for (int nDrive = 0; nDrive < wizardDlg1.GetNetworkDriveCount(); nDrive++)
+				oConfig.m_oNetworkDrives.Add(wizardDlg1.GetNetworkDrive(nDrive));
 			oConfig.m_bWizardDone = true;
 			GC.KeepAlive(this);
 		}
