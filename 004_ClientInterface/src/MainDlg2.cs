@@ -1891,7 +1891,6 @@ namespace ClientInterface
             // panelVideoWnd
             // 
             this.panelVideoWnd.BackColor = System.Drawing.Color.Black;
-            this.panelVideoWnd.Controls.Add(this.splitButtons1);
             this.panelVideoWnd.Controls.Add(this.videoSplitWnd1);
             this.panelVideoWnd.Location = new System.Drawing.Point(127, 77);
             this.panelVideoWnd.Name = "panelVideoWnd";
