@@ -965,9 +965,10 @@ namespace ClientInterface
 			m_bEnableAbsoluteControls[nCamera] = bEnableAbsolute;
 
             // If this is current camera, then we have to enable the ptz buttons here
-            int nCurrentCamera = 0;
-            mainPanel.EnablePtzControls
-			   (m_bEnableRelativeControls[nCurrentCamera], m_bEnableAbsoluteControls[nCurrentCamera]);
+            int nCurrentCamera = mainPanel.SelectedCamera;
+            if (nCurrentCamera >= 0)
+                mainPanel.EnablePtzControls
+			       (m_bEnableRelativeControls[nCurrentCamera], m_bEnableAbsoluteControls[nCurrentCamera]);
 		}
 
 		public void SetAbsolutePanTilt(int nPan, int nTilt)

@@ -234,6 +234,25 @@ namespace ElsaLix.Tests
         }
 
         [Fact]
+        public void ThePtzPadMovesTheSelectedCamera()
+        {
+            using (Client c = new Client(o => o.Set("recorder.ini", "Camera0", "Type", "Fixed")))
+            {
+                c.Connect();
+                Input.LeftClickAt(VideoOf(c.MainSplit, 2), 5, 5);
+                Client.Pump(300);
+                Input.Click(Input.Find<Control>(c.Dlg, "BtnSectionPtz"));
+                PictureBox oPad = Input.Find<PictureBox>(c.Dlg, "m_oPad");
+                MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, oPad.Width - 5, oPad.Height / 2, 0);
+                Client.Raise(oPad, "OnMouseDown", e);
+                Client.Pump(500);
+                Client.Raise(oPad, "OnMouseUp", e);
+
+                Assert.InRange(float.Parse(c.Get("recorder.ini", "Camera2", "Pan"), CultureInfo.InvariantCulture), 5f, 30f);
+            }
+        }
+
+        [Fact]
         public void AbsolutePanTiltAndZoomGoToTheRecorder()
         {
             using (Client c = new Client())
