@@ -253,6 +253,21 @@ namespace ElsaLix.Tests
         }
 
         [Fact]
+        public void ASecondClickOnManualTurnsItOff()
+        {
+            using (Client c = new Client())
+            {
+                c.Connect();
+                Control oManual = Input.Find<Control>(c.Dlg, "BtnManual");
+                Input.Click(oManual);
+                Assert.Equal("1", c.Get("recorder.ini", "Camera0", "Manual"));
+
+                Input.Click(oManual);
+                Assert.Equal("0", c.Get("recorder.ini", "Camera0", "Manual"));
+            }
+        }
+
+        [Fact]
         public void AbsolutePanTiltAndZoomGoToTheRecorder()
         {
             using (Client c = new Client())
