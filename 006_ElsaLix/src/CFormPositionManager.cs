@@ -63,8 +63,8 @@ internal partial class CFormPositionManager
     switch (this.m_nWinStateBefore)
     {
       case FormWindowState.Normal:
-        oForm.Bounds = this.m_nBoundsNormal;
         oForm.FormBorderStyle = this.m_nBrdStyleNormal;
+        oForm.Bounds = this.m_nBoundsNormal;
         oForm.Left = this.m_nLeftNormal;
         oForm.Top = this.m_nTopNormal;
         oForm.Width = this.m_nWidthNormal;

@@ -358,6 +358,7 @@ namespace ElsaLix.Tests
             using (Client c = new Client())
             {
                 c.HideSplash();
+                Rectangle oBounds = c.Form.Bounds;
                 Input.Click(Input.Find<Control>(c.Dlg, "BtnFullscreen"));
                 Client.Pump(200);
                 Assert.Equal(FormBorderStyle.None, c.Form.FormBorderStyle);
@@ -365,6 +366,7 @@ namespace ElsaLix.Tests
                 Filter(c, WM_KEYDOWN, 0x1B);
                 Assert.NotEqual(FormBorderStyle.None, c.Form.FormBorderStyle);
                 Assert.False(c.Field<bool>("m_bFullScreen"));
+                Assert.Equal(oBounds, c.Form.Bounds);
             }
         }
 
