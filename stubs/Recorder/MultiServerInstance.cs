@@ -219,6 +219,8 @@ public unsafe partial struct CMultiServerInstance
     {
         CStandInEngine o = Engine();
         o.Disconnect();
+        // The recorder as it is now: the configurator may have saved its state since.
+        o.m_oRecorder = CStandInRecorder.Instance();
         CStandInConfig oConfig = o.m_pConfig->Config();
         string sSection = oConfig.EntrySection(nServerNo);
         List<int> oCameras = new List<int>();

@@ -238,6 +238,7 @@ internal class CStandInRecorder
         lock (m_oLock)
         {
             // Read again first: the configurator, another process, writes the same file.
+            bool bLoaded = File.GetLastWriteTimeUtc(StatePath()) == m_oLoadedWriteTime;
             CStandInIniFile oIni = new CStandInIniFile(FILE_NAME);
             oIni.Write("Recorder", "FirstWritten", m_oFirstWritten.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
             for (int i = 0; i < m_oCameras.Count; i++)
@@ -252,7 +253,11 @@ internal class CStandInRecorder
             }
             oIni.Write("AlarmOutputs", "States", (int)m_nOutputStates);
             oIni.Save();
-            m_oLoadedWriteTime = File.GetLastWriteTimeUtc(StatePath());
+            // What another process wrote since the last read stays to be read again.
+            if (bLoaded)
+            {
+                m_oLoadedWriteTime = File.GetLastWriteTimeUtc(StatePath());
+            }
         }
     }
 

@@ -344,6 +344,26 @@ namespace ElsaLix.Tests
         }
 
         [Fact]
+        public void AReconnectShowsWhatTheConfiguratorSaved()
+        {
+            using (Client c = new Client())
+            {
+                c.Connect();
+                // The configurator, another process, renames a camera and deletes its Door preset;
+                // then a switch to manual mode saves the state the client holds.
+                c.Set("recorder.ini", "Camera0", "Name", "Front gate");
+                c.Set("recorder.ini", "Camera0", "Presets", "Home:0:0:0|Parking:-60:-5:10");
+                Input.Click(Input.Find<Control>(c.Dlg, "BtnManual"));
+                Input.Click(Input.Find<Control>(c.Dlg, "BtnLogoff"));
+                c.Connect();
+
+                Assert.Equal("Front gate", c.MainSplit.GetCameraName(0));
+                VstComboBoxV03 oPresets = Input.Find<VstComboBoxV03>(c.Dlg, "cbPreset");
+                Assert.Equal(new[] { "Home", "Parking" }, Enumerable.Range(0, oPresets.GetCount()).Select(i => oPresets.GetString(i)));
+            }
+        }
+
+        [Fact]
         public void TheWizardOpensAfterTheSplashWhenTheRecorderNeedsIt()
         {
             using (Client c = new Client(o => o.Set("recorder.ini", "Recorder", "WizardDone", "0")))
