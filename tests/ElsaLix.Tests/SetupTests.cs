@@ -465,6 +465,31 @@ namespace ElsaLix.Tests
             }
         }
 
+        [Fact]
+        public void WithNoUpgradeAddressTheSetupFileIsNotAvailable()
+        {
+            Action<Client> oSetup = o =>
+            {
+                o.Set("recorder.ini", "Recorder", "Version", "4500");
+                o.Set("client.ini", "Options", "UpgradeUrl", "");
+            };
+            using (Client c = new Client(oSetup))
+            {
+                c.Connect();
+                string sDesc = null;
+                Client.WhenShown<SoftwareUpgradeProgressForm>(f =>
+                {
+                    sDesc = Input.Find<Control>(f, "labelDesc2").Text;
+                    Click(f, "BtnCancel");
+                });
+                System.Windows.Forms.Timer oWatchdog = Watchdog(30000, () => c.Form.m_pSoftwareUpgradeProgressForm?.Hide());
+                Input.Click(Input.Find<Control>(c.Dlg, "BtnUpgradeYes"));
+                oWatchdog.Dispose();
+
+                Assert.Equal("Setup file not available", sDesc);
+            }
+        }
+
         /// <summary>
         /// Closes another program's window as a user does with its title bar: an X11
         /// WM_DELETE_WINDOW message to the top-level window of that title.

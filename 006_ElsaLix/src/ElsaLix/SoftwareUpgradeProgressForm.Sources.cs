@@ -39,6 +39,9 @@ namespace ElsaLix
         {
             if (!LoadUpgradeUrl())
             {
+                // With no address there is no setup file to fetch.
+                SetButtonLabel(m_sBtnClose);
+                SetDescToFront("Setup file not available");
                 return false;
             }
             DownloadFile(parent, m_sUpgradeUrl + "/downloads/VwClientSetup" + nVersion.ToString() + ".zip");
