@@ -306,12 +306,13 @@ internal class CStandInRecorder
     }
 
     /// <summary>
-    /// Licence state and days left of the trial (0 once expired).
+    /// Licence state and days left of the trial (0 once expired); a first write later than today
+    /// counts as expired.
     /// </summary>
     public int LicenseState(out int nDaysLeft)
     {
         nDaysLeft = TRIAL_DAYS - (int)(DateTime.Today - m_oFirstWritten.Date).TotalDays;
-        if (nDaysLeft <= 0)
+        if (nDaysLeft <= 0 || nDaysLeft > TRIAL_DAYS)
         {
             nDaysLeft = 0;
             return LICENSE_EXPIRED;

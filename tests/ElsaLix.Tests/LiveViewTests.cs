@@ -47,10 +47,12 @@ namespace ElsaLix.Tests
             }
         }
 
-        [Fact]
-        public void AnExpiredTrialKeepsTheSplashWithActivateAndExitOnly()
+        [Theory]
+        [InlineData(-40)]
+        [InlineData(200)]
+        public void AnExpiredTrialKeepsTheSplashWithActivateAndExitOnly(int nFirstWrittenDays)
         {
-            string sStart = DateTime.Today.AddDays(-40).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+            string sStart = DateTime.Today.AddDays(nFirstWrittenDays).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
             using (Client c = new Client(o => o.Set("recorder.ini", "Recorder", "FirstWritten", sStart)))
             {
                 SplashForm oSplash = c.Field<SplashForm>("m_oSplashForm");
