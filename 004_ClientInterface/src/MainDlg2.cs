@@ -965,9 +965,10 @@ namespace ClientInterface
 			m_bEnableAbsoluteControls[nCamera] = bEnableAbsolute;
 
             // If this is current camera, then we have to enable the ptz buttons here
-            int nCurrentCamera = 0;
-            mainPanel.EnablePtzControls
-			   (m_bEnableRelativeControls[nCurrentCamera], m_bEnableAbsoluteControls[nCurrentCamera]);
+            int nCurrentCamera = mainPanel.SelectedCamera;
+            if (nCurrentCamera >= 0)
+                mainPanel.EnablePtzControls
+			       (m_bEnableRelativeControls[nCurrentCamera], m_bEnableAbsoluteControls[nCurrentCamera]);
 		}
 
 		public void SetAbsolutePanTilt(int nPan, int nTilt)
@@ -1891,7 +1892,6 @@ namespace ClientInterface
             // panelVideoWnd
             // 
             this.panelVideoWnd.BackColor = System.Drawing.Color.Black;
-            this.panelVideoWnd.Controls.Add(this.splitButtons1);
             this.panelVideoWnd.Controls.Add(this.videoSplitWnd1);
             this.panelVideoWnd.Location = new System.Drawing.Point(127, 77);
             this.panelVideoWnd.Name = "panelVideoWnd";

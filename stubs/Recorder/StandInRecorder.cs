@@ -251,6 +251,7 @@ internal class CStandInRecorder
         lock (m_oLock)
         {
             // Read again first: the configurator, another process, writes the same file.
+            bool bLoaded = File.GetLastWriteTimeUtc(StatePath()) == m_oLoadedWriteTime;
             CStandInIniFile oIni = new CStandInIniFile(FILE_NAME);
             oIni.Write("Recorder", "FirstWritten", m_oFirstWritten.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
             for (int i = 0; i < m_oCameras.Count; i++)
@@ -265,7 +266,11 @@ internal class CStandInRecorder
             }
             oIni.Write("AlarmOutputs", "States", (int)m_nOutputStates);
             oIni.Save();
-            m_oLoadedWriteTime = File.GetLastWriteTimeUtc(StatePath());
+            // What another process wrote since the last read stays to be read again.
+            if (bLoaded)
+            {
+                m_oLoadedWriteTime = File.GetLastWriteTimeUtc(StatePath());
+            }
         }
     }
 
@@ -314,12 +319,13 @@ internal class CStandInRecorder
     }
 
     /// <summary>
-    /// Licence state and days left of the trial (0 once expired).
+    /// Licence state and days left of the trial (0 once expired); a first write later than today
+    /// counts as expired.
     /// </summary>
     public int LicenseState(out int nDaysLeft)
     {
         nDaysLeft = TRIAL_DAYS - (int)(DateTime.Today - m_oFirstWritten.Date).TotalDays;
-        if (nDaysLeft <= 0)
+        if (nDaysLeft <= 0 || nDaysLeft > TRIAL_DAYS)
         {
             nDaysLeft = 0;
             return LICENSE_EXPIRED;

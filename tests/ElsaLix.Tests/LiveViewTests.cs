@@ -47,10 +47,12 @@ namespace ElsaLix.Tests
             }
         }
 
-        [Fact]
-        public void AnExpiredTrialKeepsTheSplashWithActivateAndExitOnly()
+        [Theory]
+        [InlineData(-40)]
+        [InlineData(200)]
+        public void AnExpiredTrialKeepsTheSplashWithActivateAndExitOnly(int nFirstWrittenDays)
         {
-            string sStart = DateTime.Today.AddDays(-40).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+            string sStart = DateTime.Today.AddDays(nFirstWrittenDays).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
             using (Client c = new Client(o => o.Set("recorder.ini", "Recorder", "FirstWritten", sStart)))
             {
                 SplashForm oSplash = c.Field<SplashForm>("m_oSplashForm");
@@ -234,6 +236,40 @@ namespace ElsaLix.Tests
         }
 
         [Fact]
+        public void ThePtzPadMovesTheSelectedCamera()
+        {
+            using (Client c = new Client(o => o.Set("recorder.ini", "Camera0", "Type", "Fixed")))
+            {
+                c.Connect();
+                Input.LeftClickAt(VideoOf(c.MainSplit, 2), 5, 5);
+                Client.Pump(300);
+                Input.Click(Input.Find<Control>(c.Dlg, "BtnSectionPtz"));
+                PictureBox oPad = Input.Find<PictureBox>(c.Dlg, "m_oPad");
+                MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, oPad.Width - 5, oPad.Height / 2, 0);
+                Client.Raise(oPad, "OnMouseDown", e);
+                Client.Pump(500);
+                Client.Raise(oPad, "OnMouseUp", e);
+
+                Assert.InRange(float.Parse(c.Get("recorder.ini", "Camera2", "Pan"), CultureInfo.InvariantCulture), 5f, 30f);
+            }
+        }
+
+        [Fact]
+        public void ASecondClickOnManualTurnsItOff()
+        {
+            using (Client c = new Client())
+            {
+                c.Connect();
+                Control oManual = Input.Find<Control>(c.Dlg, "BtnManual");
+                Input.Click(oManual);
+                Assert.Equal("1", c.Get("recorder.ini", "Camera0", "Manual"));
+
+                Input.Click(oManual);
+                Assert.Equal("0", c.Get("recorder.ini", "Camera0", "Manual"));
+            }
+        }
+
+        [Fact]
         public void AbsolutePanTiltAndZoomGoToTheRecorder()
         {
             using (Client c = new Client())
@@ -324,6 +360,7 @@ namespace ElsaLix.Tests
             using (Client c = new Client())
             {
                 c.HideSplash();
+                Rectangle oBounds = c.Form.Bounds;
                 Input.Click(Input.Find<Control>(c.Dlg, "BtnFullscreen"));
                 Client.Pump(200);
                 Assert.Equal(FormBorderStyle.None, c.Form.FormBorderStyle);
@@ -331,6 +368,7 @@ namespace ElsaLix.Tests
                 Filter(c, WM_KEYDOWN, 0x1B);
                 Assert.NotEqual(FormBorderStyle.None, c.Form.FormBorderStyle);
                 Assert.False(c.Field<bool>("m_bFullScreen"));
+                Assert.Equal(oBounds, c.Form.Bounds);
             }
         }
 
