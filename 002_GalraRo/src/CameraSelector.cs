@@ -143,7 +143,6 @@ namespace GalraRo
             oButton.Text        = (nIndex + 1).ToString();
             oButton.CustomInt1  = nIndex;
             oButton.PushMode    = true;
-            oButton.Unpushable  = true;
             oButton.Pushed      = (nIndex == m_nSelected);
             oButton.Enabled     = m_bEnabled[nIndex];
             oButton.BackColor   = ButtonBackColor();

@@ -54,7 +54,6 @@ namespace GalraRo
             this.BtnSingle.Picture = Properties.Resources.split1;
             this.BtnSingle.PushMode = true;
             this.BtnSingle.Pushed = true;
-            this.BtnSingle.Unpushable = true;
             this.BtnSingle.ButtonClick += new VstButtonV04.ButtonClickHandler(this.Btn_ButtonClick);
             // 
             // BtnGrid
@@ -63,7 +62,6 @@ namespace GalraRo
             this.BtnGrid.Name = "BtnGrid";
             this.BtnGrid.Picture = Properties.Resources.split2;
             this.BtnGrid.PushMode = true;
-            this.BtnGrid.Unpushable = true;
             this.BtnGrid.ButtonClick += new VstButtonV04.ButtonClickHandler(this.Btn_ButtonClick);
             // 
             // BtnMulti
@@ -72,7 +70,6 @@ namespace GalraRo
             this.BtnMulti.Name = "BtnMulti";
             this.BtnMulti.Picture = Properties.Resources.split3;
             this.BtnMulti.PushMode = true;
-            this.BtnMulti.Unpushable = true;
             this.BtnMulti.ButtonClick += new VstButtonV04.ButtonClickHandler(this.Btn_ButtonClick);
             // 
             // SplitButtons
@@ -155,7 +152,7 @@ namespace GalraRo
         }
 
         /// <summary>
-        /// A pushed button ignores clicks (Unpushable), so this runs only for another mode.
+        /// A pushed button ignores clicks, so this runs only for another mode.
         /// </summary>
         private void Btn_ButtonClick(object sender, ButtonEventArgs e)
         {

@@ -2,7 +2,8 @@
  * Skinned push button, 90x38 by default. It shows its picture or icon (held in an unparented
  * TransPictureBox, which also picks the disabled version) centred, or its caption when it has no
  * image. A click raises ButtonClick with the pushed state after the click: in PushMode the click
- * toggles Pushed, and an Unpushable button that is pushed ignores the click and stays pushed.
+ * pushes the button, and a pushed one ignores the click and stays pushed unless it is Unpushable
+ * (a click can un-push it: an on/off button).
  * Setting Pushed from code raises nothing. The frame is drawn from the ButtonUp/Hover/Down/
  * PushedEdge images unless Borderless; DrawEdges is shared with the decoration controls.
  */
@@ -88,7 +89,8 @@ namespace GalraRo
         }
 
         /// <summary>
-        /// A pushed button can then be unpushed only from code.
+        /// In PushMode, a click can un-push the pushed button (an on/off button); otherwise a pushed
+        /// button is unpushed only from code.
         /// </summary>
         [DefaultValue(false)]
         public bool Unpushable
@@ -177,8 +179,8 @@ namespace GalraRo
         {
             if (m_bPushMode)
             {
-                // An unpushable pushed button ignores the click.
-                if (m_bPushed && m_bUnpushable)
+                // A pushed button ignores the click unless a click can un-push it.
+                if (m_bPushed && !m_bUnpushable)
                     return;
                 Pushed = !m_bPushed;
             }

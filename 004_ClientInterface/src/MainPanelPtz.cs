@@ -446,6 +446,7 @@ namespace ClientInterface
             this.BtnManual.Tag = "BTN_MANUAL";
             this.BtnManual.Text = "Manual";
             this.BtnManual.TextFont = new System.Drawing.Font("Segoe UI Semibold", 9.75F);
+            this.BtnManual.Unpushable = true;
             this.BtnManual.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnManual_ButtonClick);
             // 
             // BtnGo

@@ -125,6 +125,7 @@ namespace ClientInterface
             this.BtnPreview.Location = new System.Drawing.Point(745, 5);
             this.BtnPreview.Name = "BtnPreview";
             this.BtnPreview.PushMode = true;
+            this.BtnPreview.Unpushable = true;
             this.BtnPreview.Size = new System.Drawing.Size(90, 38);
             this.BtnPreview.TabIndex = 2;
             this.BtnPreview.Tag = "BTN_PREVIEW";
@@ -173,7 +174,6 @@ namespace ClientInterface
             this.BtnLogTab.TabIndex = 0;
             this.BtnLogTab.Tag = "BTN_EVENT_LOG";
             this.BtnLogTab.Text = "Event Log";
-            this.BtnLogTab.Unpushable = true;
             this.BtnLogTab.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnLogTab_ButtonClick);
             // 
             // BtnExportTab
@@ -185,7 +185,6 @@ namespace ClientInterface
             this.BtnExportTab.TabIndex = 1;
             this.BtnExportTab.Tag = "BTN_EXPORT";
             this.BtnExportTab.Text = "Export";
-            this.BtnExportTab.Unpushable = true;
             this.BtnExportTab.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnExportTab_ButtonClick);
             // 
             // panelLog

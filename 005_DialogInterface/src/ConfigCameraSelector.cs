@@ -167,7 +167,6 @@ namespace DialogInterface
                     oButton.Size = new Size(32, 30);
                     oButton.TabIndex = 10 + i;
                     oButton.Text = (i + 1).ToString();
-                    oButton.Unpushable = true;
                     oButton.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnCamera_ButtonClick);
                     m_oCameraButtons[i] = oButton;
                     this.Controls.Add(oButton);
@@ -375,7 +374,6 @@ namespace DialogInterface
             this.BtnSystem.Size = new System.Drawing.Size(80, 30);
             this.BtnSystem.TabIndex = 1;
             this.BtnSystem.Text = "System";
-            this.BtnSystem.Unpushable = true;
             this.BtnSystem.Visible = false;
             this.BtnSystem.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnSystem_ButtonClick);
             // 

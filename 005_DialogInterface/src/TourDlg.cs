@@ -409,6 +409,7 @@ namespace DialogInterface
             this.BtnTestTour.Location = new System.Drawing.Point(15, 404);
             this.BtnTestTour.Name = "BtnTestTour";
             this.BtnTestTour.PushMode = true;
+            this.BtnTestTour.Unpushable = true;
             this.BtnTestTour.Size = new System.Drawing.Size(120, 38);
             this.BtnTestTour.TabIndex = 8;
             this.BtnTestTour.Tag = "BTN_TEST_TOUR";

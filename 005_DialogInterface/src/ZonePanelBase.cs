@@ -684,7 +684,6 @@ namespace DialogInterface
             this.BtnPositionning.TabIndex = 0;
             this.BtnPositionning.Tag = "BTN_POSITIONNING";
             this.BtnPositionning.Text = "Positionning";
-            this.BtnPositionning.Unpushable = true;
             this.BtnPositionning.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnPositionning_ButtonClick);
             // 
             // BtnEdit
@@ -697,7 +696,6 @@ namespace DialogInterface
             this.BtnEdit.TabIndex = 1;
             this.BtnEdit.Tag = "BTN_EDIT";
             this.BtnEdit.Text = "Edit";
-            this.BtnEdit.Unpushable = true;
             this.BtnEdit.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnEdit_ButtonClick);
             // 
             // panelZones
@@ -761,7 +759,6 @@ namespace DialogInterface
             this.BtnDraw.TabIndex = 0;
             this.BtnDraw.Tag = "BTN_DRAW";
             this.BtnDraw.Text = "Draw";
-            this.BtnDraw.Unpushable = true;
             this.BtnDraw.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnDraw_ButtonClick);
             // 
             // BtnErase
@@ -774,7 +771,6 @@ namespace DialogInterface
             this.BtnErase.TabIndex = 1;
             this.BtnErase.Tag = "BTN_ERASE";
             this.BtnErase.Text = "Erase";
-            this.BtnErase.Unpushable = true;
             this.BtnErase.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnErase_ButtonClick);
             // 
             // BtnCloseZone
@@ -788,7 +784,6 @@ namespace DialogInterface
             this.BtnCloseZone.TabIndex = 2;
             this.BtnCloseZone.Tag = "BTN_CLOSE_ZONE";
             this.BtnCloseZone.Text = "Close";
-            this.BtnCloseZone.Unpushable = true;
             this.BtnCloseZone.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnCloseZone_ButtonClick);
             // 
             // BtnClear
@@ -869,7 +864,6 @@ namespace DialogInterface
             this.BtnBullseye.TabIndex = 0;
             this.BtnBullseye.Tag = "BTN_BULLSEYE";
             this.BtnBullseye.Text = "Bullseye";
-            this.BtnBullseye.Unpushable = true;
             this.BtnBullseye.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnBullseye_ButtonClick);
             // 
             // BtnPtz
@@ -882,7 +876,6 @@ namespace DialogInterface
             this.BtnPtz.TabIndex = 1;
             this.BtnPtz.Tag = "BTN_PTZ";
             this.BtnPtz.Text = "PTZ";
-            this.BtnPtz.Unpushable = true;
             this.BtnPtz.ButtonClick += new GalraRo.VstButtonV04.ButtonClickHandler(this.BtnPtz_ButtonClick);
             // 
             // ptzControl1

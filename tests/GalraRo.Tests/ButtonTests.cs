@@ -6,11 +6,12 @@ namespace GalraRo.Tests
     public class ButtonTests
     {
         [Fact]
-        public void PushModeClickReportsTheNewPushedState()
+        public void UnpushableButtonClickReportsTheNewPushedState()
         {
             using (VstButtonV04 oBtn = new VstButtonV04())
             {
                 oBtn.PushMode = true;
+                oBtn.Unpushable = true;
                 bool? bReported = null;
                 oBtn.ButtonClick += (s, e) => bReported = e.bPushed;
 
@@ -25,12 +26,11 @@ namespace GalraRo.Tests
         }
 
         [Fact]
-        public void UnpushableButtonStaysPushedOnClick()
+        public void PushedButtonStaysPushedOnClick()
         {
             using (VstButtonV04 oBtn = new VstButtonV04())
             {
                 oBtn.PushMode = true;
-                oBtn.Unpushable = true;
                 Input.Click(oBtn);
                 Assert.True(oBtn.Pushed);
 
