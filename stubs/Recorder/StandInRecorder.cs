@@ -228,6 +228,7 @@ internal class CStandInRecorder
             m_oFirstWritten = DateTime.Today;
             Save();
         }
+        CStandInTalkbackService.Listen(this);
     }
 
     /// <summary>

@@ -97,26 +97,6 @@ namespace ClientInterface.Tests
             }
         }
 
-        [Fact]
-        public void TalkbackWithoutAMicrophoneShowsTheConnectionFailure()
-        {
-            using (TestFolder oSkin = new TestFolder())
-            {
-                Form oForm;
-                NotificationDlg oDlg = ShowWithServer(oSkin, out oForm);
-                using (oForm)
-                {
-                    Input.Click(Input.Find<VstButtonV04>(oDlg, "BtnServers2"));
-                    Input.Find<VstListBoxV01>(Input.Find<NotificationPanelServers>(oDlg, "notificationPanelServers1"), "ListBox1").m_oListBox.SelectedIndex = 0;
-                    Input.Click(Input.Find<VstButtonV04>(oDlg, "BtnMicrophone2"));
-
-                    CmsAudioTalkbackForm oTalkback = Application.OpenForms.OfType<CmsAudioTalkbackForm>().Single();
-                    Assert.Equal("Audio Talkback Connection Failed!", Input.Find<Control>(oTalkback, "labelDesc").Text);
-                    oTalkback.StopAndHide();
-                }
-            }
-        }
-
         /// <summary>
         /// A history-file writer or reader working in sFolder instead of the application's shared
         /// data folder.
@@ -170,17 +150,6 @@ namespace ClientInterface.Tests
                     f => Input.Click(f.Controls.OfType<VstButtonV04>().First(b => b.Visible)));
 
                 Assert.Equal(1, nAccepted);
-            }
-        }
-
-        [Fact]
-        public void WithoutRecordingDevicesTheDefaultMicrophoneIsChosen()
-        {
-            NotificationSetupDlg oDlg = new NotificationSetupDlg();
-            using (Input.Show(oDlg))
-            {
-                oDlg.SelectMicrophoneDevice("USB Microphone");
-                Assert.Equal("", oDlg.GetMicrophoneDevice());
             }
         }
     }

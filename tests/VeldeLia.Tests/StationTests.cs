@@ -195,16 +195,40 @@ namespace VeldeLia.Tests
         }
 
         [Fact]
-        public void TalkbackWithoutAMicrophoneShowsItsFailure()
+        public void TalkbackSendsTheMicrophoneToTheRecorderUntilClosed()
         {
             using (Station o = new Station())
             {
                 Assert.True(Station.WaitFor(() => o.Rows().Count == 3));
                 o.Dlg.ListSelect(o.Rows()[1].m_nUtcTimeID, 0, true);
+                long nHeard = CStandInTalkbackService.BytesHeard;
                 Input.Click(Input.Find<VstButtonV04>(o.Dlg, "BtnMicrophone"));
 
-                CmsAudioTalkbackForm oTalkback = Application.OpenForms.OfType<CmsAudioTalkbackForm>().Single();
+                CmsAudioTalkbackForm oTalkback = Application.OpenForms.OfType<CmsAudioTalkbackForm>().Single(f => f.Visible);
+                Assert.Equal("Audio Talkback Connected.", Input.Find<Control>(oTalkback, "labelDesc").Text);
+                // The meter starts at 50 and shows the level measured on the silence sent.
+                UsageMeter oMeter = Input.Find<UsageMeter>(oTalkback, "usageMeter1");
+                Assert.True(Station.WaitFor(() => CStandInTalkbackService.Sessions == 1 && CStandInTalkbackService.BytesHeard > nHeard && oMeter.Percent == 0));
+
+                Input.Click(Input.Find<VstButtonV04>(oTalkback, "BtnClose"));
+                Assert.True(Station.WaitFor(() => CStandInTalkbackService.Sessions == 0));
+                Assert.False(oTalkback.Visible);
+            }
+        }
+
+        [Fact]
+        public void TalkbackWithAWrongPasswordIsRefused()
+        {
+            using (Station o = new Station())
+            {
+                int nRefused = CStandInTalkbackService.Refused;
+                Input.Click(Input.Find<VstButtonV04>(o.Dlg, "BtnServers2"));
+                Input.Find<VstListBoxV01>(Input.Find<NotificationPanelServers>(o.Dlg, "notificationPanelServers1"), "ListBox1").m_oListBox.SelectedIndex = 1;
+                Input.Click(Input.Find<VstButtonV04>(o.Dlg, "BtnMicrophone2"));
+
+                CmsAudioTalkbackForm oTalkback = Application.OpenForms.OfType<CmsAudioTalkbackForm>().Single(f => f.Visible);
                 Assert.Equal("Audio Talkback Connection Failed!", Input.Find<Control>(oTalkback, "labelDesc").Text);
+                Assert.Equal(nRefused + 1, CStandInTalkbackService.Refused);
                 oTalkback.StopAndHide();
             }
         }
