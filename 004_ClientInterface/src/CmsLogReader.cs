@@ -123,7 +123,7 @@ namespace ClientInterface
             try
             {
                 string[] splittedLine = line.Split(';');
-                if(splittedLine.Length < 9)
+                if(splittedLine.Length < 8)
                 {
                     return false;
                 }

@@ -11,26 +11,6 @@ namespace ClientInterface.Tests
     public class PlaybackPiecesTests
     {
         [Fact]
-        public void PreviewCellClicksCarryTheHourAndTheMinute()
-        {
-            PreviewWnd oPreview = new PreviewWnd();
-            using (Input.Show(oPreview))
-            {
-                List<string> oEvents = new List<string>();
-                oPreview.HourCellClick += (s, e) => oEvents.Add("hour " + e.nParam1 + ":" + e.nParam2);
-                oPreview.MinuteCellClick += (s, e) => oEvents.Add("minute " + e.nParam1 + ":" + e.nParam2);
-                oPreview.MinuteCellDblClick += (s, e) => oEvents.Add("open " + e.nParam1 + ":" + e.nParam2);
-
-                Input.LeftClickAt(Control.FromHandle(oPreview.GetHourHwnd(5)), 5, 5);
-                Control oMinute = Control.FromHandle(oPreview.GetMinuteHwnd(12));
-                Input.LeftClickAt(oMinute, 5, 5);
-                Input.LeftClickAt(oMinute, 5, 5);
-
-                Assert.Equal(new[] { "hour 5:0", "minute 5:12", "open 5:12" }, oEvents);
-            }
-        }
-
-        [Fact]
         public void EventLogListsTheLinesThatPassTheFilters()
         {
             using (TestFolder oFolder = new TestFolder())
@@ -128,26 +108,6 @@ namespace ClientInterface.Tests
 
                 Assert.Equal("100%", Input.Find<Control>(oProgress, "labelReceived").Text);
                 Assert.Equal(1, nCancels);
-            }
-        }
-
-        [Fact]
-        public void SplashShowsVersionAndDaysLeftAndReportsItsButtons()
-        {
-            CommonInterface.SplashDlg oSplash = new CommonInterface.SplashDlg();
-            using (Input.Show(oSplash))
-            {
-                List<string> oEvents = new List<string>();
-                oSplash.ButtonActivate += (s, e) => oEvents.Add("activate");
-                oSplash.ButtonExit += (s, e) => oEvents.Add("exit");
-                oSplash.SetVersion("2.5.1");
-                oSplash.SetDaysLeft(13);
-                Input.Click(Input.Find<VstButtonV04>(oSplash, "BtnActivate"));
-                Input.Click(Input.Find<VstButtonV04>(oSplash, "BtnExit"));
-
-                Assert.EndsWith(" 2.5.1", Input.Find<Control>(oSplash, "labelVersion").Text);
-                Assert.StartsWith("13 ", Input.Find<Control>(oSplash, "labelDaysLeft").Text);
-                Assert.Equal(new[] { "activate", "exit" }, oEvents);
             }
         }
     }

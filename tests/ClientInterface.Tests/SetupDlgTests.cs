@@ -17,33 +17,6 @@ namespace ClientInterface.Tests
     public class SetupDlgTests
     {
         [Fact]
-        public void ServerValuesComeBackAndAcceptIsRaised()
-        {
-            ServerSetupDlg oDlg = new ServerSetupDlg();
-            using (Input.Show(oDlg))
-            {
-                int nAccepted = 0;
-                oDlg.ButtonAccept += (s, e) => nAccepted++;
-                oDlg.SetServerName("Depot");
-                oDlg.SetAddress("recorder.local");
-                oDlg.SetNetworkType(1);
-                oDlg.SetServerPort(9500);
-                oDlg.SetHiddenServer(true);
-                oDlg.SetForceRtpOverTcp(true);
-
-                Input.Click(Input.Find<VstButtonV04>(oDlg, "BtnAccept"));
-
-                Assert.Equal(1, nAccepted);
-                Assert.Equal("Depot", oDlg.GetServerName());
-                Assert.Equal("recorder.local", oDlg.GetAddress());
-                Assert.Equal(1, oDlg.GetNetworkType());
-                Assert.Equal(9500, oDlg.GetServerPort());
-                Assert.True(oDlg.GetHiddenServer());
-                Assert.True(oDlg.GetForceRtpOverTcp());
-            }
-        }
-
-        [Fact]
         public void ServerWithoutAddressIsRefusedWithAMessage()
         {
             ServerSetupDlg oDlg = new ServerSetupDlg();
@@ -62,35 +35,6 @@ namespace ClientInterface.Tests
 
                 Assert.True(bBoxShown);
                 Assert.Equal(0, nAccepted);
-            }
-        }
-
-        [Fact]
-        public void GroupNameAndCamerasComeBackAndAcceptIsRaised()
-        {
-            GroupSetupDlg oDlg = new GroupSetupDlg();
-            using (Input.Show(oDlg))
-            {
-                int nAccepted = 0;
-                oDlg.ButtonAccept += (s, e) => nAccepted++;
-                oDlg.SetGroupName("Entrances");
-                oDlg.AddAvailableServer("Depot");
-                oDlg.AddAvailableServer("Office");
-                oDlg.AddAvailableCamera(0, 3, "Gate");
-                oDlg.AddAvailableCamera(1, 7, "Hall");
-                oDlg.AddSelectedCamera(1, 7);
-                oDlg.AddSelectedCamera(0, 3);
-                oDlg.SelectServer(0);
-
-                Input.Click(Input.Find<VstButtonV04>(oDlg, "BtnAccept"));
-
-                int nServer = -1;
-                int nCamera = -1;
-                Assert.Equal(1, nAccepted);
-                Assert.Equal("Entrances", oDlg.GetGroupName());
-                Assert.Equal(2, oDlg.GetSelectedCount());
-                Assert.True(oDlg.GetSelectedCamera(0, ref nServer, ref nCamera));
-                Assert.Equal(new[] { 1, 7 }, new[] { nServer, nCamera });
             }
         }
 

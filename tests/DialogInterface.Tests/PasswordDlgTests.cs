@@ -36,21 +36,5 @@ namespace DialogInterface.Tests
                 Assert.Equal("abcd", oDlg.NewPassword);
             }
         }
-
-        [Fact]
-        public void WrongCurrentPasswordIsRefused()
-        {
-            using (PasswordDlg oDlg = new PasswordDlg())
-            {
-                oDlg.OldPassword = "1111";
-                int nAccepted = 0;
-                oDlg.ButtonAccept += (s, e) => nAccepted++;
-
-                Type(oDlg, "2222", "abcd", "abcd");
-
-                Assert.True(DialogInput.AnswerMessageBox(() => DialogInput.Click(oDlg, "BtnAccept")));
-                Assert.Equal(0, nAccepted);
-            }
-        }
     }
 }

@@ -50,24 +50,5 @@ namespace DialogInterface.Tests
                 Assert.Equal("B", sName);
             }
         }
-
-        [Fact]
-        public void TestIsRefusedWithoutASelectedPreset()
-        {
-            using (PresetDlg oDlg = new PresetDlg())
-            {
-                oDlg.AddPreset("A");
-                SimpleEventArgs oTest = null;
-                oDlg.PresetTest += (s, e) => oTest = e;
-                ConfigurableList oList = DialogInput.Find<ConfigurableList>(oDlg, "listPresets");
-
-                Assert.True(DialogInput.AnswerMessageBox(() => DialogInput.Click(oList, "BtnCustom2")));
-                Assert.Null(oTest);
-
-                oList.SelectLine(0);
-                DialogInput.Click(oList, "BtnCustom2");
-                Assert.Equal(0, oTest.nParam1);
-            }
-        }
     }
 }

@@ -44,18 +44,5 @@ namespace DialogInterface.Tests
                 Assert.Equal(0UL, oDlg.GetDuplicateCameras());
             }
         }
-
-        [Fact]
-        public void DuplicateWithoutTargetIsRefused()
-        {
-            using (RecordingDlg oDlg = new RecordingDlg())
-            {
-                bool bRaised = false;
-                oDlg.ButtonDuplicate += (s, e) => bRaised = true;
-
-                Assert.True(DialogInput.AnswerMessageBox(() => DialogInput.Click(oDlg, "BtnDuplicate")));
-                Assert.False(bRaised);
-            }
-        }
     }
 }

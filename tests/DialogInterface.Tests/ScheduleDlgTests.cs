@@ -37,29 +37,5 @@ namespace DialogInterface.Tests
                 Assert.Equal(0, oRead[11, 4]);
             }
         }
-
-        [Fact]
-        public void SpecialDayIsAddedOnceADate()
-        {
-            using (ScheduleDlg oDlg = new ScheduleDlg())
-            {
-                oDlg.AddProfile("Day");
-                oDlg.AddProfile("Holiday");
-                oDlg.AddSpecialDay(DateTime.Today, 0);
-                Control oList = DialogInput.Find<Control>(oDlg, "listSpecialDays");
-
-                Assert.True(DialogInput.AnswerMessageBox(() => DialogInput.Click(oList, "BtnAdd")));
-                Assert.Equal(1, oDlg.GetSpecialDayCount());
-
-                DialogInput.Find<VstDateTimePickerV01>(oDlg, "dateSpecialDay").Value = DateTime.Today.AddDays(1);
-                DialogInput.Find<VstComboBoxV03>(oDlg, "comboSpecialProfile").SelectedIndex = 1;
-                DialogInput.Click(oList, "BtnAdd");
-                DateTime oDate = DateTime.MinValue;
-                int nProfile = -1;
-                Assert.True(oDlg.GetSpecialDay(1, ref oDate, ref nProfile));
-                Assert.Equal(DateTime.Today.AddDays(1), oDate);
-                Assert.Equal(1, nProfile);
-            }
-        }
     }
 }

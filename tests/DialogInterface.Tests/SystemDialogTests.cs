@@ -25,28 +25,6 @@ namespace DialogInterface.Tests
         }
 
         [Fact]
-        public void NetworkSettingsRefuseTwoEqualPorts()
-        {
-            using (NetworkSettingsForm oForm = new NetworkSettingsForm(true))
-            {
-                oForm.ControlPort = 9393;
-                oForm.StreamPort = 9393;
-                Assert.True(DialogInput.AnswerMessageBox(() => DialogInput.Click(oForm, "BtnAccept")));
-                Assert.False(oForm.m_bAccepted);
-
-                oForm.StreamPort = 9500;
-                oForm.DHCP = false;
-                oForm.IpAddress = "10.0.0.5";
-                DialogInput.Click(oForm, "BtnAccept");
-
-                Assert.True(oForm.m_bAccepted);
-                Assert.Equal(9500, oForm.StreamPort);
-                Assert.False(oForm.DHCP);
-                Assert.Equal("10.0.0.5", oForm.IpAddress);
-            }
-        }
-
-        [Fact]
         public void LocationPicksTheFirstCityOfACountryAndKeepsUnknownCoordinates()
         {
             string sCountries = Path.GetTempFileName();

@@ -30,29 +30,5 @@ namespace DialogInterface.Tests
                 Assert.Equal(2, oDlg.GetTourPresetCount());
             }
         }
-
-        [Fact]
-        public void TestTourRunsUntilReleasedAndAnEmptyTourIsRefused()
-        {
-            using (TourDlg oDlg = new TourDlg())
-            {
-                int nTest = 0, nStop = 0;
-                oDlg.TourTest += (s, e) => nTest++;
-                oDlg.TourStop += (s, e) => nStop++;
-
-                Assert.True(DialogInput.AnswerMessageBox(() => DialogInput.Click(oDlg, "BtnTestTour")));
-                Assert.Equal(0, nTest);
-
-                oDlg.AddTourPreset("Door");
-                DialogInput.Click(oDlg, "BtnTestTour");
-                DialogInput.Click(oDlg, "BtnTestTour");
-                Assert.Equal(new[] { 1, 1 }, new[] { nTest, nStop });
-
-                DialogInput.Click(oDlg, "BtnTestTour");
-                oDlg.SetTestTourButtonState(0);
-                DialogInput.Click(oDlg, "BtnTestTour");
-                Assert.Equal(new[] { 3, 1 }, new[] { nTest, nStop });
-            }
-        }
     }
 }

@@ -60,6 +60,15 @@ namespace ElsaLix.Tests
                 Assert.True(Input.Find<Control>(oSplash, "BtnActivate").Visible);
                 Assert.False(c.Form.Enabled);
                 Assert.Equal("Server license expired", Input.Find<Label>(c.Dlg, "lbServerTrial").Text);
+
+                // Activation is refused with a message; Exit quits.
+                bool bRefused = false;
+                Client.WhenShown<MsgBox>(m => { bRefused = true; Input.Click(Input.Find<Control>(m, "m_oBtnOk")); });
+                Input.Click(Input.Find<Control>(oSplash, "BtnActivate"));
+                Assert.True(bRefused);
+                Input.Click(Input.Find<Control>(oSplash, "BtnExit"));
+                Client.Pump(300);
+                Assert.True(c.Form.IsDisposed);
             }
         }
 

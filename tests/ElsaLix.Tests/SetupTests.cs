@@ -196,6 +196,10 @@ namespace ElsaLix.Tests
                     {
                         Assert.Equal("localhost", Input.Find<Control>(s, "tbAddress").Text);
                         Input.Find<Control>(s, "tbServerName").Text = "Backup";
+                        Input.Find<Control>(s, "tbPort").Text = "9500";
+                        Input.Find<VstComboBoxV03>(s, "cbNetworkType").SelectedIndex = 1;
+                        Input.Find<VstCheckBoxV01>(s, "checkHidden").Checked = true;
+                        Input.Find<VstCheckBoxV01>(s, "checkForceRtpOverTcp").Checked = true;
                         Click(s, "BtnAccept");
                     });
                     Click(oServers, "BtnModify");
@@ -212,6 +216,7 @@ namespace ElsaLix.Tests
                 Assert.Equal("Yard", c.Get("client.ini", "Server0", "Name"));
                 Assert.Equal("9393", c.Get("client.ini", "Server0", "Port"));
                 Assert.Equal("Backup", c.Get("client.ini", "Server1", "Name"));
+                Assert.Equal(new[] { "9500", "1", "1", "1" }, new[] { "Port", "NetworkType", "Hidden", "ForceRtpOverTcp" }.Select(k => c.Get("client.ini", "Server1", k)));
                 // The group's cameras were the deleted server's.
                 Assert.Equal("", c.Get("client.ini", "Group0", "Members"));
                 c.Connect(0);
@@ -233,6 +238,8 @@ namespace ElsaLix.Tests
                         Input.Find<Control>(g, "tbGroupName").Text = "Hall";
                         Input.Find<DorrezoListBoxV01>(g, "ListAvailable").SelectedIndex = 1;
                         Click(g, "BtnAdd");
+                        Input.Find<DorrezoListBoxV01>(g, "ListAvailable").SelectedIndex = 0;
+                        Click(g, "BtnAdd");
                         Click(g, "BtnAccept");
                     });
                     Click(oGroups, "BtnAdd");
@@ -242,7 +249,7 @@ namespace ElsaLix.Tests
                 });
 
                 Assert.Equal("Hall", c.Get("client.ini", "Group0", "Name"));
-                Assert.Equal("0:1", c.Get("client.ini", "Group0", "Members"));
+                Assert.Equal("0:1,0:0", c.Get("client.ini", "Group0", "Members"));
                 Assert.Equal("Doors", c.Get("client.ini", "Group1", "Name"));
                 c.Connect(2);
                 Assert.Equal("Lobby", c.MainSplit.GetCameraName(0));

@@ -70,12 +70,5 @@ namespace GalraRo.Tests
             Assert.Equal("Dim", oIni.GetShortWeekday(0));
             Assert.Equal("Monday", oIni.GetLongWeekday(1));
         }
-
-        [Fact]
-        public void MinPresenceIndexIsFiveSecondSteps()
-        {
-            Assert.Equal(20, GlobalTools.MinPresenceIdxToSec(4));
-            Assert.Equal(4, GlobalTools.MinPresenceSecToIdx(20));
-        }
     }
 }

@@ -217,7 +217,7 @@ namespace ValroZo.Tests
         {
             using (ConfiguratorRun oRun = NewRun())
             {
-                string sPanAfterStopTest = null, sPanAfterTourTest = null;
+                string sPanAfterStopTest = null, sPanAfterTourTest = null, sPanAfterRelease = null;
                 oRun.On<TourForm>(f =>
                 {
                     GalraRo.VstComboBoxV03 oPresets = Find<GalraRo.VstComboBoxV03>(f, "comboPreset");
@@ -234,6 +234,9 @@ namespace ValroZo.Tests
                     ConfiguratorRun.Click(f, "BtnTestTour");
                     sPanAfterTourTest = oRun.Read("Camera0", "Pan");
                     ConfiguratorRun.Click(f, "BtnTestTour");
+                    // Released, the tour stays at its stop past the timer's next tick.
+                    Wait(1200);
+                    sPanAfterRelease = oRun.Read("Camera0", "Pan");
                     ConfiguratorRun.Click(f, "BtnPattern");
                     ConfiguratorRun.Click(f, "BtnCamera2");
                     ConfiguratorRun.Click(f, "BtnCamera1");
@@ -250,6 +253,7 @@ namespace ValroZo.Tests
 
                 Assert.Equal("45", sPanAfterStopTest);
                 Assert.Equal("0", sPanAfterTourTest);
+                Assert.Equal("0", sPanAfterRelease);
                 Assert.Equal("Default:0,1|Tour pattern 2:", oRun.Read("ConfigCamera0", "Tours"));
             }
         }

@@ -172,6 +172,12 @@ namespace VeldeLia.Tests
                 Assert.True(Station.WaitFor(() => o.Rows().Count == 3));
                 Assert.True(o.Rows()[2].m_bIgnored && o.Rows()[2].m_bAcked);
                 Assert.False(o.AlertPlaying);
+
+                // Another camera's alarm is not ignored.
+                o.Set("alarms.ini", "Alarm4", "Server", "0");
+                o.Set("alarms.ini", "Alarm4", "Camera1", "0");
+                Assert.True(Station.WaitFor(() => o.Rows().Count == 4));
+                Assert.False(o.Rows()[3].m_bIgnored || o.Rows()[3].m_bAcked);
             }
         }
 
@@ -299,13 +305,18 @@ namespace VeldeLia.Tests
             {
                 Assert.True(Station.WaitFor(() => o.Rows().Count == 3));
                 string sDay = DateTime.Now.ToString("yyyy-MM-dd");
+                // Acknowledged, the alarm has two lines in the file and is read back as one event.
+                long nAlarm = o.Rows()[1].m_nUtcTimeID;
+                o.Dlg.ListSelect(nAlarm, 0, true);
+                Input.Click(Input.Find<VstButtonV04>(o.Dlg, "BtnAck"));
 
                 Input.Find<VstRadioButtonV01>(o.Dlg, "RadioBtnLogEvents").Checked = true;
                 DorrezoComboBoxV03 oDays = Input.Find<DorrezoComboBoxV03>(o.Dlg, "cbLogs");
                 oDays.SelectedIndex = Enumerable.Range(0, oDays.GetCount()).Single(i => oDays.GetString(i) == sDay);
                 Input.Raise(oDays, "OnSelectedIndexChanged", new SimpleEventArgs(oDays.SelectedIndex, 0));
 
-                Assert.Contains(o.Rows("notificationWndLogs"), r => r.m_sDesc == "Recorder: Motion at the entrance");
+                NotificationWnd.CListElement oLogged = Assert.Single(o.Rows("notificationWndLogs"), r => r.m_nUtcTimeID == nAlarm);
+                Assert.Equal("Recorder: Motion at the entrance/0/1", oLogged.m_sDesc + "/" + oLogged.m_nCamNo1 + "/" + oLogged.m_nCamNo2);
             }
         }
 

@@ -3,8 +3,8 @@
  * m_pPresetNumberList), its tour patterns and the presets the current pattern visits
  * (m_pTourPresetList of 32-byte records) between m_pConfigTemp and the dialog, the tour patterns
  * edited in the pattern form, a preset added to the tour, moving the camera to a tour stop, the
- * test tour that the timer moves from stop to stop until TourStopInternal, the captions and
- * freeing the lists.
+ * test tour that the timer moves from stop to stop until it is stopped, the captions and freeing
+ * the lists.
  */
 namespace ValroZo
 {
@@ -31,6 +31,7 @@ namespace ValroZo
         /// </summary>
         private unsafe void FillGUI()
         {
+            m_bTourTest = false;
             CStandInCameraPlan oPlan = m_pConfigTemp->Object().Plan(m_nCamNo);
             NativeMethods.LinkedListRemoveAll(m_pPresetList);
             NativeMethods.LinkedListRemoveAll(m_pPresetNumberList);
@@ -151,13 +152,21 @@ namespace ValroZo
         }
 
         /// <summary>
-        /// Starts the test tour at its first stop.
+        /// Starts the test tour at its first stop. Releasing the Test tour button (TourStop) ends
+        /// it, as do a change of camera or pattern (FillGUI) and closing (Cleanup).
         /// </summary>
         private void tourDlg1_TourTest(object sender, EventArgs e)
         {
             m_nTourPos = 0;
             m_bTourTest = true;
+            tourDlg1.TourStop -= tourDlg1_TourTestStop;
+            tourDlg1.TourStop += tourDlg1_TourTestStop;
             GotoTourPreset(m_nTourPos);
+        }
+
+        private void tourDlg1_TourTestStop(object sender, EventArgs e)
+        {
+            m_bTourTest = false;
         }
 
         protected override void OnTimer()

@@ -265,7 +265,6 @@ namespace ValroZo
 
         unsafe private void TourStopInternal()
         {
-            m_bTourTest = false;
             CDorrezoSystemConnectionWrapper* pSystemConnection = m_pSystemConnection;
 
             if (pSystemConnection != null)

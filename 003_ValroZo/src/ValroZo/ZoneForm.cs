@@ -44,9 +44,8 @@ namespace ValroZo
 		private CVideoDisplaySystem m_pVideoDisplaySystem;
 		private bool m_bOpened;
 		/// <summary>
-		/// Zone type chosen in the editor (ZoneDlg's: 0 mask, 1 detection, 2 transition, 3
-		/// perspective, 4 motion, 5 all); SwitchEditingMode treats 3 and, unless perspective
-		/// rendering is on, 4 as grid-only types.
+		/// Zone type chosen in the editor; SwitchEditingMode treats 3 as privacy and 4 as a
+		/// grid-only type unless perspective rendering is on.
 		/// </summary>
 		private int m_nZoneType;
 		private DialogInterface.ZoneDlg.EPerspectiveMode m_ePerspectiveZoneMode;
@@ -411,10 +410,10 @@ namespace ValroZo
 			// Every caller shown holds m_hSemaphore2, so this method must not acquire it.
 			if (!(m_pZones == CZonesPtr.Empty))
 			{
-				// Perspective zones, and type 4 without perspective rendering, always get grid-size
+				// Privacy zones, and type 4 without perspective rendering, always get grid-size
 				// mode whatever the editing mode; e.g. type 3 in draw mode calls
 				// SetGridSizeExclusive(3).
-				if (m_nZoneType == 3) //If perspective
+				if (m_nZoneType == 3) //If privacy
 				{
 					m_pZones.SetGridSizeExclusive(3);
 					return;
@@ -631,9 +630,9 @@ namespace ValroZo
 	
 		private void zoneDlg1_PatternChanged(object sender, GarneNix.SimpleEventArgs e)
 		{
-			// The all-types view reloads the selected pattern of every type. Otherwise the GUI is
-			// read back under the old pattern number and refilled under the new one.
-			if (m_nZoneType == 5) //In all zone types mode
+			// Privacy zones reload every selected pattern. Otherwise the GUI is read back under
+			// the old pattern number and refilled under the new one.
+			if (m_nZoneType == 3) //In privacy zone mode
 				AllZonesLoadSelectedPatterns();
 			else
 			{
