@@ -241,6 +241,7 @@ internal class CStandInRecorder
             m_oFirstWritten = DateTime.Today;
             Save();
         }
+        CStandInTalkbackService.Listen(this);
     }
 
     /// <summary>
