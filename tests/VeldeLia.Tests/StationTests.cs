@@ -379,7 +379,7 @@ namespace VeldeLia.Tests
                 Input.Raise(oDays, "OnSelectedIndexChanged", new SimpleEventArgs(oDays.SelectedIndex, 0));
 
                 NotificationWnd.CListElement oLogged = Assert.Single(o.Rows("notificationWndLogs"), r => r.m_nUtcTimeID == nAlarm);
-                Assert.Equal("Recorder: Motion at the entrance/0/1", oLogged.m_sDesc + "/" + oLogged.m_nCamNo1 + "/" + oLogged.m_nCamNo2);
+                Assert.Equal("Recorder: Motion Detection/0/1", oLogged.m_sDesc + "/" + oLogged.m_nCamNo1 + "/" + oLogged.m_nCamNo2);
             }
         }
 
