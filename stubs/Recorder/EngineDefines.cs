@@ -148,9 +148,15 @@ public unsafe struct stCameraStatusDetails
     public fixed sbyte sError[256];
 }
 
+/// <summary>
+/// A recorder the client opens without a server entry of its configuration (the command line's):
+/// its address, a zero-ended ANSI text, and port.
+/// </summary>
 [StructLayout(LayoutKind.Sequential)]
-public struct stConnectionInfo
+public unsafe struct stConnectionInfo
 {
+    public fixed sbyte sAddress[260];
+    public int nPort;
 }
 
 [StructLayout(LayoutKind.Sequential)]

@@ -50,8 +50,7 @@ public unsafe partial struct CMultiServerInstance
                 }
             }
         }
-        sAddress = o.m_pConfig->sGetServerAddress(nServer);
-        nPort = o.m_pConfig->nGetServerPort(nServer);
+        o.ServerAddress(nServer, out sAddress, out nPort);
         nNetworkType = o.m_pConfig->nGetServerNetworkType(nServer);
         sUser = o.m_oUser.m_sName;
         sPassword = o.m_oUser.m_sPassword;

@@ -1,12 +1,12 @@
 /*
  * Stand-in for the native client engine (VstClient's CMultiServerInstance): it connects to the
- * servers and groups of the client configuration, keeps the live view state (cameras, display
- * order and monitors, selected camera, split mode), forwards PTZ, preset and alarm output
- * commands to the recorder, and reports through the notify callback (Module1.hbg). The only
- * recorder it reaches is the stand-in recorder of this machine (CStandInRecorder): a server
- * entry answers when its address and port are that recorder's. Its renderer paints each camera's
- * frames into the video windows it is given (CStandInRenderer). The struct holds a handle to the
- * managed CStandInEngine doing the work.
+ * servers and groups of the client configuration and to the command line's server, keeps the
+ * live view state (cameras, display order and monitors, selected camera, split mode), forwards
+ * PTZ, preset and alarm output commands to the recorder, and reports through the notify callback
+ * (Module1.hbg). The only recorder it reaches is the stand-in recorder of this machine
+ * (CStandInRecorder): a server entry answers when its address and port are that recorder's. Its
+ * renderer paints each camera's frames into the video windows it is given (CStandInRenderer). The
+ * struct holds a handle to the managed CStandInEngine doing the work.
  */
 using System;
 using System.Collections.Generic;
@@ -47,6 +47,12 @@ internal class CStandInEngine
     public bool m_bHybridMode;
     public bool m_bTranscodingMode;
     public int m_nJoystickCamera = -1;
+    /// <summary>
+    /// Address and port of the command line's server (SetCmdLineConnection), whose number comes
+    /// after the configuration's servers and groups; null while there is none.
+    /// </summary>
+    public string m_sCmdLineAddress;
+    public int m_nCmdLinePort;
 
     public unsafe void Notify(ENotify eType, uint nSubType)
     {
@@ -144,6 +150,23 @@ internal class CStandInEngine
         return o;
     }
 
+    /// <summary>
+    /// Address and port of a server number: the command line's server, else the configuration's
+    /// server entry.
+    /// </summary>
+    public unsafe void ServerAddress(int nServer, out string sAddress, out int nPort)
+    {
+        CStandInConfig oConfig = m_pConfig->Config();
+        if (m_sCmdLineAddress != null && nServer == oConfig.ServerCount() + oConfig.GroupCount())
+        {
+            sAddress = m_sCmdLineAddress;
+            nPort = m_nCmdLinePort;
+            return;
+        }
+        sAddress = oConfig.m_oIni.Read("Server" + nServer, "Address", "");
+        nPort = oConfig.m_oIni.ReadInt("Server" + nServer, "Port", 9393);
+    }
+
     public void Disconnect()
     {
         m_bConnected = false;
@@ -225,9 +248,9 @@ public unsafe partial struct CMultiServerInstance
         string sSection = oConfig.EntrySection(nServerNo);
         List<int> oCameras = new List<int>();
         bool bReached = false;
-        if (sSection != null && !oConfig.IsGroup(nServerNo))
+        if (!oConfig.IsGroup(nServerNo))
         {
-            bReached = Answers(oConfig, "Server" + nServerNo);
+            bReached = Answers(o, nServerNo);
             if (bReached)
             {
                 for (int i = 0; i < o.m_oRecorder.m_oCameras.Count; i++)
@@ -243,7 +266,7 @@ public unsafe partial struct CMultiServerInstance
             {
                 string[] oParts = sMember.Split(':');
                 int nServer, nCamera;
-                if (oParts.Length == 2 && int.TryParse(oParts[0], out nServer) && int.TryParse(oParts[1], out nCamera) && Answers(oConfig, "Server" + nServer) && o.m_oRecorder.Camera(nCamera) != null)
+                if (oParts.Length == 2 && int.TryParse(oParts[0], out nServer) && int.TryParse(oParts[1], out nCamera) && Answers(o, nServer) && o.m_oRecorder.Camera(nCamera) != null)
                 {
                     bReached = true;
                     oCameras.Add(nCamera);
@@ -286,10 +309,23 @@ public unsafe partial struct CMultiServerInstance
         return o.m_bConnected;
     }
 
-    private static bool Answers(CStandInConfig oConfig, string sServer)
+    private static bool Answers(CStandInEngine o, int nServer)
     {
-        CStandInIniFile oIni = oConfig.m_oIni;
-        return CStandInRecorder.Instance().Answers(oIni.Read(sServer, "Address", ""), oIni.ReadInt(sServer, "Port", 9393));
+        string sAddress;
+        int nPort;
+        o.ServerAddress(nServer, out sAddress, out nPort);
+        return CStandInRecorder.Instance().Answers(sAddress, nPort);
+    }
+
+    /// <summary>
+    /// The command line's server, which the client opens under the number after its servers and
+    /// groups, at this address and port, for this run (the configuration doesn't keep it).
+    /// </summary>
+    public void SetCmdLineConnection(stConnectionInfo* pInfo)
+    {
+        CStandInEngine o = Engine();
+        o.m_sCmdLineAddress = new string(pInfo->sAddress);
+        o.m_nCmdLinePort = pInfo->nPort;
     }
 
     public void Disconnect()

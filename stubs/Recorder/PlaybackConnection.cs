@@ -41,10 +41,9 @@ internal static class CMultiServerInstancePlayback
         {
             return false;
         }
-        CStandInConfig oConfig = o.m_pConfig->Config();
-        string sServer = "Server" + PlaybackServer(oConfig, o.m_nServerNo, 0);
-        Copy(pServerInfo->sAddress, 260, oConfig.m_oIni.Read(sServer, "Address", ""));
-        pServerInfo->nPort = oConfig.m_oIni.ReadInt(sServer, "Port", 9393);
+        string sAddress;
+        o.ServerAddress(PlaybackServer(o.m_pConfig->Config(), o.m_nServerNo, 0), out sAddress, out pServerInfo->nPort);
+        Copy(pServerInfo->sAddress, 260, sAddress);
         Copy(pServerInfo->sUser, 64, o.m_oUser.m_sName);
         Copy(pServerInfo->sPassword, 64, o.m_oUser.m_sPassword);
         return true;

@@ -770,12 +770,12 @@ public unsafe struct CScreenshotToolsWrapper
     }
 
     /// <summary>
-    /// The picture: a 24-bit frame, with sTimestamp written in its corner unless null. A picture
-    /// of another size is shown whole again.
+    /// The picture: a 24-bit frame, with sTimestamp written in its corner unless null; pData null
+    /// leaves no picture. A picture of another size is shown whole again.
     /// </summary>
     public void SetPicture(byte* pData, int nWidth, int nHeight, int nStride, string sTimestamp)
     {
-        Tools().SetPicture(CStandInPixels.ToBitmap(pData, nWidth, nHeight, nStride), sTimestamp);
+        Tools().SetPicture(pData != null ? CStandInPixels.ToBitmap(pData, nWidth, nHeight, nStride) : null, sTimestamp);
     }
 
     /// <summary>

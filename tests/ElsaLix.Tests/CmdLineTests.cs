@@ -27,5 +27,18 @@ namespace ElsaLix.Tests
                 Assert.Equal(1, c.Dlg.GetSelectedServer());
             }
         }
+
+        [Fact]
+        public void AServerNotListedOpensAtItsAddressForThisRun()
+        {
+            using (Client c = new Client("-server", "Warehouse", "-address", "127.0.0.2", "-port", "9393", "-camera", "3"))
+            {
+                string sSaved = System.IO.File.ReadAllText(System.IO.Path.Combine(c.m_sDir, "client.ini"));
+                Assert.Equal(3, c.Dlg.GetSelectedServer());
+                c.Connect(3);
+                Assert.Equal(2, c.MainSplit.GetSelectedCamera());
+                Assert.Equal(sSaved, System.IO.File.ReadAllText(System.IO.Path.Combine(c.m_sDir, "client.ini")));
+            }
+        }
     }
 }

@@ -473,6 +473,29 @@ namespace ElsaLix.Tests
         }
 
         [Fact]
+        public unsafe void AWindowWithoutRecordingHasNoScreenshot()
+        {
+            using (Client c = new Client())
+            {
+                PlaybackForm f = Open(c);
+                Click(Dlg(f), "BtnGrid");
+                GoTo(f, m_oYesterday.AddHours(3.5));
+
+                // Lobby (window 1) records at 03:30, Parking (window 2) from 06:00 only.
+                Input.LeftClickAt(Control.FromHandle(Dlg(f).GetVideoWnd(1)), 5, 5);
+                Client.Pump(300);
+                Input.LeftClickAt(Control.FromHandle(Dlg(f).GetVideoWnd(2)), 5, 5);
+                Client.Pump(300);
+                Click(Dlg(f), "BtnExportTab");
+                Click(Dlg(f), "RadioBtnImage");
+                Assert.Null(Video(f, 2));
+                Assert.False(Tools(f)->HasPicture());
+                Assert.Null(Input.Find<VideoWnd>(Dlg(f), "screenshotWnd").BackgroundImage);
+                f.Close();
+            }
+        }
+
+        [Fact]
         public unsafe void ZoomingOutUndoesARectangleZoom()
         {
             using (Client c = new Client())

@@ -59,6 +59,7 @@ namespace ElsaLix
                     {
                         UIMainDlg.AddGroup(m_pConfigClientSystem->sGetGroupName(i));
                     }
+                    AddCmdLineServer();
                     UIMainDlg.SelectServer(0);
                     FillRememberMe(UIMainDlg.GetSelectedServer());
                     InitMainFormPosition();

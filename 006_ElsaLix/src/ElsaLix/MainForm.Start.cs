@@ -117,6 +117,7 @@ namespace ElsaLix
             {
                 UIMainDlg.AddGroup(m_pConfigClientSystem->sGetGroupName(i));
             }
+            AddCmdLineServer();
             UIMainDlg.SelectServer(CmdLineServerNo());
             FillRememberMe(UIMainDlg.GetSelectedServer());
 

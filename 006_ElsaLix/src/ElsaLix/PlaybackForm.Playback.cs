@@ -290,6 +290,12 @@ namespace ElsaLix
                 if (bSizeChanged || m_bScreenshotVisible)
                     RefreshResolutionFromCallback();
             }
+            else if (!m_bLastFrameNull)
+            {
+                m_bNewFrameSinceScreenshot = true;
+                if (m_bScreenshotVisible)
+                    RefreshResolutionFromCallback();
+            }
             RefreshFrameTimeFromCallback();
         }
 
@@ -416,14 +422,15 @@ namespace ElsaLix
 
         /// <summary>
         /// The screenshot's picture from the selected window's last frame (with its time written
-        /// in when asked), then painted. Runs under the semaphore.
+        /// in when asked), none while that window shows nothing, then painted. Runs under the
+        /// semaphore.
         /// </summary>
         private unsafe void CreateAndPaintScreenshot(bool bReset)
         {
             if (m_pRgbBuf != null)
             {
                 string sTimestamp = m_bMustShowTimestamp ? m_pDisplayTime->Value().ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : null;
-                m_pScreenshotTools->SetPicture(m_pRgbBuf, m_nCurrentWidth, m_nCurrentHeight, (m_nCurrentWidth * 3 + 3) & ~3, sTimestamp);
+                m_pScreenshotTools->SetPicture(m_bCurrentFrameNull ? null : m_pRgbBuf, m_nCurrentWidth, m_nCurrentHeight, (m_nCurrentWidth * 3 + 3) & ~3, sTimestamp);
                 m_nLastScreenshotWndPos = m_nWndPos;
                 m_bNewFrameSinceScreenshot = false;
             }
@@ -439,7 +446,7 @@ namespace ElsaLix
         {
             if (!m_bScreenshotVisible)
                 return;
-            if (m_pRgbBuf != null && (!m_pScreenshotTools->HasPicture() || m_nLastScreenshotWndPos != m_nWndPos || m_bNewFrameSinceScreenshot))
+            if (m_pRgbBuf != null && ((!m_pScreenshotTools->HasPicture() && !m_bCurrentFrameNull) || m_nLastScreenshotWndPos != m_nWndPos || m_bNewFrameSinceScreenshot))
             {
                 CreateAndPaintScreenshot(bReset);
                 return;
