@@ -42,9 +42,7 @@ public unsafe partial struct CMultiServerInstance
             nServer = -1;
             foreach (int[] oMember in oConfig.GroupMembers(o.m_nServerNo - oConfig.ServerCount()))
             {
-                CStandInIniFile oIni = oConfig.m_oIni;
-                bool bAnswers = o.m_oRecorder.Answers(oIni.Read("Server" + oMember[0], "Address", ""), oIni.ReadInt("Server" + oMember[0], "Port", 9393));
-                if (bAnswers && (nServer < 0 || oMember[1] == nCamNo))
+                if (Answers(o, oMember[0]) && (nServer < 0 || oMember[1] == nCamNo))
                 {
                     nServer = oMember[0];
                 }

@@ -309,12 +309,15 @@ public unsafe partial struct CMultiServerInstance
         return o.m_bConnected;
     }
 
+    /// <summary>
+    /// True when the engine's recorder answers at a server number's address and port.
+    /// </summary>
     private static bool Answers(CStandInEngine o, int nServer)
     {
         string sAddress;
         int nPort;
         o.ServerAddress(nServer, out sAddress, out nPort);
-        return CStandInRecorder.Instance().Answers(sAddress, nPort);
+        return o.m_oRecorder.Answers(sAddress, nPort);
     }
 
     /// <summary>
