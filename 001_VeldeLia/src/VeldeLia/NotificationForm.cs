@@ -157,6 +157,7 @@ namespace VeldeLia
                 // connections are shut.
                 CMultiServerInstance.CloseAll(m_pNotifMultiServerInstance);
                 CMultiServerInstance.Delete(m_pNotifMultiServerInstance);
+                m_pNotifMultiServerInstance = null;
             }
 
             UINotificationDlg1.ServerListClear();
