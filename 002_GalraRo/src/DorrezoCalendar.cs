@@ -400,6 +400,8 @@ namespace GalraRo
 			int w=headerrect.Width;
 			float wmonth=g.MeasureString(smonth,f).Width;
 			float wyear=g.MeasureString(syear,f).Width;
+			g.Dispose();
+			f.Dispose();
 			float wspace=w-wyear-wmonth;
 			int sumwdiff=(int)(wmonth+wyear);
 			// The month and year text are centred as one run. For example, with Width 210, wmonth
@@ -457,8 +459,9 @@ namespace GalraRo
                 yearrect.Height-=1;
                 m_oChangingYearRect = yearrect;
 
-                Graphics gr = CreateGraphics();
-                gr.DrawRectangle(new Pen(Color.White), m_oChangingYearRect);
+                using (Graphics gr = CreateGraphics())
+                using (Pen pw = new Pen(Color.White))
+                    gr.DrawRectangle(pw, m_oChangingYearRect);
 
                 return 2;
         	}
@@ -482,8 +485,8 @@ namespace GalraRo
             if (f <= r) offs = r - f; else offs = 7 - f + r;
             int h = this.Font.Height;
             int w = this.Width / 7;
-            int x = X / w;
-            int y = (Y - 2 * h) / h;
+            int x = Math.Min(X / w, 6);
+            int y = (int)Math.Floor((double)(Y - 2 * h) / h);
             int n = (7 * y + x) - offs;
             if (n < 0)
             {
@@ -648,7 +651,8 @@ namespace GalraRo
             int h = this.Font.Height;
             Pen p = new Pen(ForeColor, 9);
             p.EndCap = LineCap.Triangle;
-            e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2 - 1, e.ClipRectangle.Height / 2, e.ClipRectangle.Width / 2 + 1, e.ClipRectangle.Height / 2);
+            e.Graphics.DrawLine(p, bt_next.ClientSize.Width / 2 - 1, bt_next.ClientSize.Height / 2, bt_next.ClientSize.Width / 2 + 1, bt_next.ClientSize.Height / 2);
+            p.Dispose();
         }
 
         private void bt_home_Paint(object sender, PaintEventArgs e)
@@ -657,6 +661,7 @@ namespace GalraRo
             Pen p = new Pen(ForeColor, 5);
             p.StartCap = LineCap.DiamondAnchor;
             e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2, e.ClipRectangle.Height / 2, e.ClipRectangle.Width / 2 + 1, e.ClipRectangle.Height / 2);
+            p.Dispose();
         }
 
         private void bt_prev_Paint(object sender, PaintEventArgs e)
@@ -665,7 +670,8 @@ namespace GalraRo
             int h = this.Font.Height;
             Pen p = new Pen(ForeColor, 9);
             p.StartCap = LineCap.Triangle;
-            e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2 - 1, e.ClipRectangle.Height / 2, e.ClipRectangle.Width / 2 + 1, e.ClipRectangle.Height / 2);
+            e.Graphics.DrawLine(p, bt_prev.ClientSize.Width / 2 - 1, bt_prev.ClientSize.Height / 2, bt_prev.ClientSize.Width / 2 + 1, bt_prev.ClientSize.Height / 2);
+            p.Dispose();
 
         }
 
@@ -759,6 +765,8 @@ namespace GalraRo
 			Brush BRTXH = new SolidBrush(mHolid);
 			Brush BRSELTX = new SolidBrush(Color.Black);
 			Brush BRHOVER=new SolidBrush(Color.FromArgb(96,96,96));
+			Brush BRCAL = new SolidBrush(mBackCalDates);
+			Brush BRSEL = new SolidBrush(mBackSelDates);
 			
 			int h = this.Font.Height;
 			StringFormat fm = new StringFormat();
@@ -833,12 +841,12 @@ namespace GalraRo
 					{
 						top=r.Y;
                         Rectangle rd = new Rectangle(h / 2, top + 1, this.Width - h, h - 2);
-                        e.Graphics.FillRectangle(new SolidBrush(mBackCalDates), rd);
+                        e.Graphics.FillRectangle(BRCAL, rd);
 
                         rlt = new Rectangle(0, top + 1, h - 2, h - 2);
-                        e.Graphics.FillEllipse(new SolidBrush(mBackCalDates), rlt);
+                        e.Graphics.FillEllipse(BRCAL, rlt);
                         rrt = new Rectangle(this.Width - h, top + 1, h - 2, h - 2);
-                        e.Graphics.FillEllipse(new SolidBrush(mBackCalDates), rrt);
+                        e.Graphics.FillEllipse(BRCAL, rrt);
 
                     }
 					
@@ -862,9 +870,9 @@ namespace GalraRo
                             Rectangle rright = rrt;
                             rright.X = r.Right - rright.Width - 2;
                             Rectangle rmiddle=new Rectangle(rleft.X + rleft.Width / 2, rleft.Y, r.Width - h + 1, h - 2);
-                            e.Graphics.FillEllipse(new SolidBrush(mBackSelDates), rleft);
-                            e.Graphics.FillEllipse(new SolidBrush(mBackSelDates), rright);
-                            e.Graphics.FillRectangle(new SolidBrush(mBackSelDates), rmiddle);
+                            e.Graphics.FillEllipse(BRSEL, rleft);
+                            e.Graphics.FillEllipse(BRSEL, rright);
+                            e.Graphics.FillRectangle(BRSEL, rmiddle);
                         }
 						else
 						{
@@ -875,26 +883,26 @@ namespace GalraRo
                             {
                                 Rectangle rleft = rlt;
                                 rleft.X = r.X;
-                                e.Graphics.FillEllipse(new SolidBrush(mBackSelDates), rleft);
+                                e.Graphics.FillEllipse(BRSEL, rleft);
                                 rleft.X = rleft.X + rleft.Width / 2;
                                 rleft.Width = r.Width - h / 2+2;
-                                e.Graphics.FillRectangle(new SolidBrush(mBackSelDates),rleft);
+                                e.Graphics.FillRectangle(BRSEL,rleft);
                             }
                             if (d == SelectionEnd)
                             {
                                 Rectangle rright = rrt;
                                 rright.X = r.Right - rright.Width-2;
-                                e.Graphics.FillEllipse(new SolidBrush(mBackSelDates), rright);
+                                e.Graphics.FillEllipse(BRSEL, rright);
                                 rright.X = r.X;
                                 rright.Width = r.Width - h / 2;
-                                e.Graphics.FillRectangle(new SolidBrush(mBackSelDates), rright);
+                                e.Graphics.FillRectangle(BRSEL, rright);
                             }
                             if (d!=SelectionStart && d!=SelectionEnd)
                             {
                                 Rectangle rcenter = r;
                                 rcenter.Y += 1; rcenter.Height -= 2;
                                 rcenter.X -= 1; rcenter.Width += 2;
-                                e.Graphics.FillRectangle(new SolidBrush(mBackSelDates), rcenter);
+                                e.Graphics.FillRectangle(BRSEL, rcenter);
                             }
 						}
 					}
@@ -908,7 +916,7 @@ namespace GalraRo
                         rd.Width -= 2;
                         rd.Height -= 2;
                         Color c = Color.FromArgb(255, 255, 0, 0);
-                        e.Graphics.DrawRectangle(new Pen(c), rd);
+                        using (Pen pc = new Pen(c)) e.Graphics.DrawRectangle(pc, rd);
                     }
 
                     // Holidays are found by a linear scan for every day, so each paint costs days
@@ -970,11 +978,15 @@ namespace GalraRo
             // otherwise cover.
             if (m_bChangingYear)
             {
-                e.Graphics.DrawRectangle(new Pen(Color.White), m_oChangingYearRect);
+                using (Pen pw = new Pen(Color.White)) e.Graphics.DrawRectangle(pw, m_oChangingYearRect);
             }
 
             Pen p = new Pen(Color.FromArgb(172, 168, 153));
             e.Graphics.DrawRectangle(p, new Rectangle(0, 0, this.Width - 1, this.Height - 1));
+            p.Dispose();
+            f2.Dispose(); f.Dispose(); fm.Dispose();
+            BRTX.Dispose(); BRTXBOLD.Dispose(); BRTXH.Dispose(); BRSELTX.Dispose(); BRHOVER.Dispose();
+            BRCAL.Dispose(); BRSEL.Dispose();
 
             base.OnPaint (e);
 		}
@@ -1174,12 +1186,13 @@ namespace GalraRo
             int h = this.Font.Height;
             Pen p = new Pen(ForeColor, 5);
             p.StartCap = LineCap.Triangle;
-            e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2, e.ClipRectangle.Height / 2 + 1, e.ClipRectangle.Width / 2, e.ClipRectangle.Height / 2+2);
+            e.Graphics.DrawLine(p, bt_up.ClientSize.Width / 2, bt_up.ClientSize.Height / 2 + 1, bt_up.ClientSize.Width / 2, bt_up.ClientSize.Height / 2+2);
+            p.Dispose();
 
-            Rectangle r=e.ClipRectangle;
+            Rectangle r=bt_up.ClientRectangle;
             r.Width--;r.Height--;
             Color c = Color.FromArgb(255, 255, 255, 255);
-            e.Graphics.DrawRectangle(new Pen(c),r);
+            using (Pen pf = new Pen(c)) e.Graphics.DrawRectangle(pf,r);
         }
 
         private void bt_down_Paint(object sender, PaintEventArgs e)
@@ -1188,12 +1201,13 @@ namespace GalraRo
             int h = this.Font.Height;
             Pen p = new Pen(this.ForeColor, 5);
             p.EndCap = LineCap.Triangle;
-            e.Graphics.DrawLine(p, e.ClipRectangle.Width / 2, e.ClipRectangle.Height / 2-3, e.ClipRectangle.Width / 2, e.ClipRectangle.Height / 2-2);
+            e.Graphics.DrawLine(p, bt_down.ClientSize.Width / 2, bt_down.ClientSize.Height / 2-3, bt_down.ClientSize.Width / 2, bt_down.ClientSize.Height / 2-2);
+            p.Dispose();
 
-            Rectangle r = e.ClipRectangle;
+            Rectangle r = bt_down.ClientRectangle;
             r.Width--;r.Y--;
             Color c = Color.FromArgb(255, 255, 255, 255);
-            e.Graphics.DrawRectangle(new Pen(c), r);
+            using (Pen pf = new Pen(c)) e.Graphics.DrawRectangle(pf, r);
         }
 
         /// <summary>
