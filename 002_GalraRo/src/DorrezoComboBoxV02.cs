@@ -207,11 +207,11 @@ namespace GalraRo
 			{
 				if (m_bHighlighted)
 				{
-					e.Graphics.FillRectangle(new SolidBrush(m_oHighlightBackColor), e.ClipRectangle);
+					using (SolidBrush oBrush = new SolidBrush(m_oHighlightBackColor)) e.Graphics.FillRectangle(oBrush, e.ClipRectangle);
 				}
 				else
 				{
-					e.Graphics.FillRectangle(new SolidBrush(m_oBackColor), e.ClipRectangle);
+					using (SolidBrush oBrush = new SolidBrush(m_oBackColor)) e.Graphics.FillRectangle(oBrush, e.ClipRectangle);
 				}
 				return;
 			}
@@ -227,27 +227,27 @@ namespace GalraRo
 			{
 				// When focused and closed, the box gets an inner highlight inset by 3 px; with
 				// height 20 that highlight is 13 px tall.
-				e.Graphics.FillRectangle(new SolidBrush(m_oBoxColor), oBoxRect);
+				using (SolidBrush oBrush = new SolidBrush(m_oBoxColor)) e.Graphics.FillRectangle(oBrush, oBoxRect);
 				Rectangle oTextRect = oBoxRect;
 				oTextRect.X += 3;
 				oTextRect.Y += 3;
 				oTextRect.Width -= 5;
 				oTextRect.Height -= 7;
-				e.Graphics.FillRectangle(new SolidBrush(SystemColors.Highlight), oTextRect);
+				using (SolidBrush oBrush = new SolidBrush(SystemColors.Highlight)) e.Graphics.FillRectangle(oBrush, oTextRect);
 			}
 			else if (m_bHighlighted)
 			{
-				e.Graphics.FillRectangle(new SolidBrush(m_oHighlightBackColor), oBoxRect);
+				using (SolidBrush oBrush = new SolidBrush(m_oHighlightBackColor)) e.Graphics.FillRectangle(oBrush, oBoxRect);
 			}
 			else
 			{
 				if (this.Enabled)
 				{
-					e.Graphics.FillRectangle(new SolidBrush(m_oBoxColor), oBoxRect);
+					using (SolidBrush oBrush = new SolidBrush(m_oBoxColor)) e.Graphics.FillRectangle(oBrush, oBoxRect);
 				}
 				else
 				{
-					e.Graphics.FillRectangle(new SolidBrush(m_oBackColor), oBoxRect);
+					using (SolidBrush oBrush = new SolidBrush(m_oBackColor)) e.Graphics.FillRectangle(oBrush, oBoxRect);
 				}
 			}
 
@@ -263,11 +263,11 @@ namespace GalraRo
 			e.Graphics.DrawLine(m_oPenBorder2, new Point(nBoxX1, nBoxY2 - 1), new Point(nBoxX2, nBoxY2 - 1));
 			if (m_bHighlighted)
 			{
-				e.Graphics.DrawLine(new System.Drawing.Pen(m_oHighlightBackColor), new Point(nBoxX1, nBoxY2), new Point(nBoxX2, nBoxY2));
+				using (System.Drawing.Pen oPen = new System.Drawing.Pen(m_oHighlightBackColor)) e.Graphics.DrawLine(oPen, new Point(nBoxX1, nBoxY2), new Point(nBoxX2, nBoxY2));
 			}
 			else
 			{
-				e.Graphics.DrawLine(new System.Drawing.Pen(m_oBackColor), new Point(nBoxX1, nBoxY2), new Point(nBoxX2, nBoxY2));
+				using (System.Drawing.Pen oPen = new System.Drawing.Pen(m_oBackColor)) e.Graphics.DrawLine(oPen, new Point(nBoxX1, nBoxY2), new Point(nBoxX2, nBoxY2));
 			}
 
 			// Draw drop button
@@ -316,6 +316,7 @@ namespace GalraRo
 			int nY = nTheHeight / 2 - 6;
 			oDest = new Rectangle(nX+3, nY, 15, 12);
 			e.Graphics.DrawImage(oImage, oDest, oSrc, GraphicsUnit.Pixel);
+			oImage.Dispose();
 		}
 
 		/// <summary>
@@ -512,6 +513,10 @@ namespace GalraRo
 		/// </summary>
 		private void DorrezoComboBoxV02_MouseWheel(object sender, MouseEventArgs e)
 		{
+			if (m_bLabelMode)
+			{
+				return;
+			}
 			if (e.Delta < 0)
 			{
 				PerformKeyDown(1);
@@ -549,7 +554,7 @@ namespace GalraRo
 		/// <summary>
 		/// Allows a drop-down only outside label mode and at least 100 ms after the pop-up last
 		/// closed. This keeps the click whose press closed the pop-up from reopening it. Before any
-		/// pop-up exists, the last close time counts as 0.
+		/// pop-up exists, a drop-down is always allowed.
 		/// </summary>
 		private bool CanDropDownNow()
 		{
@@ -567,7 +572,7 @@ namespace GalraRo
 			{
 				lLastCloseTime = m_poperContainer.GetLastCloseTime();
 			}
-			return (lNow - lLastCloseTime) >= kMinInterval;
+			return m_poperContainer == null || (lNow - lLastCloseTime) >= kMinInterval;
 		}
 
 		/// <summary>
@@ -849,6 +854,10 @@ namespace GalraRo
 				return;
 			}
 
+			if (m_oList.Count == 0)
+			{
+				return;
+			}
 			int nNewSelectedIndex = m_nSelectedIndex - nStep;
 			if (nNewSelectedIndex < 0)
 			{
@@ -1265,6 +1274,19 @@ namespace GalraRo
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				if (m_poperContainer != null)
+				{
+					m_poperContainer.Dispose();
+				}
+				if (m_oListBox != null)
+				{
+					m_oListBox.Dispose();
+				}
+				m_oPenBorder1.Dispose();
+				m_oPenBorder2.Dispose();
 			}
 			base.Dispose(disposing);
 		}
