@@ -158,6 +158,7 @@ namespace GalraRo
 			if (m_oDropForm != null)
 			{
 				m_oDropForm.Close();
+				m_oDropForm.Dispose();
 				m_oDropForm = null;
 			}
 			m_oDropForm = new DorrezoComboBoxDropV03(oFormPos, this.Width + 1, this.Height);
@@ -335,12 +336,18 @@ namespace GalraRo
 			if (m_nImageIdx == 2)
 			{
 				// Button down.
-				pe.Graphics.FillRectangle(new SolidBrush(GalraRoDefines.SkinColor.BtnDown), r);
+				using (SolidBrush oBrush = new SolidBrush(GalraRoDefines.SkinColor.BtnDown))
+				{
+					pe.Graphics.FillRectangle(oBrush, r);
+				}
 			}
 			else if (m_nImageIdx != 0)
 			{
 				// Button hover, focused.
-				pe.Graphics.FillRectangle(new SolidBrush(GalraRoDefines.SkinColor.BtnHover), r);
+				using (SolidBrush oBrush = new SolidBrush(GalraRoDefines.SkinColor.BtnHover))
+				{
+					pe.Graphics.FillRectangle(oBrush, r);
+				}
 			}
 			Rectangle r1 = new Rectangle(3,6,15,12);
 			r = new Rectangle(width + 3, midTop, 15, 12);
@@ -354,6 +361,7 @@ namespace GalraRo
 			{
 				pe.Graphics.DrawImage(img, r, r1, GraphicsUnit.Pixel);
 			}
+			img.Dispose();
 		}
 
 		protected override bool ProcessKeyPreview(ref Message m)
@@ -1028,7 +1036,7 @@ namespace GalraRo
 			int nNext = m_nSelectedIndex - nStep;
 			if (nNext < 0)
 			{
-				nNext = 0;
+				nNext = (m_oList.Count > 0) ? 0 : -1;
 			}
 			if (m_nSelectedIndex != nNext)
 			{
