@@ -97,19 +97,22 @@ namespace GalraRo
       Brush Brush_Bg = new SolidBrush(this.BackColor);
       if (!this.Enabled)
       {
+        Brush_Bg.Dispose();
         Brush_Bg = new SolidBrush(m_oDisabledBackColor);
       }
       g.FillRectangle(Brush_Bg, RT);
       g.FillRectangle(Brush_Bg, RB);
       g.FillRectangle(Brush_Bg, RL);
       g.FillRectangle(Brush_Bg, RR);
+      Brush_Bg.Dispose();
 
-      Pen borderPen = new Pen(new SolidBrush(Color.FromArgb(221, 221, 221)));
+      Pen borderPen = new Pen(Color.FromArgb(221, 221, 221));
 
       g.DrawLine(borderPen, 0, 0, this.Width - 2, 0);
       g.DrawLine(borderPen, 0, 0, 0, this.Height - 2);
       g.DrawLine(borderPen, 0, this.Height - 1, this.Width - 1, this.Height - 1);
       g.DrawLine(borderPen, this.Width - 1, 0, this.Width - 1, this.Height - 2);
+      borderPen.Dispose();
 
       // The Graphics is disposed before its window DC is released.
       g.Dispose();
@@ -140,7 +143,8 @@ namespace GalraRo
     }
     protected override void OnPaintBackground(PaintEventArgs e)
     {
-      e.Graphics.FillRectangle(new SolidBrush(m_oDisabledBackColor), this.ClientRectangle);
+      using (SolidBrush oBgBrush = new SolidBrush(m_oDisabledBackColor))
+        e.Graphics.FillRectangle(oBgBrush, this.ClientRectangle);
     }
 
     /// <summary>
@@ -176,6 +180,8 @@ namespace GalraRo
       {
         e.Graphics.DrawString(Text, this.Font, brush, WindowRect, oSF);
       }
+      brush.Dispose();
+      oSF.Dispose();
     }
 
     #region Component Designer generated code
