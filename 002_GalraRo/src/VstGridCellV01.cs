@@ -862,9 +862,9 @@ namespace GalraRo
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            if (m_bHighlighted == true)     e.Graphics.FillRectangle(new SolidBrush(m_oHighlightBackColor), this.ClientRectangle);
-            else if (m_bHotTracked == true) e.Graphics.FillRectangle(new SolidBrush(m_oHotTrackBackColor), this.ClientRectangle);
-            else                            e.Graphics.FillRectangle(new SolidBrush(m_oCellBackColor), this.ClientRectangle);
+            if (m_bHighlighted == true)     using (SolidBrush oBrush = new SolidBrush(m_oHighlightBackColor)) e.Graphics.FillRectangle(oBrush, this.ClientRectangle);
+            else if (m_bHotTracked == true) using (SolidBrush oBrush = new SolidBrush(m_oHotTrackBackColor)) e.Graphics.FillRectangle(oBrush, this.ClientRectangle);
+            else                            using (SolidBrush oBrush = new SolidBrush(m_oCellBackColor)) e.Graphics.FillRectangle(oBrush, this.ClientRectangle);
         }
 
 
@@ -1028,7 +1028,7 @@ namespace GalraRo
 
                     m_oDisplayControl.Focus();
                 }
-                else if (m_nType == (int)VstGridCellType.CELL_LIST)
+                else if ((m_nType == (int)VstGridCellType.CELL_LIST) || (m_nType == (int)VstGridCellType.CELL_LIST_CHECK))
                 {
                     ((VstComboBoxV03)m_oControl).SelectedIndex  = m_nSelectedIndex;
                     ((VstComboBoxV03)m_oControl).SetChecks(m_nChecks);
