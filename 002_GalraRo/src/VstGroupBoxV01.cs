@@ -75,11 +75,13 @@ namespace GalraRo
         		
                 e.Graphics.DrawLine(pen, new Point(0, nHeight), new Point(this.Size.Width - 1, nHeight));
                 e.Graphics.DrawLine(pen, new Point(this.Size.Width - 1, nY + 2), new Point(this.Size.Width - 1, nHeight));
+                pen.Dispose();
 			
 		        //draw background of label, this makes the label background a solid color
 		        // we do this because the label drawing doesnt display (bug when drawing with semi-transparent brush overwrites)
 		        Rectangle rectLabelRectangle = new Rectangle(this.label1.Location, this.label1.Size);
-		        e.Graphics.FillRectangle(new System.Drawing.SolidBrush(this.BackColor), rectLabelRectangle);
+		        using (System.Drawing.SolidBrush oBackBrush = new System.Drawing.SolidBrush(this.BackColor))
+		            e.Graphics.FillRectangle(oBackBrush, rectLabelRectangle);
 
                 // In check-box mode check1 draws the caption itself. Otherwise the text is drawn
                 // here at the check box's position in check1's font, so both modes line up. For
@@ -207,6 +209,8 @@ namespace GalraRo
                 {
                     components.Dispose();
                 }
+                m_oTextBrush.Dispose();
+                m_oDisabledTextBrush.Dispose();
             }
             base.Dispose( disposing );
         }
