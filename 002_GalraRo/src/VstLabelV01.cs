@@ -53,8 +53,6 @@ namespace GalraRo
                         list.Add(line);
                     }
 
-                    Graphics g = this.Control.CreateGraphics();
-
                     int numerator = this.Control.Font.FontFamily.GetCellAscent(this.Control.Font.Style);
                     int denominator = this.Control.Font.FontFamily.GetCellDescent(
                         this.Control.Font.Style);
@@ -167,11 +165,17 @@ namespace GalraRo
       {
         if (m_bHighlighted)
         {
-            e.Graphics.FillRectangle(new SolidBrush(m_oHighlightBackColor), this.ClientRectangle);
+            using (SolidBrush highlightBrush = new SolidBrush(m_oHighlightBackColor))
+            {
+                e.Graphics.FillRectangle(highlightBrush, this.ClientRectangle);
+            }
         }
         else if (m_bHotTracked)
         {
-            e.Graphics.FillRectangle(new SolidBrush(m_oHotTrackBackColor), this.ClientRectangle);
+            using (SolidBrush hotTrackBrush = new SolidBrush(m_oHotTrackBackColor))
+            {
+                e.Graphics.FillRectangle(hotTrackBrush, this.ClientRectangle);
+            }
         }
         else if (!m_bTransparent)
         {
@@ -276,19 +280,24 @@ namespace GalraRo
         // at most one appears.
         if (m_bShadowed && this.Enabled)
         {
-          SolidBrush shadowBrush = new SolidBrush(this.ShadowColor);
-          graphics.DrawString(m_oText, this.Font, shadowBrush, xPos + 1, yPos + 1, StringFormat.GenericTypographic);
+          using (SolidBrush shadowBrush = new SolidBrush(this.ShadowColor))
+          {
+            graphics.DrawString(m_oText, this.Font, shadowBrush, xPos + 1, yPos + 1, StringFormat.GenericTypographic);
+          }
         }
 
         if (m_bDisabledShadowed && !this.Enabled)
         {
-          SolidBrush shadowBrush = new SolidBrush(this.DisabledShadowColor);
-          graphics.DrawString(m_oText, this.Font, shadowBrush, xPos + 1, yPos + 1, StringFormat.GenericTypographic);
+          using (SolidBrush shadowBrush = new SolidBrush(this.DisabledShadowColor))
+          {
+            graphics.DrawString(m_oText, this.Font, shadowBrush, xPos + 1, yPos + 1, StringFormat.GenericTypographic);
+          }
             }
         
         
         graphics.DrawString(m_oText, this.Font, brush, xPos, yPos, StringFormat.GenericTypographic);
         }
+        brush.Dispose();
             
       }
 
@@ -303,7 +312,13 @@ namespace GalraRo
 
        format.SetMeasurableCharacterRanges(ranges);
 
-       RectangleF boundsF = graphics.MeasureCharacterRanges(text, font, rect, format)[0].GetBounds(graphics);
+       Region[] regions = graphics.MeasureCharacterRanges(text, font, rect, format);
+       RectangleF boundsF = regions[0].GetBounds(graphics);
+       foreach (Region region in regions)
+       {
+         region.Dispose();
+       }
+       format.Dispose();
 
        return (int) (boundsF.Right + 1.0f);
      }
