@@ -89,11 +89,13 @@ namespace GalraRo
             // when neither is set.
             if (m_bHighlighted)
             {
-                e.Graphics.FillRectangle(new SolidBrush(m_oHighlightBackColor), this.ClientRectangle);
+                using (SolidBrush oBrush = new SolidBrush(m_oHighlightBackColor))
+                    e.Graphics.FillRectangle(oBrush, this.ClientRectangle);
             }
             else if (m_bHotTracked)
             {
-                e.Graphics.FillRectangle(new SolidBrush(m_oHotTrackBackColor), this.ClientRectangle);
+                using (SolidBrush oBrush = new SolidBrush(m_oHotTrackBackColor))
+                    e.Graphics.FillRectangle(oBrush, this.ClientRectangle);
             }
             else
             {
