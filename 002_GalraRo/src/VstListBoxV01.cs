@@ -201,6 +201,13 @@ namespace GalraRo
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                m_oPenBorder1.Dispose();
+                m_oPenBorder2.Dispose();
+                m_oToolTip.Dispose();
+                m_oStringFormat.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -295,7 +302,11 @@ namespace GalraRo
                 // Row height comes from measuring a sample string in the list font, truncated to
                 // int. FontChanged repeats the same measure. ResizeInternal and AdjustScrollbar
                 // divide by this value.
-                int nItemHeight = (int)CreateGraphics().MeasureString("test", m_oListBox.Font).Height;
+                int nItemHeight;
+                using (Graphics oGraphics = CreateGraphics())
+                {
+                    nItemHeight = (int)oGraphics.MeasureString("test", m_oListBox.Font).Height;
+                }
                 m_oListBox.ItemHeight = nItemHeight;
             }
 
@@ -501,7 +512,11 @@ namespace GalraRo
 
             // Measures the wrapper's ToString, that is the wrapped object's text, in the list
             // font.
-            int nExtent = (int)m_oListBox.CreateGraphics().MeasureString(m_oListBox.Items[nIndex].ToString(), m_oListBox.Font).Width;
+            int nExtent;
+            using (Graphics oGraphics = m_oListBox.CreateGraphics())
+            {
+                nExtent = (int)oGraphics.MeasureString(m_oListBox.Items[nIndex].ToString(), m_oListBox.Font).Width;
+            }
             if (m_bCheckBoxMode == true)
             {
                 // The checkbox width plus a 4-pixel gap matches where DrawItem starts the text
@@ -554,6 +569,7 @@ namespace GalraRo
 
             m_bInternalModif = true;
             m_oListBox.Items.Insert(nIndex, oLBItem);
+            UpdateCheckBoxShowAll();
             m_bInternalModif = false;
             
             ComputeExtent(nIndex);
@@ -575,6 +591,7 @@ namespace GalraRo
 
             m_bInternalModif = true;
             m_oListBox.Items.Insert(nIndex, oLBItem);
+            UpdateCheckBoxShowAll();
             m_bInternalModif = false;
 
             ComputeExtent(nIndex);
@@ -596,6 +613,7 @@ namespace GalraRo
 
             m_bInternalModif = true;
             m_oListBox.Items[nIndex] = oLBItem;
+            UpdateCheckBoxShowAll();
             m_bInternalModif = false;
 
             ComputeExtent(-1);
@@ -936,6 +954,9 @@ namespace GalraRo
             m_bInternalModif = true;
             m_oListBox.Items[nIndex] = oLBItem;
             m_bInternalModif = false;
+
+            ComputeExtent(nIndex);
+            ResizeInternal();
         }
 
         /// <summary>
@@ -955,6 +976,9 @@ namespace GalraRo
             m_bInternalModif = true;
             m_oListBox.Items[nIndex] = oLBItem;
             m_bInternalModif = false;
+
+            ComputeExtent(nIndex);
+            ResizeInternal();
         }
 
         /// <summary>
@@ -1008,6 +1032,7 @@ namespace GalraRo
             {
                 m_oListBox.SelectedIndex = newSelIndex;
             }
+            UpdateCheckBoxShowAll();
             m_bInternalModif = false;
             
             // Full rebuild because the removed row may have been the widest.
@@ -1685,11 +1710,17 @@ namespace GalraRo
             {
                 if ((this.Enabled == true) && (HotItem == e.Index) && (e.Index > -1))
                 {
-                    e.Graphics.FillRectangle(new SolidBrush(GalraRoDefines.SkinColor.Highlight()), e.Bounds);
+                    using (SolidBrush oBrush = new SolidBrush(GalraRoDefines.SkinColor.Highlight()))
+                    {
+                        e.Graphics.FillRectangle(oBrush, e.Bounds);
+                    }
                 }
                 else
                 {
-                    e.Graphics.FillRectangle(new SolidBrush(m_oListBackColor), e.Bounds);
+                    using (SolidBrush oBrush = new SolidBrush(m_oListBackColor))
+                    {
+                        e.Graphics.FillRectangle(oBrush, e.Bounds);
+                    }
                 }
             }
             else
@@ -1781,21 +1812,27 @@ namespace GalraRo
                     // ComputeExtent adds.
                     if (bEnabled == true)
                     {
-                        e.Graphics.DrawString(m_oListBox.Items[e.Index].ToString(),
-                                              e.Font,
-                                              new SolidBrush(e.ForeColor),
-                                              e.Bounds.Left + szImage.Width + 4,
-                                              e.Bounds.Top,
-                                              StringFormat);
+                        using (SolidBrush oBrush = new SolidBrush(e.ForeColor))
+                        {
+                            e.Graphics.DrawString(m_oListBox.Items[e.Index].ToString(),
+                                                  e.Font,
+                                                  oBrush,
+                                                  e.Bounds.Left + szImage.Width + 4,
+                                                  e.Bounds.Top,
+                                                  StringFormat);
+                        }
                     }
                     else
                     {
-                        e.Graphics.DrawString(m_oListBox.Items[e.Index].ToString(),
-                                              e.Font,
-                                              new SolidBrush(m_oDisabledForeColor),
-                                              e.Bounds.Left + szImage.Width + 4,
-                                              e.Bounds.Top,
-                                              StringFormat);
+                        using (SolidBrush oBrush = new SolidBrush(m_oDisabledForeColor))
+                        {
+                            e.Graphics.DrawString(m_oListBox.Items[e.Index].ToString(),
+                                                  e.Font,
+                                                  oBrush,
+                                                  e.Bounds.Left + szImage.Width + 4,
+                                                  e.Bounds.Top,
+                                                  StringFormat);
+                        }
                     }
                 }
                 else
@@ -1811,21 +1848,27 @@ namespace GalraRo
                             nTopSpacing = 0;
                         }
                         m_oImageList.Draw(e.Graphics, e.Bounds.Left + m_nLeftRightPadding, e.Bounds.Top + nTopSpacing, nImgIndex);
-                        e.Graphics.DrawString(m_oListBox.Items[e.Index].ToString(),
-                                              e.Font,
-                                              new SolidBrush(e.ForeColor),
-                                              e.Bounds.Left + szImage.Width + 4,
-                                              e.Bounds.Top,
-                                              StringFormat);
+                        using (SolidBrush oBrush = new SolidBrush(e.ForeColor))
+                        {
+                            e.Graphics.DrawString(m_oListBox.Items[e.Index].ToString(),
+                                                  e.Font,
+                                                  oBrush,
+                                                  e.Bounds.Left + szImage.Width + 4,
+                                                  e.Bounds.Top,
+                                                  StringFormat);
+                        }
                     }
                     else
                     {
                         // Without an image the text fills the row bounds from the left edge.
-                        e.Graphics.DrawString(m_oListBox.Items[e.Index].ToString(),
-                                              e.Font,
-                                              new SolidBrush(e.ForeColor),
-                                              e.Bounds,
-                                              StringFormat);
+                        using (SolidBrush oBrush = new SolidBrush(e.ForeColor))
+                        {
+                            e.Graphics.DrawString(m_oListBox.Items[e.Index].ToString(),
+                                                  e.Font,
+                                                  oBrush,
+                                                  e.Bounds,
+                                                  StringFormat);
+                        }
                     }
                 }
             }
@@ -2033,7 +2076,11 @@ namespace GalraRo
             // Uses the same measurement as Load so row heights agree. Every extent is rebuilt for
             // the new font; before Load, ResizeInternal returns early.
             m_oListBox.Font = Font;
-            int nItemHeight = (int)CreateGraphics().MeasureString("test", m_oListBox.Font).Height;
+            int nItemHeight;
+            using (Graphics oGraphics = CreateGraphics())
+            {
+                nItemHeight = (int)oGraphics.MeasureString("test", m_oListBox.Font).Height;
+            }
             m_oListBox.ItemHeight = nItemHeight;
             ComputeExtent(-1);
             ResizeInternal();
