@@ -552,7 +552,7 @@ namespace ClientInterface
                     // inside the 64-entry name array, and an empty name adds nothing.
                     if ((nCam >= 1) && (nCam <= MAX_CAM))
                     {
-                        if (m_sCameraName[nCam - 1] != "")
+                        if (!string.IsNullOrEmpty(m_sCameraName[nCam - 1]))
                         {
                             sToolTip = sToolTip + " - " + m_sCameraName[nCam - 1];
                         }
@@ -1955,7 +1955,7 @@ namespace ClientInterface
             sOutput = "";
             bool bRet = false;
 
-            if (StringLeft(ref sInput, 1) != "{")
+            if ((nLen < 1) || (StringLeft(ref sInput, 1) != "{"))
             {
                 return false;
             }
