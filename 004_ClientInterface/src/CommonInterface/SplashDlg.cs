@@ -51,6 +51,7 @@ namespace CommonInterface
 		private CIniFileTools m_oIniFileGlobal =new CIniFileTools();
 		private string m_oVersion;
 		private bool m_bCopyrightVisible;
+		private bool m_bVersionVisible = true;
 		private bool	m_bCopyrightPicture;
 		#endregion
 
@@ -68,8 +69,8 @@ namespace CommonInterface
 
 		private void SplashDlg_Load(object sender, EventArgs e)
 		{
-			labelVersion.Visible = true;
-			labelCopyright.Visible = true;
+			labelVersion.Visible = m_bVersionVisible;
+			labelCopyright.Visible = m_bCopyrightVisible && !m_bCopyrightPicture;
 			labelOemVersion.Visible = false;
 			Point pt = new Point(0,0);
 			pictureLoading.Location = pt;
@@ -172,6 +173,7 @@ namespace CommonInterface
 
 		public void ShowLabelVersion(bool bShow)
 		{
+			m_bVersionVisible = bShow;
 			this.labelVersion.Visible = bShow;		
 		}
 
