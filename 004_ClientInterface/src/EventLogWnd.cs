@@ -764,6 +764,9 @@ namespace ClientInterface
             }
             oForm.LoadOemSkin(m_sOemPath, m_sOemLang);
             oForm.ShowDialog(this);
+            oForm.Dispose();
+            oHeaderFont.Dispose();
+            oLogFont.Dispose();
         }
 
         public void SetServerCameraName(int nCamera, string oName)
@@ -782,6 +785,15 @@ namespace ClientInterface
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                m_oBrushBlack.Dispose();
+                m_oBrushWhite.Dispose();
+                m_oBrushGray.Dispose();
+                m_oHighlightBrush.Dispose();
+                m_oHotItemBrush.Dispose();
+                m_oToolTip.Dispose();
             }
             base.Dispose(disposing);
         }
