@@ -155,8 +155,8 @@ namespace ClientInterface
             oMeter.nPercentage = 0;
             oMeter.bPrintPercentage = true;
             oMeter.bShowUsageMeter = true;
-            oMeter.nYellowThreshold = 75;
-            oMeter.nRedThreshold = 50;
+            oMeter.nYellowThreshold = 50;
+            oMeter.nRedThreshold = 75;
             meterWnd1.AddMeter(oMeter);
 
             oMeter.sName = m_sOemLbHdd;
