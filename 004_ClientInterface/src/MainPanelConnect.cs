@@ -58,9 +58,6 @@ namespace ClientInterface
             cbServer.ImageList = imageList1;
 
 
-            ServerListAdd("Server 1", false, false);
-            ServerListAdd("Group 1", true, false);
-
             // Layout must run before ApplyConnectionState, because that method sets visibility and
             // focus on controls that PositionControls has just placed.
             PositionControls();
@@ -68,12 +65,6 @@ namespace ClientInterface
 
             ApplyConnectionState();
             ApplyCheckRememberMe();
-            BtnLogoff.Visible = false;
-
-            // Load has already set m_bLoaded, so these setters re-run PositionControls with the
-            // new flags.
-            this.RemoteMode = true;
-            this.RememberMeVisible = true;
 
         }
 
@@ -140,7 +131,7 @@ namespace ClientInterface
                 // the checkbox's visibility.
                 if (m_bLoaded)
                 {
-                    checkRememberMe.Visible = value;
+                    checkRememberMe.Visible = value && !m_bConnected;
                     PositionControls();
                 }
             }
