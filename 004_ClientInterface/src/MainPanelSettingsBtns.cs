@@ -93,6 +93,12 @@ namespace ClientInterface
 		/// </summary>
 		public void RemoveAllButtons()
 		{
+			for (int i = panel1.Controls.Count - 1; i >= 0; i--)
+				panel1.Controls[i].Dispose();
+			for (int i = panel2.Controls.Count - 1; i >= 0; i--)
+				panel2.Controls[i].Dispose();
+			for (int i = panel3.Controls.Count - 1; i >= 0; i--)
+				panel3.Controls[i].Dispose();
 			panel1.Controls.Clear();
 			panel2.Controls.Clear();
 			panel3.Controls.Clear();
