@@ -136,7 +136,7 @@ namespace ClientInterface
                 m_nCurrentIdx = 0;
 
             // A skipped meter is passed over by advancing again.
-            if (nCount>0 && m_oList[m_nCurrentIdx].bSkipMeter)
+            if (nCount>0 && m_oList[m_nCurrentIdx].bSkipMeter && m_oList.Exists(delegate(stMeter m) { return !m.bSkipMeter; }))
                 ShowNextMeter();
 
             ShowCurrentMeter();
