@@ -109,6 +109,10 @@ namespace ClientInterface
 
             int nMonitorIdx = nSubMonitorNo + 1;
 
+            if (!m_pMonitor[nMonitorIdx].bEnabled) {
+                m_pMonitor[nMonitorIdx].bEnabled = true;
+                m_nSecondaryMonitorCount++;
+            }
             m_pMonitor[nMonitorIdx].pSecondaryMonitorForm = pSecondaryForm;
             m_pMonitor[nMonitorIdx].pSecondaryMonitorForm.MonitorViewChanged += MonitorViewChangedEvent;
         }
@@ -507,7 +511,7 @@ namespace ClientInterface
                 return;
             }
 
-            if (nMonitorNo < MAX_MONITOR) {
+            if (nMonitorNo != 0 && nMonitorNo < MAX_MONITOR) {
                 m_pMonitor[nMonitorNo].pSecondaryMonitorForm.SetCameraName(nCamIdx, oName);
             }
         }
@@ -521,7 +525,7 @@ namespace ClientInterface
                 return "";
             }
 
-            if (nMonitorNo < MAX_MONITOR) {
+            if (nMonitorNo != 0 && nMonitorNo < MAX_MONITOR) {
                 return m_pMonitor[nMonitorNo].pSecondaryMonitorForm.GetCameraName(nCamIdx);
             }
 
@@ -546,7 +550,7 @@ namespace ClientInterface
                 return;
             }
 
-            if (nMonitorNo < MAX_MONITOR) {
+            if (nMonitorNo != 0 && nMonitorNo < MAX_MONITOR) {
                 m_pMonitor[nMonitorNo].pSecondaryMonitorForm.EnableSelectionRect(nCamIdx, nMode);
             }
         }
@@ -570,7 +574,7 @@ namespace ClientInterface
                 return;
             }
 
-            if (nMonitorNo < MAX_MONITOR) {
+            if (nMonitorNo != 0 && nMonitorNo < MAX_MONITOR) {
                 m_pMonitor[nMonitorNo].pSecondaryMonitorForm.EnableMousePtz(nCamIdx, nMode);
             }
         }
@@ -583,7 +587,7 @@ namespace ClientInterface
                 return;
             }
 
-            if (nMonitorNo < MAX_MONITOR) {
+            if (nMonitorNo != 0 && nMonitorNo < MAX_MONITOR) {
                 m_pMonitor[nMonitorNo].pSecondaryMonitorForm.SetCameraType(nCamIdx, nType);
             }
         }
@@ -600,7 +604,7 @@ namespace ClientInterface
                 return;
             }
 
-            if (nMonitorNo < MAX_MONITOR) {
+            if (nMonitorNo != 0 && nMonitorNo < MAX_MONITOR) {
                 m_pMonitor[nMonitorNo].pSecondaryMonitorForm.ShowActionIcon(nCamIdx, bShow);
             }
         }
@@ -613,7 +617,7 @@ namespace ClientInterface
                 return;
             }
 
-            if (nMonitorNo < MAX_MONITOR) {
+            if (nMonitorNo != 0 && nMonitorNo < MAX_MONITOR) {
                 m_pMonitor[nMonitorNo].pSecondaryMonitorForm.ShowWarningIcon(nCamIdx, bShow);
             }
         }
@@ -626,7 +630,7 @@ namespace ClientInterface
                 return;
             }
 
-            if (nMonitorNo < MAX_MONITOR) {
+            if (nMonitorNo != 0 && nMonitorNo < MAX_MONITOR) {
                 m_pMonitor[nMonitorNo].pSecondaryMonitorForm.SetIconToolTip(nCamIdx, sToolTip);
             }
         }
