@@ -948,7 +948,7 @@ namespace ClientInterface
       /// </summary>
       private void ShowIgnoreEventsForm(int nServerNo)
       {
-         NotificationIgnoreEventsForm oForm = new(false, 0, 1);
+         using NotificationIgnoreEventsForm oForm = new(false, 0, 1);
 
          int nServerCount = m_oServerList.Count();
          if (nServerCount <= 0 || nServerNo >= nServerCount)
