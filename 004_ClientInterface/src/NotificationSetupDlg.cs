@@ -652,6 +652,7 @@ namespace ClientInterface
 
                 this.ServerListAddInternal(ref oElement);
             }//if
+            oDlg.Dispose();
         }//ListServers_ButtonAdd
 
         //----------------------------------------------------------------------
@@ -681,6 +682,7 @@ namespace ClientInterface
 
                     this.ServerListModifyInternal(nIndex, ref oNewElement);
                 }//if
+                oDlg.Dispose();
             }//if
         }//ListServers_ButtonModify
 
