@@ -268,14 +268,16 @@ namespace ClientInterface
             ListBox1.DrawItem += new DrawItemEventHandler(ListBox1_DrawItem);
 
             // measure column 1 width (date)
-            SizeF oStringWidth = ListBox1.CreateGraphics().MeasureString("2011-12-24", this.Font);
+            Graphics oGraphics = ListBox1.CreateGraphics();
+            SizeF oStringWidth = oGraphics.MeasureString("2011-12-24", this.Font);
             // The date column is the width of a sample date plus 14 pixels of padding; the time
             // column below adds 20 pixels instead.
             m_nWidthCol1 = (int)oStringWidth.Width + (int)14;
 
             // measure column 2 width (time)
-            oStringWidth = ListBox1.CreateGraphics().MeasureString("12:34:56", this.Font);
+            oStringWidth = oGraphics.MeasureString("12:34:56", this.Font);
             m_nWidthCol2 = (int)oStringWidth.Width + (int)20;
+            oGraphics.Dispose();
 
             // init whole list
             Clear(1L);
@@ -583,6 +585,7 @@ namespace ClientInterface
                         m_oCmsLogWriter.LogToFile(nUtcTimeID, nServerNo, nCamNo1, nCamNo2, sDate, sTime, sExtEvent, bIgnoreResult, sDesc);
                     }
 
+                    RefreshAllAcked();
                     return stRes;
                 }
             }
@@ -968,7 +971,7 @@ namespace ClientInterface
             int nIndex = ListBox1.GetCount() - 1;
             if(nIndex < 0)
             {
-                nIndex = 0;
+                return;
             }
             ListBoxSelectInternal(nIndex, bRaiseEvent);
         }
