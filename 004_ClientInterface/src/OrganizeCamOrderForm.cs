@@ -501,7 +501,7 @@ namespace ClientInterface
 
                 nTotalMonitorCount = nTotalMonitorCount + 1;
 
-                if (((COrganizeListElement)ListSelection.Get(nIdx)).m_nMonitorNo != m_nSpotMonitorIdx)
+                if (((COrganizeListElement)ListSelection.Get(nIdx)).m_nMonitorNo != m_nSpotMonitor)
                 {
                     nNonSpotMonitorCount = nNonSpotMonitorCount + 1;
                 }
@@ -574,6 +574,9 @@ namespace ClientInterface
                 // Steps over the header just placed.
                 nNewIdx -= 1;
             }
+
+            UpdateListData();
+            EnableControls();
         }
 
         /// <summary>
