@@ -99,7 +99,9 @@ namespace ClientInterface
       else
         oPen = new Pen(this.m_oBorderColor, 3);
       
-      pevent.Graphics.FillRectangle(oPen.Brush, this.ClientRectangle);
+      using (oPen)
+      using (Brush oBrush = oPen.Brush)
+        pevent.Graphics.FillRectangle(oBrush, this.ClientRectangle);
     }
 
     /// <summary>
