@@ -37,8 +37,8 @@ namespace ClientInterface
         private long m_nCurrentViewMode = (long)GalraRo.VideoSplitWnd.SplitViewModeId.vstViewModeSplit;
 
         /// <summary>
-        /// Mode that was current before the last double-click; used to pick split or plus-vertical
-        /// when a double-click leaves max.
+        /// Split or plus-vertical mode that a double-click last left; used to pick split or
+        /// plus-vertical when a double-click leaves max.
         /// </summary>
         private long m_nLastSplitViewMode = (long)GalraRo.VideoSplitWnd.SplitViewModeId.vstViewModeSplit;
 
@@ -323,13 +323,13 @@ namespace ClientInterface
             {
                 m_nCurrentSelectedCamera = nCamera;
 
-                // The mode being left is captured before it changes; it is stored once the event
-                // has been raised.
+                // The mode being left is captured before it changes; unless it is max, it is stored
+                // once the event has been raised.
                 long LastViewMode = m_nCurrentViewMode;
 
                 // Toggle trace: from split, a double-click gives max and remembers split; a second
-                // double-click restores split and remembers max; from plus-vertical it goes to max
-                // and back to plus-vertical.
+                // double-click restores split and keeps split remembered; from plus-vertical it
+                // goes to max and back to plus-vertical.
                 if (m_nCurrentViewMode == (long)GalraRo.VideoSplitWnd.SplitViewModeId.vstViewModeMax)
                 {
                     if (m_nLastSplitViewMode == (long)GalraRo.VideoSplitWnd.SplitViewModeId.vstViewModeSplit)
@@ -346,7 +346,8 @@ namespace ClientInterface
                 // method.
                 SelectCameraInternal(true);
 
-                m_nLastSplitViewMode = LastViewMode;
+                if (LastViewMode != (long)GalraRo.VideoSplitWnd.SplitViewModeId.vstViewModeMax)
+                    m_nLastSplitViewMode = LastViewMode;
             }
         }
 
@@ -428,9 +429,10 @@ namespace ClientInterface
 
         private void SecondaryMonitorForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Every close request is cancelled whatever the reason, so the form and its state
-            // survive a close.
-            e.Cancel = true;
+            // Close requests are cancelled, except on application exit or system shutdown, so the
+            // form and its state survive a close.
+            if (e.CloseReason != CloseReason.ApplicationExitCall && e.CloseReason != CloseReason.WindowsShutDown)
+                e.Cancel = true;
         }
 
         protected override void Dispose(bool disposing)
