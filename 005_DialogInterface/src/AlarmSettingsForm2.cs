@@ -605,6 +605,7 @@ namespace DialogInterface
                 oDevice.NetworkPassword = "0000";
                 AddNewDevice(sName, ref oDevice, nInputCount, nOutputCount, nDefaultInputType, nDefaultOutputType);
             }
+            oForm.Dispose();
         }
 
         /// <summary>
