@@ -988,7 +988,7 @@ namespace DialogInterface
         private void ResizeControls()
         {
             // With the control at Left 0 and size 830x655, panel1.Left = 830 - 253 - 10 = 567.
-            panel1.Left = this.Right - panel1.Width - 10;
+            panel1.Left = this.Width - panel1.Width - 10;
 
             // Continuing the example: the video window becomes 567 wide and 655 - 73 = 582 high.
             Size sz = new Size(panel1.Left, this.Height - bridgeWnd1.Top);
