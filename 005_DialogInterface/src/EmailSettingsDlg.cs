@@ -75,11 +75,12 @@ namespace DialogInterface
             // Gives the combo a list before any language file is read; LoadOemSkin later clears
             // and rebuilds it.
             comboResolution.AddString("Same as Source");
+            comboResolution.AddString("Mini");
             comboResolution.AddString("Low");
             comboResolution.AddString("Medium");
             comboResolution.AddString("High");
             comboResolution.AddString("HD");
-            comboResolution.SelectedIndex = 1;
+            comboResolution.SelectedIndex = 2;
         }
         //----------------------------
         private void EmailSettingsDlg_Load(object sender, EventArgs e)
@@ -263,10 +264,10 @@ namespace DialogInterface
                 string sCaption = "";
 
                 // The selection is saved before Clear empties the list and is restored after the
-                // refill. An index outside 0 to 4, including -1 for no selection, is replaced by
+                // refill. An index outside 0 to 5, including -1 for no selection, is replaced by
                 // 2.
                 int n = comboResolution.SelectedIndex;
-                if (n < 0 || n > 4) n = 2;          
+                if (n < 0 || n > 5) n = 2;          
                 // The combo items are refilled from LABELS keys, with each Read given an English
                 // fallback as its third argument.
                 comboResolution.Clear();            // language dependend
