@@ -1759,6 +1759,7 @@ namespace DialogInterface
 
             // Clearing the field ends the window in which CloseSubForms, DiscoveryClear and
             // DiscoveryAdd have an effect.
+            m_oDiscoveryForm.Dispose();
             m_oDiscoveryForm = null;
         }
 
