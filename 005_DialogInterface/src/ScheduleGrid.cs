@@ -72,6 +72,9 @@ namespace DialogInterface
     /// </summary>
     private Pen m_penGray =
       new Pen(Color.DarkGray, 1);
+    // The font shared by all header cells
+    private Font m_fontHeader =
+      new Font("Segoe UI", 8.25F, FontStyle.Regular);
 
 
     /// <summary>
@@ -234,7 +237,7 @@ namespace DialogInterface
         Grid1.Columns[i].HeaderCell.Style.BackColor = Color.FromArgb(192, 192, 192);
         Grid1.Columns[i].HeaderCell.Style.ForeColor = Color.Black;
         Grid1.Columns[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-        Grid1.Columns[i].HeaderCell.Style.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular);
+        Grid1.Columns[i].HeaderCell.Style.Font = m_fontHeader;
 
         Grid1.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
 
@@ -284,7 +287,7 @@ namespace DialogInterface
         Grid1.Rows[i].HeaderCell.Style.BackColor = Color.FromArgb(192, 192, 192);
         Grid1.Rows[i].HeaderCell.Style.ForeColor = Color.Black;
         Grid1.Rows[i].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-        Grid1.Rows[i].HeaderCell.Style.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular);
+        Grid1.Rows[i].HeaderCell.Style.Font = m_fontHeader;
       }
 
       // Set the top left corner header value.
@@ -293,7 +296,7 @@ namespace DialogInterface
       // effect.
       Grid1.TopLeftHeaderCell.Style.ForeColor = Color.Black;
       Grid1.TopLeftHeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-      Grid1.TopLeftHeaderCell.Style.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular);
+      Grid1.TopLeftHeaderCell.Style.Font = m_fontHeader;
 
       Grid1.TopLeftHeaderCell.Value = m_sShortWH;
       Grid1.TopLeftHeaderCell.ToolTipText = m_sLongWH;
@@ -326,8 +329,8 @@ namespace DialogInterface
 
         // Draw the text
         using (SolidBrush cellBrush = new SolidBrush(Color.Black))
+        using (StringFormat sf = new StringFormat())
         {
-          StringFormat sf = new StringFormat();
           sf.Alignment = StringAlignment.Center;
           sf.LineAlignment = StringAlignment.Center;
 
