@@ -624,6 +624,7 @@ namespace DialogInterface
                 }
                 m_nFirstOnvifUdpPort = oForm.FirstOnvifUdpPort;
             }
+            oForm.Dispose();
         }
 
         private void BtnTransmissionSettings_ButtonClick(object sender, GarneNix.ButtonEventArgs e)
@@ -646,6 +647,7 @@ namespace DialogInterface
                 m_bBandwidthUnlimited = oForm.BandwidthUnlimited;
                 m_nBandwidthValue = oForm.BandwidthValue;
             }
+            oForm.Dispose();
         }
         private void Alarm_ButtonScan(object sender, ConnectionEventArgs e)
         {
@@ -673,6 +675,7 @@ namespace DialogInterface
                 // the fields keep the references they had.
                 oForm.GetDevices(ref m_oAlarmDevices, ref m_oInputPinsList, ref m_oOutputPinsList, ref m_oEventTriggersList, ref m_oMaxibusList);
             }
+            oForm.Dispose();
         }
 
         private void BtnWizard_ButtonClick(object sender, GarneNix.ButtonEventArgs e)
@@ -998,6 +1001,7 @@ namespace DialogInterface
                 oForm.GetManualCoordinates(ref m_sManualLatitude, ref m_sManualLongitude);
                 oForm.GetCoordinatesMode(ref m_bManualCoordinatesMode);
             }
+            oForm.Dispose();
         }
 
         public void SetGeolocationFiles(string sFileCountries, string sFileCities)
@@ -1077,12 +1081,13 @@ namespace DialogInterface
 
         public void SetAlarmScanResult(ref List<String> strList)
         {
-            // Forwards scan results to whichever sub form is open, cast as the alarm form; with no
-            // open sub form the results are dropped.
+            // Forwards scan results to the open sub form when it is the alarm form; with no
+            // open alarm form the results are dropped.
             if (m_oSubForm == null)
                 return;
-            AlarmSettingsForm2 oAlarmSettingsForm = (AlarmSettingsForm2)m_oSubForm;
-            oAlarmSettingsForm.SetScanResult(ref strList);
+            AlarmSettingsForm2 oAlarmSettingsForm = m_oSubForm as AlarmSettingsForm2;
+            if (oAlarmSettingsForm != null)
+                oAlarmSettingsForm.SetScanResult(ref strList);
         }
 
         public int GetDlgHeight()
