@@ -188,7 +188,8 @@ namespace DialogInterface
         {
             set
             {
-                int nClamped = GlobalTools.Clamp(value, 0, MAX_FIXED_COUNT);
+                int nMax = (m_bLoaded && m_bHealthMode) ? m_nHealthModeMaxCam : MAX_FIXED_COUNT;
+                int nClamped = GlobalTools.Clamp(value, 0, nMax);
                 comboFixed.SelectedIndex = nClamped;
             }
 
