@@ -83,6 +83,7 @@ internal partial class CAppMessageFilter : IMessageFilter, IDisposable
     {
       // Requires a prior Initialize call, which is the only place Clock is created.
       this.Clock.Tick -= new EventHandler(this.Timer_Tick);
+      this.Clock.Dispose();
       Application.RemoveMessageFilter((IMessageFilter) this);
       Module1.strdel((void*) this.m_oSecretString);
       GC.KeepAlive((object) this);
