@@ -53,6 +53,7 @@ public partial class CConfiguratorLauncher : Form
         Timer pTimer = this.m_pTimer;
         pTimer?.Dispose();
         this.m_pTimer = (Timer) null;
+        this.m_pProcess?.Dispose();
         this.UnInitLibrary();
       }
       finally
