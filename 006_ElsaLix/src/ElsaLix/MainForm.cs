@@ -928,6 +928,7 @@ namespace ElsaLix
                 m_pMultiServerInstance->IndirectionCriticaSection(bGet: true);
                 SaveDisplayOrder();
                 RefreshInterface();
+                m_pMultiServerInstance->IndirectionCriticaSection(bGet: false);
             }
             m_pMultiServerInstance->IndirectionCriticaSection(bGet: false);
             RefreshCameraVisibility(1);
@@ -1008,12 +1009,12 @@ namespace ElsaLix
                     OpenExternDialog(0);
                 }
             }
-            // Only the flag WndProc reads for the cursor is cleared here; UIMainDlg.HideHourglass
-            // is not called.
+            // Once the deadline passes, the hourglass is hidden the same way HideHourglass does it.
             if (m_bHourglassAutoHide && CVstBasicTools.GetTickCount() >= m_nHourglassAutoHideTime)
             {
                 m_bHourglassAutoHide = false;
                 m_bShowHourglass = false;
+                HideHourglass();
             }
             int timerDisplayChanged = m_nTimerDisplayChanged;
             if (timerDisplayChanged > 0)
