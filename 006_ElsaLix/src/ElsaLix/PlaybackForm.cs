@@ -501,6 +501,8 @@ namespace ElsaLix
         /// </summary>
         unsafe protected void ShowProgressDlg(string sDesc)
         {
+            if (m_pProgressForm != null)
+                m_pProgressForm.Dispose();
             m_pProgressForm = new ProgressForm(m_bEmbeddedMode);
 
             m_pProgressForm.SetTitle(m_sLbProgressTitle);
