@@ -99,6 +99,31 @@ namespace ClientInterface.Tests
             }
         }
 
+        [Fact]
+        public void DistributeLeavesTheSpotMonitorEmptyWhenAnEarlierMonitorIsDisabled()
+        {
+            MainDlg2 oDlg = new MainDlg2();
+            using (Input.Show(oDlg))
+            {
+                bool[] bEnabled = new bool[10];
+                bEnabled[0] = bEnabled[3] = bEnabled[4] = true;
+                int[] nCounts = new int[10];
+                nCounts[0] = nCounts[3] = nCounts[4] = 2;
+                int[] nOrder = null;
+                int[] nResultCounts = null;
+
+                bool bAccepted = Input.WhileModal<OrganizeCamOrderForm, bool>(
+                    () => oDlg.ShowOrganizeCamOrderForm(6, new[] { 0, 1, 2, 3, 4, 5 }, new[] { "A", "B", "C", "D", "E", "F" }, bEnabled, nCounts, ref nOrder, ref nResultCounts, 4),
+                    f =>
+                    {
+                        Input.Click(Input.Find<VstButtonV04>(f, "BtnReset"));
+                        Input.Click(Input.Find<VstButtonV04>(f, "BtnAccept"));
+                    });
+                Assert.True(bAccepted);
+                Assert.Equal(new[] { 3, 0, 0, 3, 0, 0, 0, 0, 0, 0 }, nResultCounts);
+            }
+        }
+
         private static IEnumerable<Control> Descendants(Control oParent)
         {
             foreach (Control oChild in oParent.Controls)

@@ -69,6 +69,27 @@ namespace ClientInterface.Tests
         }
 
         [Fact]
+        public void AnAckedRowWhoseEventChangesWaitsForAnAckAgain()
+        {
+            using (TestFolder oSkin = new TestFolder())
+            {
+                Form oForm;
+                NotificationDlg oDlg = ShowWithServer(oSkin, out oForm);
+                using (oForm)
+                {
+                    long nId = DateTime.UtcNow.ToFileTimeUtc();
+                    oDlg.ListAddNew(nId, 0, MOTION, 0, "", 2, -1, 15, 5);
+                    oDlg.ListSelect(nId, 0, true);
+                    oDlg.DebugClickAckButton();
+                    Assert.True(oDlg.ListIsAllAcked());
+
+                    Assert.True(oDlg.ListUpdateExisting(nId, 0, MOTION, 1, "", 2, -1, 15, 5).bExistingEventModified);
+                    Assert.False(oDlg.ListIsAllAcked());
+                }
+            }
+        }
+
+        [Fact]
         public void OptionsAreAcceptedOnlyWithMatchingPasswords()
         {
             NotificationSetupDlg oDlg = new NotificationSetupDlg();

@@ -53,6 +53,37 @@ namespace ClientInterface.Tests
         }
 
         [Fact]
+        public void EventLogListsALineWithoutFreeTextAndTheLinesAfterIt()
+        {
+            using (TestFolder oFolder = new TestFolder())
+            {
+                string sLog = Path.Combine(oFolder.Path, "20240115.log");
+                File.WriteAllLines(sLog, new[]
+                {
+                    "VSTLOGFILE 003",
+                    "12:15:42 +0000 C03 ALARM  EVT07 SUB00 ",
+                    "12:16:00 +0000 SYS GLOBAL EVT06 SUB00 started",
+                });
+                EventLogWnd oLog = new EventLogWnd();
+                using (Input.Show(oLog))
+                {
+                    TIME_ZONE_INFORMATION oUtc = new TIME_ZONE_INFORMATION();
+                    oLog.SetTimeZoneInfo(ref oUtc);
+                    oLog.LoadOemSkin(oFolder.Skin("Playback.ini", "OEM.ini"), "English");
+                    oLog.SetDate(2024, 1, 15);
+                    oLog.SetFileName(sLog);
+
+                    Assert.True(oLog.LoadFileBegin());
+                    while (oLog.LoadFileContinue(100)) { }
+                    oLog.LoadFileDone();
+
+                    Assert.Equal(new[] { "12:15:42   Cam 03   Event    Motion Detection", "12:16:00   System   Global   Tracking Server Started" },
+                        Enumerable.Range(0, (int)oLog.PrintLineGetCount()).Select(i => oLog.PrintLineGetAt(i)).ToArray());
+                }
+            }
+        }
+
+        [Fact]
         public void ExportRefusesAnEndBeforeTheStart()
         {
             PlaybackPanelExport oPanel = new PlaybackPanelExport();

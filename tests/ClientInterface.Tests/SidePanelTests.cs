@@ -105,5 +105,35 @@ namespace ClientInterface.Tests
                 Assert.Equal("CPU 42%", oName.Text + " " + oValue.Text);
             }
         }
+
+        [Fact]
+        public void PanelFilledAndConnectedBeforeItLoadsKeepsTheHostsServersAndShowsLogoff()
+        {
+            MainDlg2 oDlg = new MainDlg2();
+            oDlg.AddServer("Depot", false);
+            oDlg.SetConnectionState(true);
+            using (Input.Show(oDlg))
+            {
+                Assert.True(Input.Find<VstButtonV04>(oDlg, "BtnLogoff").Visible);
+                oDlg.SelectServer(2);
+                Assert.Equal(0, oDlg.GetSelectedServer());
+            }
+        }
+
+        [Fact]
+        public void AClickWithEveryMeterSkippedShowsTheNextMeter()
+        {
+            MeterWnd oMeters = new MeterWnd();
+            using (Input.Show(oMeters))
+            {
+                oMeters.Connected = true;
+                oMeters.AddMeter(new MeterWnd.stMeter { sName = "CPU", bSkipMeter = true });
+                oMeters.AddMeter(new MeterWnd.stMeter { sName = "Load", bSkipMeter = true });
+
+                Label oName = Input.Find<Label>(oMeters, "label1");
+                Input.MouseClick(oName);
+                Assert.Equal("Load", oName.Text);
+            }
+        }
     }
 }
