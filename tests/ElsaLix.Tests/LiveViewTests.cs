@@ -119,6 +119,20 @@ namespace ElsaLix.Tests
         }
 
         [Fact]
+        public void TheHourglassOfADisconnectGoesAwayByItself()
+        {
+            using (Client c = new Client())
+            {
+                c.Connect();
+                Input.Click(Input.Find<Control>(c.Dlg, "BtnLogoff"));
+                Assert.True(c.Form.UseWaitCursor);
+
+                Client.Pump(5600);
+                Assert.False(c.Form.UseWaitCursor);
+            }
+        }
+
+        [Fact]
         public void SplitModesLayOutTheVideo()
         {
             using (Client c = new Client())

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Threading;
+using System.Windows.Forms;
 using GalraRo;
 using Xunit;
 
@@ -33,6 +34,39 @@ namespace GalraRo.Tests
                     oCalendar.CREATESELECTION(new DateTime(2026, 5, 20), true);
                     Assert.Equal(new DateTime(2026, 4, 20), oStart);
                     Assert.Equal(new DateTime(2026, 5, 20), oEnd);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oCulture;
+            }
+        }
+
+        [Fact]
+        public void ClicksOnTheWeekdayNamesOrPastTheLastColumnStayOffOtherDays()
+        {
+            CultureInfo oCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            try
+            {
+                using (Form oForm = new Form())
+                {
+                    DorrezoCalendar oCalendar = new DorrezoCalendar();
+                    oCalendar.SetBounds(0, 0, 300, 200);
+                    oForm.ClientSize = oCalendar.Size;
+                    oForm.Controls.Add(oCalendar);
+                    oForm.Show();
+                    oCalendar.SelectDate(new DateTime(2026, 6, 15));
+                    oCalendar.Refresh();
+                    int h = oCalendar.Font.Height;
+                    DateTime oStart = DateTime.MinValue;
+                    oCalendar.SELCHANGE += (s, e) => oStart = s;
+
+                    Input.LeftClickAt(oCalendar, 5, 2 + h + h / 2);
+                    Assert.Equal(DateTime.MinValue, oStart);
+
+                    Input.LeftClickAt(oCalendar, 297, 2 + 2 * h + h / 2);
+                    Assert.Equal(new DateTime(2026, 6, 7), oStart);
                 }
             }
             finally
