@@ -3,7 +3,7 @@
  * (CConfigSystemBase): its normal bounds, whether it was maximized, and the caller's split mode
  * and split height. While the window is full screen, the geometry it had before is the one saved.
  * A saved place that lies on no screen any more is not applied. This file is the same in the
- * client (006_ElsaLix) and the notification station (001_VeldeLia), whose project includes it.
+ * client (ElsaLix) and the notification station (VeldeLia), whose project includes it.
  */
 using System.Drawing;
 using System.Windows.Forms;
