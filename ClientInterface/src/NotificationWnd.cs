@@ -272,11 +272,11 @@ namespace ClientInterface
             SizeF oStringWidth = oGraphics.MeasureString("2011-12-24", this.Font);
             // The date column is the width of a sample date plus 14 pixels of padding; the time
             // column below adds 20 pixels instead.
-            m_nWidthCol1 = (int)oStringWidth.Width + (int)14;
+            m_nWidthCol1 = (int)oStringWidth.Width + 14;
 
             // measure column 2 width (time)
             oStringWidth = oGraphics.MeasureString("12:34:56", this.Font);
-            m_nWidthCol2 = (int)oStringWidth.Width + (int)20;
+            m_nWidthCol2 = (int)oStringWidth.Width + 20;
             oGraphics.Dispose();
 
             // init whole list

@@ -178,10 +178,10 @@ public abstract partial class CVstConfigForm : Form
 
             // strcpy_s copies each string into the form's own 256-byte buffer, so the stored
             // values do not depend on the caller's buffers.
-            Module1.strcpy_s(this.m_pAddress, (uint)256, pAddress);
+            Module1.strcpy_s(this.m_pAddress, 256, pAddress);
             this.m_nPort = nPort;
-            Module1.strcpy_s(this.m_pUsername, (uint)256, pUsername);
-            Module1.strcpy_s(this.m_pPassword, (uint)256, pPassword);
+            Module1.strcpy_s(this.m_pUsername, 256, pUsername);
+            Module1.strcpy_s(this.m_pPassword, 256, pPassword);
 
             this.m_eRtspTunneling = eRtspTunneling;
             this.m_bForceAccess = bForceAccess;
