@@ -46,13 +46,13 @@ internal partial class CLogFileDownloader : IDisposable
             Module1.DeleteFileA(m_pTemporaryFileName);
             *m_pTemporaryFileName = 0;
         }
-        Module1.iqh(m_pTemporaryFileName);
+        Module1.FreeHeapBlock(m_pTemporaryFileName);
 
         GC.KeepAlive(this);
     }
     public unsafe CLogFileDownloader()
     {
-        *(m_pTemporaryFileName = (sbyte*)Module1.iqg(520)) = 0;
+        *(m_pTemporaryFileName = (sbyte*)Module1.AllocHeapBlock(520)) = 0;
         m_bAborted = false;
         m_bMustDownloadAndDisplay = false;
         m_bMustRedisplay = false;

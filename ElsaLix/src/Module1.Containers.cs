@@ -1197,9 +1197,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void WindowToVideoPoint(int nSrcWidth, int nSrcHeight, int nWndX1, int nWndY1, int nWndWidth, int nWndHeight, int* nVideoX1, int* nVideoY1, int* nVideoWidth, int* nVideoHeight, int nMaxStretchPercent)
     {
-        // When fsr reports true for the source size, the height is doubled before the aspect ratio
+        // When IsHalfHeightFrame reports true for the source size, the height is doubled before the aspect ratio
         // is computed.
-        if (fsr(nSrcWidth, nSrcHeight))
+        if (IsHalfHeightFrame(nSrcWidth, nSrcHeight))
         {
             nSrcHeight *= 2;
         }
@@ -1271,7 +1271,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void WindowToVideoPointNoClamp(int nSrcWidth, int nSrcHeight, int nWndX1, int nWndY1, int nWndWidth, int nWndHeight, int* nVideoX1, int* nVideoY1, int* nVideoWidth, int* nVideoHeight, int nMaxStretchPercent)
     {
-        if (fsr(nSrcWidth, nSrcHeight))
+        if (IsHalfHeightFrame(nSrcWidth, nSrcHeight))
         {
             nSrcHeight *= 2;
         }
@@ -1328,7 +1328,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void WindowToVideoRect(int nSrcWidth, int nSrcHeight, int nWndX1, int nWndY1, int nWndX2, int nWndY2, int nWndWidth, int nWndHeight, int* nVideoX1, int* nVideoY1, int* nVideoX2, int* nVideoY2, int* nVideoWidth, int* nVideoHeight, int nMaxStretchPercent)
     {
-        if (fsr(nSrcWidth, nSrcHeight))
+        if (IsHalfHeightFrame(nSrcWidth, nSrcHeight))
         {
             nSrcHeight *= 2;
         }

@@ -19,7 +19,7 @@ internal partial class Module1
 	/// Compares the addresses held in the two slots, not the text they point to, and returns the
 	/// slot holding the higher address. On a tie it returns _Left.
 	/// </summary>
-	internal static unsafe char** glc(char** _Left, char** _Right)
+	internal static unsafe char** MaxWideCharPointer(char** _Left, char** _Right)
 	{
 		char** result;
 		if ((ulong)((UIntPtr)(*(void**)_Left)) >= (ulong)((UIntPtr)(*(void**)_Right)))
@@ -34,12 +34,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Allocates room for *_Count 16-bit characters through gls, so the same overflow check and
+	/// Allocates room for *_Count 16-bit characters through AllocateWideChars, so the same overflow check and
 	/// size rules apply.
 	/// </summary>
 	internal static unsafe char* gld(std.fd* _Al, ulong* _Count)
 	{
-		return gls(_Al, *_Count);
+		return AllocateWideChars(_Al, *_Count);
 	}
 
 	internal static unsafe char* gle(char* _Ptr)
@@ -84,7 +84,7 @@ internal partial class Module1
 		return 9223372036854775806uL;
 	}
 
-	internal static unsafe char* gls(std.fd* self, ulong _Count)
+	internal static unsafe char* AllocateWideChars(std.fd* self, ulong _Count)
 	{
 		if (_Count > 9223372036854775807uL)
 		{
@@ -131,14 +131,14 @@ internal partial class Module1
 
 	/// <summary>
 	/// Allocates one element more than *_Capacity, then puts *_Capacity back, so the caller's value
-	/// is unchanged once this returns. Example: *_Capacity 15 asks gls for 16 characters, which is
+	/// is unchanged once this returns. Example: *_Capacity 15 asks AllocateWideChars for 16 characters, which is
 	/// 32 bytes.
 	/// </summary>
 	internal static unsafe char* glw(std.fd* _Al, ulong* _Capacity)
 	{
 		*_Capacity += 1uL;
 		ulong num = *_Capacity;
-		char* result = gls(_Al, num);
+		char* result = AllocateWideChars(_Al, num);
 		*_Capacity -= 1uL;
 		return result;
 	}
@@ -164,7 +164,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Returns the byte size for _Count 16-bit characters, using the same overflow guard as gls but
+	/// Returns the byte size for _Count 16-bit characters, using the same overflow guard as AllocateWideChars but
 	/// allocating nothing.
 	/// </summary>
 	internal static ulong gmb(ulong _Count)
@@ -215,22 +215,22 @@ internal partial class Module1
 	/// <summary>
 	/// Returns 10 only when nVersion is at least 3920 and the context is non-null with 1 in its
 	/// first int. Otherwise it returns 12 when nVersion is at least 1000, and 1 below that. The
-	/// first condition must stay the same as the one in gmk so that the number and the id mapping
+	/// first condition must stay the same as the one in GetConfigDialogId so that the number and the id mapping
 	/// agree.
 	/// </summary>
-	internal static unsafe int gmj(CVersionHelper* self, int nVersion, stDialogContext* pContext)
+	internal static unsafe int GetConfigDialogCount(CVersionHelper* self, int nVersion, stDialogContext* pContext)
 	{
 		int result = (((nVersion >= 3920 && pContext != null && *(int*)pContext == 1) ? 1 : 0) == 1) ? 10 : ((nVersion >= 1000) ? 12 : 1);
 		return result;
 	}
 
 	/// <summary>
-	/// Under the same version and context condition as gmj, maps a running index onto ids that skip
+	/// Under the same version and context condition as GetConfigDialogCount, maps a running index onto ids that skip
 	/// 3, 4 and 7. Indexes 3 and above move up by 2, and any result of 7 or more moves up one more.
 	/// Example: 0,1,2 stay as they are; 3→5, 4→6, 5→8, 9→12. Without the condition the index passes
 	/// through unchanged. The result is cut to a byte before the cast.
 	/// </summary>
-	internal static unsafe EDialogId gmk(CVersionHelper* self, int nVersion, int nIdx, stDialogContext* pContext)
+	internal static unsafe EDialogId GetConfigDialogId(CVersionHelper* self, int nVersion, int nIdx, stDialogContext* pContext)
 	{
 		int num = nIdx;
 		if (nVersion >= 3920 && pContext != null && *(int*)pContext == 1)
@@ -260,7 +260,7 @@ internal partial class Module1
 	/// <summary>
 	/// Treats the destination as a 260-byte buffer and returns strcpy_s's error code.
 	/// </summary>
-	internal static unsafe int gna(a.mh* _Destination, sbyte* _Source)
+	internal static unsafe int CopyAnsiPath(a.mh* _Destination, sbyte* _Source)
 	{
 		return strcpy_s((sbyte*)_Destination, 260uL, _Source);
 	}
@@ -322,7 +322,7 @@ internal partial class Module1
 	/// pointer (a null managed string gives IntPtr.Zero). strcpy_s is bounded by nSize, and the
 	/// temporary ANSI copy is always freed.
 	/// </summary>
-	internal static unsafe void gti(sbyte* pStr, uint nSize, string oString)
+	internal static unsafe void CopyStringToAnsiBuffer(sbyte* pStr, uint nSize, string oString)
 	{
 		*pStr = 0;
 		IntPtr intPtr = Marshal.StringToHGlobalAnsi(oString);
@@ -335,7 +335,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Wide-character version of gti: it zeroes the first 16-bit unit, copies a Unicode copy of the
+	/// Wide-character version of CopyStringToAnsiBuffer: it zeroes the first 16-bit unit, copies a Unicode copy of the
 	/// text with wcscpy_s bounded by nSize characters, then frees the copy.
 	/// </summary>
 	internal static unsafe void gtj(char* pStr, uint nSize, string oString)
@@ -354,7 +354,7 @@ internal partial class Module1
 	/// Hands gtd a temporary ANSI copy that is freed as soon as gtd returns, so that pointer must
 	/// not be used after the call.
 	/// </summary>
-	internal static unsafe void gtk(VString* vString, string oString)
+	internal static unsafe void AssignVStringFromString(VString* vString, string oString)
 	{
 		IntPtr intPtr = Marshal.StringToHGlobalAnsi(oString);
 		sbyte* psz = (sbyte*)((void*)intPtr);
@@ -363,7 +363,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Does the same as gtk: it converts to ANSI, calls gtd, and frees the temporary copy.
+	/// Does the same as AssignVStringFromString: it converts to ANSI, calls gtd, and frees the temporary copy.
 	/// </summary>
 	internal static unsafe void krw(VString* vString, string oString)
 	{
@@ -374,22 +374,22 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Appends into the same 260-byte destination used by gna and returns strcat_s's error code.
+	/// Appends into the same 260-byte destination used by CopyAnsiPath and returns strcat_s's error code.
 	/// </summary>
-	internal static unsafe int gtl(a.mh* _Destination, sbyte* _Source)
+	internal static unsafe int AppendAnsiPath(a.mh* _Destination, sbyte* _Source)
 	{
 		return strcat_s((sbyte*)_Destination, 260uL, _Source);
 	}
 
 	/// <summary>
-	/// Wide copy into a destination treated as 260 characters; gtn appends to the same buffer.
+	/// Wide copy into a destination treated as 260 characters; AppendWidePath appends to the same buffer.
 	/// </summary>
-	internal static unsafe int gtm(a.qb* _Destination, char* _Source)
+	internal static unsafe int CopyWidePath(a.qb* _Destination, char* _Source)
 	{
 		return wcscpy_s((char*)_Destination, 260uL, _Source);
 	}
 
-	internal static unsafe int gtn(a.qb* _Destination, char* _Source)
+	internal static unsafe int AppendWidePath(a.qb* _Destination, char* _Source)
 	{
 		return wcscat_s((char*)_Destination, 260uL, _Source);
 	}
@@ -405,12 +405,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Destroy helper: gtv always frees the handle, and the 8-byte block itself is deleted only
+	/// Destroy helper: FreeMainFormHandle always frees the handle, and the 8-byte block itself is deleted only
 	/// when bit 0 of flags is set. self is returned either way, even after it has been deleted.
 	/// </summary>
 	internal static unsafe void* gtq(ql* self, uint flags)
 	{
-		gtv(self);
+		FreeMainFormHandle(self);
 		if ((flags & 1u) != 0)
 		{
 			delete((void*)self, 8uL);
@@ -420,11 +420,11 @@ internal partial class Module1
 
 	/// <summary>
 	/// Reads the GCHandle stored in the first pointer-sized field and casts its target to MainForm.
-	/// The target is null until gtu sets it, and this must not be called after gtv has cleared the
+	/// The target is null until SetMainFormHandleTarget sets it, and this must not be called after FreeMainFormHandle has cleared the
 	/// field.
 	/// </summary>
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe ElsaLix.MainForm gtt(ql* self)
+	internal static unsafe ElsaLix.MainForm GetMainFormHandleTarget(ql* self)
 	{
 		IntPtr value = new IntPtr(*(void**)self);
 		GCHandle gchandle = (GCHandle)value;
@@ -432,12 +432,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Points the existing handle at t without allocating a new one. gtw must have run first so
+	/// Points the existing handle at t without allocating a new one. AllocMainFormHandle must have run first so
 	/// that the field holds a live handle.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
-	internal static unsafe ql* gtu(ql* self, ElsaLix.MainForm t)
+	internal static unsafe ql* SetMainFormHandleTarget(ql* self, ElsaLix.MainForm t)
 	{
 		IntPtr value = new IntPtr(*(void**)self);
 		GCHandle gchandle = (GCHandle)value;
@@ -447,11 +447,11 @@ internal partial class Module1
 
 	/// <summary>
 	/// Frees the handle and clears the field, so the form can be collected. It must run exactly
-	/// once for each gtw.
+	/// once for each AllocMainFormHandle.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
-	internal static unsafe void gtv(ql* self)
+	internal static unsafe void FreeMainFormHandle(ql* self)
 	{
 		IntPtr value = new IntPtr(*(void**)self);
 		GCHandle gchandle = (GCHandle)value;
@@ -461,11 +461,11 @@ internal partial class Module1
 
 	/// <summary>
 	/// Allocates a normal (non-pinned) handle with no target and stores its value in the first
-	/// field. gtu fills in the target later.
+	/// field. SetMainFormHandleTarget fills in the target later.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe ql* gtw(ql* self)
+	internal static unsafe ql* AllocMainFormHandle(ql* self)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(void**)self = value.ToPointer();
@@ -505,7 +505,7 @@ internal partial class Module1
 	/// fixed byte size only when bit 0 of flags is set. The size passed must match the size of the
 	/// allocation.
 	/// </summary>
-	internal static unsafe void* gub(TilConnectorProcess* self, uint flags)
+	internal static unsafe void* DeleteTilConnectorProcess(TilConnectorProcess* self, uint flags)
 	{
 		hhb(self);
 		if ((flags & 1u) != 0)
@@ -515,7 +515,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void* guc(CMultiServerInstance* self, uint flags)
+	internal static unsafe void* DeleteMultiServerInstance(CMultiServerInstance* self, uint flags)
 	{
 		gwk(self);
 		if ((flags & 1u) != 0)
@@ -525,9 +525,9 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void* gud(CNotifyCallback* self, uint flags)
+	internal static unsafe void* DeleteNotifyCallback(CNotifyCallback* self, uint flags)
 	{
-		hbe(self);
+		DestroyNotifyCallback(self);
 		if ((flags & 1u) != 0)
 		{
 			delete((void*)self, 8uL);
@@ -535,7 +535,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void* gue(CJoystickCallback* self, uint flags)
+	internal static unsafe void* DeleteJoystickCallback(CJoystickCallback* self, uint flags)
 	{
 		gtp(self);
 		if ((flags & 1u) != 0)
@@ -545,7 +545,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void* guf(CDorrezoEventLogger2* self, uint flags)
+	internal static unsafe void* DeleteDorrezoEventLogger2(CDorrezoEventLogger2* self, uint flags)
 	{
 		hil(self);
 		if ((flags & 1u) != 0)
@@ -587,11 +587,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same GCHandle accessors as the ql set, for PlaybackDlg: gvz allocates, gvx sets the target,
-	/// gvw reads it, gvy frees.
+	/// Same GCHandle accessors as the ql set, for PlaybackDlg: AllocPlaybackDlgHandle allocates, SetPlaybackDlgHandleTarget sets the target,
+	/// GetPlaybackDlgHandleTarget reads it, FreePlaybackDlgHandle frees.
 	/// </summary>
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe ClientInterface.PlaybackDlg gvw(rm* self)
+	internal static unsafe ClientInterface.PlaybackDlg GetPlaybackDlgHandleTarget(rm* self)
 	{
 		IntPtr value = new IntPtr(*(void**)self);
 		GCHandle gchandle = (GCHandle)value;
@@ -600,7 +600,7 @@ internal partial class Module1
 
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
-	internal static unsafe rm* gvx(rm* self, ClientInterface.PlaybackDlg t)
+	internal static unsafe rm* SetPlaybackDlgHandleTarget(rm* self, ClientInterface.PlaybackDlg t)
 	{
 		IntPtr value = new IntPtr(*(void**)self);
 		GCHandle gchandle = (GCHandle)value;
@@ -610,7 +610,7 @@ internal partial class Module1
 
 	[System.Security.SecurityCritical]
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void gvy(rm* self)
+	internal static unsafe void FreePlaybackDlgHandle(rm* self)
 	{
 		IntPtr value = new IntPtr(*(void**)self);
 		GCHandle gchandle = (GCHandle)value;
@@ -620,7 +620,7 @@ internal partial class Module1
 
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe rm* gvz(rm* self)
+	internal static unsafe rm* AllocPlaybackDlgHandle(rm* self)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(void**)self = value.ToPointer();
@@ -628,11 +628,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// gwa and gwb are identical readers that cast the handle target to CLogFileDownloader. gwe,
-	/// gwc and gwd allocate, set and free the handle as in the other sets.
+	/// GetLogFileDownloaderHandleTarget and GetLogFileDownloaderHandleTarget2 are identical readers that cast the handle target to CLogFileDownloader. AllocLogFileDownloaderHandle,
+	/// SetLogFileDownloaderHandleTarget and FreeLogFileDownloaderHandle allocate, set and free the handle as in the other sets.
 	/// </summary>
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe CLogFileDownloader gwa(rn* self)
+	internal static unsafe CLogFileDownloader GetLogFileDownloaderHandleTarget(rn* self)
 	{
 		IntPtr value = new IntPtr(*(void**)self);
 		GCHandle gchandle = (GCHandle)value;
@@ -640,7 +640,7 @@ internal partial class Module1
 	}
 
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe CLogFileDownloader gwb(rn* self)
+	internal static unsafe CLogFileDownloader GetLogFileDownloaderHandleTarget2(rn* self)
 	{
 		IntPtr value = new IntPtr(*(void**)self);
 		GCHandle gchandle = (GCHandle)value;
@@ -649,7 +649,7 @@ internal partial class Module1
 
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
-	internal static unsafe rn* gwc(rn* self, CLogFileDownloader t)
+	internal static unsafe rn* SetLogFileDownloaderHandleTarget(rn* self, CLogFileDownloader t)
 	{
 		IntPtr value = new IntPtr(*(void**)self);
 		GCHandle gchandle = (GCHandle)value;
@@ -659,7 +659,7 @@ internal partial class Module1
 
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
-	internal static unsafe void gwd(rn* self)
+	internal static unsafe void FreeLogFileDownloaderHandle(rn* self)
 	{
 		IntPtr value = new IntPtr(*(void**)self);
 		GCHandle gchandle = (GCHandle)value;
@@ -669,7 +669,7 @@ internal partial class Module1
 
 	[System.Security.SecuritySafeCritical]
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe rn* gwe(rn* self)
+	internal static unsafe rn* AllocLogFileDownloaderHandle(rn* self)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(void**)self = value.ToPointer();
@@ -681,7 +681,7 @@ internal partial class Module1
 		return _Where;
 	}
 
-	internal static unsafe void* gwl(COpenGLMultiWindow* self, uint flags)
+	internal static unsafe void* DeleteOpenGLMultiWindow(COpenGLMultiWindow* self, uint flags)
 	{
 		ium(self);
 		if ((flags & 1u) != 0)
@@ -697,12 +697,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Builds the holder that native code reaches the main form through. If gtw throws, the flag is
+	/// Builds the holder that native code reaches the main form through. If AllocMainFormHandle throws, the flag is
 	/// still false and finally deletes the raw 8-byte block, so nothing leaks. A null allocation
-	/// leaves a null holder in self. The handle target stays null until gtu is called on the
+	/// leaves a null holder in self. The handle target stays null until SetMainFormHandleTarget is called on the
 	/// holder.
 	/// </summary>
-	internal static unsafe CNotifyCallback* hbd(CNotifyCallback* self)
+	internal static unsafe CNotifyCallback* ConstructNotifyCallback(CNotifyCallback* self)
 	{
 		ql* ptr = (ql*)@new(8uL);
 		bool flag = false;
@@ -711,7 +711,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				value = gtw(ptr);
+				value = AllocMainFormHandle(ptr);
 				flag = true;
 			}
 			else
@@ -732,15 +732,15 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Undoes hbd: it frees the handle first, then the 8-byte block, and does nothing when the
+	/// Undoes ConstructNotifyCallback: it frees the handle first, then the 8-byte block, and does nothing when the
 	/// holder is null. The field in self is not cleared.
 	/// </summary>
-	internal static unsafe void hbe(CNotifyCallback* self)
+	internal static unsafe void DestroyNotifyCallback(CNotifyCallback* self)
 	{
 		ql* ptr = *(ql**)self;
 		if (ptr != null)
 		{
-			gtv(ptr);
+			FreeMainFormHandle(ptr);
 			delete((void*)ptr, 8uL);
 		}
 	}
@@ -750,9 +750,9 @@ internal partial class Module1
 	/// is the holder pointer, and the holder's target must already be a MainForm, otherwise the
 	/// call fails on a null form.
 	/// </summary>
-	internal static unsafe void hbg(void* pContext, ENotify nNotifyType, uint nNotifySubType)
+	internal static unsafe void NotifyCallbackTrampoline(void* pContext, ENotify nNotifyType, uint nNotifySubType)
 	{
-		gtt(*(ql**)pContext).OnNotifyCallback(nNotifyType, nNotifySubType);
+		GetMainFormHandleTarget(*(ql**)pContext).OnNotifyCallback(nNotifyType, nNotifySubType);
 	}
 
 	internal static unsafe void* @new(ulong __unnamed000, void* _Where, af.__clr_placement_new_t __unnamed002)
@@ -802,9 +802,9 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void* hbx(CVideoCallback* self, uint flags)
+	internal static unsafe void* DeleteVideoCallback(CVideoCallback* self, uint flags)
 	{
-		hic(self);
+		DestroyVideoCallback(self);
 		if ((flags & 1u) != 0)
 		{
 			delete((void*)self, 8uL);
@@ -839,7 +839,7 @@ internal partial class Module1
 		return _Where;
 	}
 
-	internal static unsafe void* hcs(CPlaybackPreviewGrid* self, uint flags)
+	internal static unsafe void* DeletePlaybackPreviewGrid(CPlaybackPreviewGrid* self, uint flags)
 	{
 		hdm(self);
 		if ((flags & 1u) != 0)
@@ -855,15 +855,15 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Does nothing unless both the display system and the window handle are present. igi is called
+	/// Does nothing unless both the display system and the window handle are present. SetVideoDisplayWindow is called
 	/// with the window before the slot-0 calls. The if/else passes igr's result for slot 0 straight
-	/// into igq. ihg and igx then run in that order.
+	/// into igq. ihg and RepaintVideoDisplay then run in that order.
 	/// </summary>
 	internal static unsafe void hdq(CPlaybackPreviewGrid* self, CVideoDisplaySystem* pVideoDisplaySystem, HWND__* hWnd)
 	{
 		if (pVideoDisplaySystem != null && hWnd != null)
 		{
-			igi(pVideoDisplaySystem, hWnd);
+			SetVideoDisplayWindow(pVideoDisplaySystem, hWnd);
 			igt(pVideoDisplaySystem, 0, true, false);
 			if (igr(pVideoDisplaySystem, 0))
 			{
@@ -874,7 +874,7 @@ internal partial class Module1
 				igq(pVideoDisplaySystem, 0, false);
 			}
 			ihg(pVideoDisplaySystem);
-			igx(pVideoDisplaySystem);
+			RepaintVideoDisplay(pVideoDisplaySystem);
 		}
 	}
 
@@ -933,7 +933,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Logical negation of hhz; hhx returns hhz unchanged.
+	/// Logical negation of hhz; StringEqualsCString returns hhz unchanged.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool hhp(std.em* _Left, sbyte* _Right)
@@ -951,7 +951,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool hhx(std.em* _Left, sbyte* _Right)
+	internal static unsafe bool StringEqualsCString(std.em* _Left, sbyte* _Right)
 	{
 		return hhz(_Left, _Right);
 	}
@@ -967,10 +967,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same allocate-with-rollback pattern as hbd, but the holder's handle is meant to target a
+	/// Same allocate-with-rollback pattern as ConstructNotifyCallback, but the holder's handle is meant to target a
 	/// PlaybackForm for video callbacks.
 	/// </summary>
-	internal static unsafe CVideoCallback* hib(CVideoCallback* self)
+	internal static unsafe CVideoCallback* ConstructVideoCallback(CVideoCallback* self)
 	{
 		uf* ptr = (uf*)@new(8uL);
 		bool flag = false;
@@ -979,7 +979,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				value = hij(ptr);
+				value = AllocPlaybackFormHandle(ptr);
 				flag = true;
 			}
 			else
@@ -1002,19 +1002,19 @@ internal partial class Module1
 	/// <summary>
 	/// Frees the handle before deleting the 8-byte holder; a null holder is skipped.
 	/// </summary>
-	internal static unsafe void hic(CVideoCallback* self)
+	internal static unsafe void DestroyVideoCallback(CVideoCallback* self)
 	{
 		uf* ptr = *(uf**)self;
 		if (ptr != null)
 		{
-			hii(ptr);
+			FreePlaybackFormHandle(ptr);
 			delete((void*)ptr, 8uL);
 		}
 	}
 
 	internal static unsafe void* hid(uf* self, uint flags)
 	{
-		hii(self);
+		FreePlaybackFormHandle(self);
 		if ((flags & 1u) != 0)
 		{
 			delete((void*)self, 8uL);
@@ -1024,20 +1024,20 @@ internal partial class Module1
 
 	/// <summary>
 	/// Static trampoline for native video callbacks. The context's first field must hold the uf
-	/// pointer, and hih must have set a PlaybackForm target. All frame and export values are passed
+	/// pointer, and SetPlaybackFormHandleTarget must have set a PlaybackForm target. All frame and export values are passed
 	/// on unchanged.
 	/// </summary>
-	internal static unsafe void hif(void* pContext, int nPos, FrameInfo* pFrame, EExportStatus eExportStatus, long nExportFileSize, long nUtcSyncTime)
+	internal static unsafe void VideoCallbackTrampoline(void* pContext, int nPos, FrameInfo* pFrame, EExportStatus eExportStatus, long nExportFileSize, long nUtcSyncTime)
 	{
-		hig(*(uf**)pContext).OnVideoCallback(nPos, pFrame, eExportStatus, nExportFileSize, nUtcSyncTime);
+		GetPlaybackFormHandleTarget(*(uf**)pContext).OnVideoCallback(nPos, pFrame, eExportStatus, nExportFileSize, nUtcSyncTime);
 	}
 
 	/// <summary>
-	/// Accessors for the PlaybackForm handle, in the same order as the MainForm ones: hij
-	/// allocates, hih sets, hig reads, hii frees.
+	/// Accessors for the PlaybackForm handle, in the same order as the MainForm ones: AllocPlaybackFormHandle
+	/// allocates, SetPlaybackFormHandleTarget sets, GetPlaybackFormHandleTarget reads, FreePlaybackFormHandle frees.
 	/// </summary>
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe ElsaLix.PlaybackForm hig(uf* self)
+	internal static unsafe ElsaLix.PlaybackForm GetPlaybackFormHandleTarget(uf* self)
 	{
 		IntPtr value = new IntPtr(*(void**)self);
 		GCHandle gchandle = (GCHandle)value;
@@ -1046,7 +1046,7 @@ internal partial class Module1
 
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
-	internal static unsafe uf* hih(uf* self, ElsaLix.PlaybackForm t)
+	internal static unsafe uf* SetPlaybackFormHandleTarget(uf* self, ElsaLix.PlaybackForm t)
 	{
 		IntPtr value = new IntPtr(*(void**)self);
 		GCHandle gchandle = (GCHandle)value;
@@ -1056,7 +1056,7 @@ internal partial class Module1
 
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
-	internal static unsafe void hii(uf* self)
+	internal static unsafe void FreePlaybackFormHandle(uf* self)
 	{
 		IntPtr value = new IntPtr(*(void**)self);
 		GCHandle gchandle = (GCHandle)value;
@@ -1066,7 +1066,7 @@ internal partial class Module1
 
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe uf* hij(uf* self)
+	internal static unsafe uf* AllocPlaybackFormHandle(uf* self)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(void**)self = value.ToPointer();
@@ -1146,7 +1146,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Byte-string version of glc: returns the slot holding the higher address, with ties going to
+	/// Byte-string version of MaxWideCharPointer: returns the slot holding the higher address, with ties going to
 	/// _Left.
 	/// </summary>
 	internal static unsafe sbyte** hki(sbyte** _Left, sbyte** _Right)
@@ -1260,7 +1260,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same scheme as gls with 32-byte elements. The bound keeps _Count * 32 inside 64 bits, zero
+	/// Same scheme as AllocateWideChars with 32-byte elements. The bound keeps _Count * 32 inside 64 bits, zero
 	/// bytes give null, and 4096 bytes or more go to fwu. Example: _Count 200 gives 6400 bytes,
 	/// which goes to fwu.
 	/// </summary>

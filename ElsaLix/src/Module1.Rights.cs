@@ -110,11 +110,11 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool HasAnyGeneralRight(CUserPermissionManager* b)
 	{
-		// Returns true at the first index from 0 to 255 for which hzv reports true. If only index
+		// Returns true at the first index from 0 to 255 for which HasGeneralRight reports true. If only index
 		// 3 is set, the calls for 0, 1 and 2 fail and 3 returns true. When 255 fails, the counter
 		// reaches 256 and the result is false, so at most 256 calls are made.
 		int eUserPermissionType = 0;
-		while (!hzv(b, eUserPermissionType))
+		while (!HasGeneralRight(b, eUserPermissionType))
 		{
 			eUserPermissionType++;
 			if (eUserPermissionType >= 256)
@@ -637,13 +637,13 @@ internal partial class Module1
 
 	internal unsafe static int FindOtherCameraA(CUserPermissionManager* b, int nPreferedCamNo)
 	{
-		// Same search through hzs.
-		if (hzs(b, nPreferedCamNo))
+		// Same search through IsCameraAllowedForPtz.
+		if (IsCameraAllowedForPtz(b, nPreferedCamNo))
 		{
 			return nPreferedCamNo;
 		}
 		int num2 = 0;
-		while (!hzs(b, num2))
+		while (!IsCameraAllowedForPtz(b, num2))
 		{
 			num2++;
 			if (num2 >= 256)
@@ -656,13 +656,13 @@ internal partial class Module1
 
 	internal unsafe static int FindOtherCameraB(CUserPermissionManager* b, int nPreferedCamNo)
 	{
-		// Same search through hzu.
-		if (hzu(b, nPreferedCamNo))
+		// Same search through IsCameraAllowedForPlayback.
+		if (IsCameraAllowedForPlayback(b, nPreferedCamNo))
 		{
 			return nPreferedCamNo;
 		}
 		int num2 = 0;
-		while (!hzu(b, num2))
+		while (!IsCameraAllowedForPlayback(b, num2))
 		{
 			num2++;
 			if (num2 >= 256)
@@ -708,29 +708,29 @@ internal partial class Module1
 
 	internal unsafe static void* dorrezoIppMalloc(int length)
 	{
-		// Every malloc wrapper here allocates through iqg and every free wrapper calls iqh, so a
+		// Every malloc wrapper here allocates through AllocHeapBlock and every free wrapper calls FreeHeapBlock, so a
 		// block from any of them can be released by any of the free wrappers.
-		return iqg((ulong)length);
+		return AllocHeapBlock((ulong)length);
 	}
 
 	internal unsafe static void dorrezoIppFree(void* ptr)
 	{
-		iqh(ptr);
+		FreeHeapBlock(ptr);
 	}
 
 	internal unsafe static byte* dorrezoIppsMalloc_8u(int len)
 	{
-		return (byte*)iqg((ulong)len);
+		return (byte*)AllocHeapBlock((ulong)len);
 	}
 
 	internal unsafe static void dorrezoIppsFree(void* ptr)
 	{
-		iqh(ptr);
+		FreeHeapBlock(ptr);
 	}
 
 	internal unsafe static void dorrezoIppiFree(void* ptr)
 	{
-		iqh(ptr);
+		FreeHeapBlock(ptr);
 	}
 
 	internal unsafe static byte* dorrezoIppiMalloc_8u_C2(int widthPixels, int heightPixels, int* pStepBytes)
@@ -746,7 +746,7 @@ internal partial class Module1
 		// The padded stride is handed back through pStepBytes, so callers must step rows by it and
 		// not by width × 2. The block size is stride × height.
 		pStepBytes[0] = num;
-		return (byte*)iqg((ulong)(num * heightPixels));
+		return (byte*)AllocHeapBlock((ulong)(num * heightPixels));
 	}
 
 	internal unsafe static byte* dorrezoIppiMalloc_8u_C3(int widthPixels, int heightPixels, int* pStepBytes)
@@ -760,7 +760,7 @@ internal partial class Module1
 			num += 32 - num2;
 		}
 		pStepBytes[0] = num;
-		return (byte*)iqg((ulong)(num * heightPixels));
+		return (byte*)AllocHeapBlock((ulong)(num * heightPixels));
 	}
 
 	internal unsafe static void Rgb24toYV12b(byte* pYV12b, byte* Prgb, int dwWidth, int dwHeight)

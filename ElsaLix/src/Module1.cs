@@ -7,7 +7,7 @@ internal partial class Module1
     /// nTimeout 0 the do-while still makes one attempt before the loop test fails.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool frr(Mutex* mutex, _RTL_CRITICAL_SECTION* pCriticalSection, uint nTimeout)
+    internal static unsafe bool TryEnterCriticalSectionWithTimeout(Mutex* mutex, _RTL_CRITICAL_SECTION* pCriticalSection, uint nTimeout)
     {
         uint nStart;
         nStart = GetTickCount();
@@ -33,15 +33,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// fsi and fsj return 150 and 4000. These are the inclusive width bounds fsl tests with its own
-    /// literals before scaling in bands; outside them fsl fixes the width at 720.
+    /// MinDisplaySourceWidth and MaxDisplaySourceWidth return 150 and 4000. These are the inclusive width bounds ComputeDisplaySize tests with its own
+    /// literals before scaling in bands; outside them ComputeDisplaySize fixes the width at 720.
     /// </summary>
-    internal static int fsi()
+    internal static int MinDisplaySourceWidth()
     {
         return 150;
     }
 
-    internal static int fsj()
+    internal static int MaxDisplaySourceWidth()
     {
         return 4000;
     }
@@ -54,7 +54,7 @@ internal partial class Module1
     /// it is multiplied by 4 to 704x576. Each product is formed before its division, so truncation
     /// happens once.
     /// </summary>
-    internal static unsafe void fsl(int nSrcWidth, int nSrcHeight, int* nDstWidth, int* nDstHeight)
+    internal static unsafe void ComputeDisplaySize(int nSrcWidth, int nSrcHeight, int* nDstWidth, int* nDstHeight)
     {
         float fDstHeight;
 
@@ -196,7 +196,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Turns a level, as produced by fso or fsp, into a size by a fixed factor. Quarter divides by
+    /// Turns a level, as produced by GetResolutionLevelForFrame or GetResolutionLevelForWidth, into a size by a fixed factor. Quarter divides by
     /// 4, half by 2, full copies, and one-and-a-half multiplies by 3 then divides by 2. Any other
     /// level value writes nothing, so the outputs keep what the caller put in them.
     /// </summary>
@@ -244,18 +244,18 @@ internal partial class Module1
 
     /// <summary>
     /// Chooses a level from the frame's shape and reports two flags through the pointers.
-    /// bHalfHeight comes from fsr (width/height between 2.15 and 5). bCorridor uses the fss test
-    /// (taller than wide, width/height under 0.8). Width picks the level with the fsp bands; a
+    /// bHalfHeight comes from IsHalfHeightFrame (width/height between 2.15 and 5). bCorridor uses the IsCorridorFrame test
+    /// (taller than wide, width/height under 0.8). Width picks the level with the GetResolutionLevelForWidth bands; a
     /// corridor frame uses its height in those bands instead; a full-size half-height frame is
     /// lowered to three-quarter size. So 720x240 (ratio 3) drops from full to three-quarter size,
     /// while 480x800 is a corridor and its height gives one-and-a-half.
     /// </summary>
-    internal static unsafe EResolutionLevel fso(int nWidth, int nHeight, bool* bHalfHeight, bool* bCorridor)
+    internal static unsafe EResolutionLevel GetResolutionLevelForFrame(int nWidth, int nHeight, bool* bHalfHeight, bool* bCorridor)
     {
         EResolutionLevel eLevel;
         EResolutionLevel eHeightLevel;
 
-        *bHalfHeight = fsr(nWidth, nHeight);
+        *bHalfHeight = IsHalfHeightFrame(nWidth, nHeight);
         // Requiring a positive height first keeps the ratio from dividing by zero.
         if ((0 < nHeight) && (nWidth < nHeight))
         {
@@ -267,7 +267,7 @@ internal partial class Module1
         }
         // 781 and up is one-and-a-half, 600 to 780 is full, 391 to 599 is three-quarter, 300 to
         // 390 is half and below 300 is quarter. The edges at 781, 600, 391 and 300 also appear as
-        // band bounds in fsl.
+        // band bounds in ComputeDisplaySize.
         if (781 <= nWidth)
         {
             eLevel = EResolutionLevel.eResolutionLevelOneAndHalfSize;
@@ -328,10 +328,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Uses the same width bands as fso, without the shape flags: 1920 gives one-and-a-half, 640
+    /// Uses the same width bands as GetResolutionLevelForFrame, without the shape flags: 1920 gives one-and-a-half, 640
     /// full, 480 three-quarter, 352 half and 176 quarter.
     /// </summary>
-    internal static EResolutionLevel fsp(int nWidth)
+    internal static EResolutionLevel GetResolutionLevelForWidth(int nWidth)
     {
         EResolutionLevel eLevel;
 
@@ -395,11 +395,11 @@ internal partial class Module1
 
     /// <summary>
     /// Returns true when width/height lies in [2.15, 5], e.g. 720x240 at 3.0. A height below 1
-    /// returns false before any division. fst doubles the height of such frames, and fso lowers
+    /// returns false before any division. GetDisplayAspectRatio doubles the height of such frames, and GetResolutionLevelForFrame lowers
     /// their full-size level to three-quarter.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool fsr(int nWidth, int nHeight)
+    internal static bool IsHalfHeightFrame(int nWidth, int nHeight)
     {
         float fRatio;
 
@@ -417,11 +417,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Applies the same corridor test that fso runs inline: taller than wide with width/height
+    /// Applies the same corridor test that GetResolutionLevelForFrame runs inline: taller than wide with width/height
     /// under 0.8. So 480x800 (0.6) passes, while 600x700 (0.857) is taller but not narrow enough.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool fss(int nWidth, int nHeight)
+    internal static bool IsCorridorFrame(int nWidth, int nHeight)
     {
         if ((0 < nHeight) && (nWidth < nHeight))
         {
@@ -431,17 +431,17 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns a display aspect ratio, or 1.55 when no usable one exists. Frames that pass fsr
+    /// Returns a display aspect ratio, or 1.55 when no usable one exists. Frames that pass IsHalfHeightFrame
     /// first get their height doubled, so 720x240 gives 1.5. A ratio outside (0.3, 7) keeps 1.55,
     /// and a zero or negative side returns 1.55.
     /// </summary>
-    internal static float fst(int nWidth, int nHeight)
+    internal static float GetDisplayAspectRatio(int nWidth, int nHeight)
     {
         float fRatio;
         float fAspect;
 
         fAspect = 1.55f;
-        if (fsr(nWidth, nHeight))
+        if (IsHalfHeightFrame(nWidth, nHeight))
         {
             nHeight = nHeight * 2;
         }
@@ -472,7 +472,7 @@ internal partial class Module1
         return _Where;
     }
 
-    internal static unsafe long fsu()
+    internal static unsafe long MaxInt64Value()
     {
         return 0x7fffffffffffffff;
     }
@@ -559,7 +559,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.fe* fvd(std.fe* alloc, std.fe* other)
+    internal static unsafe std.fe* ConstructCharAllocator(std.fe* alloc, std.fe* other)
     {
         return alloc;
     }
@@ -606,7 +606,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns a pointer to the larger value, and _Left on a tie. fwo below mirrors this, returning
+    /// Returns a pointer to the larger value, and _Left on a tie. MinULongPointer below mirrors this, returning
     /// the smaller and also _Left on a tie.
     /// </summary>
     internal static unsafe ulong* fvn(ulong* _Left, ulong* _Right)
@@ -626,9 +626,9 @@ internal partial class Module1
 
     /// <summary>
     /// Passes a fixed 256-byte capacity to strcat_s, so _Destination must really hold at least 256
-    /// bytes; ghy uses the same size for strcpy_s.
+    /// bytes; CopyAnsiString256 uses the same size for strcpy_s.
     /// </summary>
-    internal static unsafe int fvp(a.fq* _Destination, sbyte* _Source)
+    internal static unsafe int AppendAnsiString256(a.fq* _Destination, sbyte* _Source)
     {
         return strcat_s((sbyte*)_Destination, 0x100, _Source);
     }
@@ -670,25 +670,25 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.fd* fwd(std.fd* alloc, std.fd* other)
+    internal static unsafe std.fd* ConstructWideCharAllocator(std.fd* alloc, std.fd* other)
     {
         return alloc;
     }
 
     /// <summary>
-    /// fwf and fsu return the largest long value, while fwi returns the all-ones ulong.
+    /// fwf and MaxInt64Value return the largest long value, while CharAllocatorMaxSize returns the all-ones ulong.
     /// </summary>
     internal static unsafe ulong fwf(std.em* str)
     {
         return 0x7fffffffffffffff;
     }
 
-    internal static unsafe std.fe* fvd(std.fe* alloc)
+    internal static unsafe std.fe* ConstructCharAllocator(std.fe* alloc)
     {
         return alloc;
     }
 
-    internal static unsafe ulong fwi(std.fe* alloc)
+    internal static unsafe ulong CharAllocatorMaxSize(std.fe* alloc)
     {
         return 0xffffffffffffffff;
     }
@@ -705,7 +705,7 @@ internal partial class Module1
 
         *_Capacity = *_Capacity + 1;
         nCount = *_Capacity;
-        pBuffer = fwr(_Al, nCount);
+        pBuffer = AllocateNarrowChars(_Al, nCount);
         *_Capacity = *_Capacity - 1;
         return pBuffer;
     }
@@ -726,7 +726,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe ulong* fwo(ulong* _Left, ulong* _Right)
+    internal static unsafe ulong* MinULongPointer(ulong* _Left, ulong* _Right)
     {
         ulong* pResult;
 
@@ -743,7 +743,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* fwp(std.fe* _Al, ulong* _Count)
     {
-        return fwr(_Al, *_Count);
+        return AllocateNarrowChars(_Al, *_Count);
     }
 
     internal static unsafe sbyte** fwq(sbyte** _Arg)
@@ -751,7 +751,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe sbyte* fwr(std.fe* alloc, ulong _Count)
+    internal static unsafe sbyte* AllocateNarrowChars(std.fe* alloc, ulong _Count)
     {
         void* pMemory;
 
@@ -799,7 +799,7 @@ internal partial class Module1
     /// ERROR_ALREADY_EXISTS), that handle is closed and -1 is written back. So -1 afterwards means
     /// the named mutex was already there.
     /// </summary>
-    internal static unsafe CHaltMultiInstanceApp* fwv(CHaltMultiInstanceApp* app, sbyte* sMutexName)
+    internal static unsafe CHaltMultiInstanceApp* InitSingleInstanceMutex(CHaltMultiInstanceApp* app, sbyte* sMutexName)
     {
         void* hMutex;
 
@@ -820,7 +820,7 @@ internal partial class Module1
     /// Closes the handle unless the slot holds -1, then stores -1, so a second call finds -1 and
     /// closes nothing.
     /// </summary>
-    internal static unsafe void fww(CHaltMultiInstanceApp* app)
+    internal static unsafe void CloseSingleInstanceMutex(CHaltMultiInstanceApp* app)
     {
         if (*(ulong*)app != 0xffffffffffffffff)
         {
@@ -840,26 +840,26 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe std.iq* fxz(std.iq* iterator)
+    internal static unsafe std.iq* InitVoidListIteratorA(std.iq* iterator)
     {
         *(long*)iterator = 0;
         return iterator;
     }
 
-    internal static unsafe std.hu* fya(std.hu* iterator)
+    internal static unsafe std.hu* InitVoidListIteratorB(std.hu* iterator)
     {
         *(long*)iterator = 0;
         return iterator;
     }
 
     /// <summary>
-    /// Runs fzg on the list, then frees the list object itself as 0x10 bytes, but only when bit 0
+    /// Runs FreeVoidListNodes on the list, then frees the list object itself as 0x10 bytes, but only when bit 0
     /// of flags is set. The pointer is returned either way, even though it no longer refers to live
     /// memory after a delete.
     /// </summary>
-    internal static unsafe void* fyc(std.ir* list, uint flags)
+    internal static unsafe void* DeleteVoidList(std.ir* list, uint flags)
     {
-        fzg(list);
+        FreeVoidListNodes(list);
         if ((flags & 1) != 0)
         {
             delete(list, 0x10);
@@ -869,7 +869,7 @@ internal partial class Module1
 
     /// <summary>
     /// Moves from the node pointer held in iterator to byte 0x10 of that node, inside the 0x18-byte
-    /// block fzk allocates. fzb does the same for the other iterator type.
+    /// block AllocateNodesVoidList allocates. GetVoidListIteratorValue does the same for the other iterator type.
     /// </summary>
     internal static unsafe void** fyn(std.iq* iterator)
     {
@@ -877,7 +877,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Compares the stored node pointers; fyz below is its exact negation.
+    /// Compares the stored node pointers; VoidListIteratorsEqual below is its exact negation.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool fyo(std.hu* iterator, std.hu* _Right)
@@ -885,7 +885,7 @@ internal partial class Module1
         return *(long*)iterator != *(long*)_Right;
     }
 
-    internal static unsafe std.ih* fyp(std.ih* iterator)
+    internal static unsafe std.ih* InitVoidListIteratorC(std.ih* iterator)
     {
         *(long*)iterator = 0;
         return iterator;
@@ -900,9 +900,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void fyv(std.ir* list)
+    internal static unsafe void DestroyVoidList(std.ir* list)
     {
-        fzg(list);
+        FreeVoidListNodes(list);
         return;
     }
 
@@ -915,30 +915,30 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe std.iq* fxz(std.iq* iterator, std.jn* node, std.jo* owner)
+    internal static unsafe std.iq* InitVoidListIteratorA(std.iq* iterator, std.jn* node, std.jo* owner)
     {
         *(std.jn**)iterator = node;
         return iterator;
     }
 
-    internal static unsafe std.hu* fya(std.hu* iterator, std.jn* node, std.jo* owner)
+    internal static unsafe std.hu* InitVoidListIteratorB(std.hu* iterator, std.jn* node, std.jo* owner)
     {
         *(std.jn**)iterator = node;
         return iterator;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool fyz(std.hu* iterator, std.hu* _Right)
+    internal static unsafe bool VoidListIteratorsEqual(std.hu* iterator, std.hu* _Right)
     {
         return *(long*)iterator == *(long*)_Right;
     }
 
-    internal static unsafe void** fzb(std.hu* iterator)
+    internal static unsafe void** GetVoidListIteratorValue(std.hu* iterator)
     {
         return (void**)(*(long*)iterator + 0x10);
     }
 
-    internal static unsafe std.ih* fyp(std.ih* iterator, std.jn* _Pnode, std.jo* _Plist)
+    internal static unsafe std.ih* InitVoidListIteratorC(std.ih* iterator, std.jn* _Pnode, std.jo* _Plist)
     {
         *(std.jn**)iterator = _Pnode;
         return iterator;
@@ -956,9 +956,9 @@ internal partial class Module1
 
     /// <summary>
     /// Hands the list and its first stored node to fzn, then deletes that node as a 0x18-byte
-    /// block. Both fyv and fyc go through here.
+    /// block. Both DestroyVoidList and DeleteVoidList go through here.
     /// </summary>
-    internal static unsafe void fzg(std.ir* list)
+    internal static unsafe void FreeVoidListNodes(std.ir* list)
     {
         fzn((std.jr*)list, *(std.jn**)list);
         delete(*(void**)list, 0x18);
@@ -981,7 +981,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe std.jn* fzk(std.jr* alloc, ulong _Count)
+    internal static unsafe std.jn* AllocateNodesVoidList(std.jr* alloc, ulong _Count)
     {
         ulong nBytes;
         void* pMemory;
@@ -1014,7 +1014,7 @@ internal partial class Module1
         return iterator;
     }
 
-    internal static unsafe void fzo(std.jr* _Al, std.jn* _Ptr)
+    internal static unsafe void FreeNodeVoidList(std.jr* _Al, std.jn* _Ptr)
     {
         delete(_Ptr, 0x18);
         return;
@@ -1048,7 +1048,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Uses the same overflow limit as fzk; gae and gal report that count as the maximum.
+    /// Uses the same overflow limit as AllocateNodesVoidList; MaxNodeCountVoidList and AllocatorMaxSizeVoidList report that count as the maximum.
     /// </summary>
     internal static ulong fzx(ulong _Count)
     {
@@ -1071,7 +1071,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ulong gae(std.ir* list)
+    internal static unsafe ulong MaxNodeCountVoidList(std.ir* list)
     {
         return 768614336404564650;
     }
@@ -1092,7 +1092,7 @@ internal partial class Module1
         return (std.jr*)list;
     }
 
-    internal static unsafe ulong gal(std.jr* alloc)
+    internal static unsafe ulong AllocatorMaxSizeVoidList(std.jr* alloc)
     {
         return 768614336404564650;
     }
@@ -1170,15 +1170,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// gbe wraps _time64. gbf wraps _localtime64_s and returns its error code, which is zero on
+    /// GetTime64 wraps _time64. ToLocalTime64 wraps _localtime64_s and returns its error code, which is zero on
     /// success.
     /// </summary>
-    internal static unsafe long gbe(long* _Time)
+    internal static unsafe long GetTime64(long* _Time)
     {
         return _time64(_Time);
     }
 
-    internal static unsafe int gbf(tm* _Tm, long* _Time)
+    internal static unsafe int ToLocalTime64(tm* _Tm, long* _Time)
     {
         return _localtime64_s(_Tm, _Time);
     }
@@ -1262,28 +1262,28 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// -1 is the end-of-file value for narrow characters here. gdv maps it to 0, and gdw compares
+    /// -1 is the end-of-file value for narrow characters here. NarrowCharNotEof maps it to 0, and NarrowCharIntEqual compares
     /// two such ints.
     /// </summary>
-    internal static int gdu()
+    internal static int NarrowCharEof()
     {
         return -1;
     }
 
-    internal static int gdv(int _Meta)
+    internal static int NarrowCharNotEof(int _Meta)
     {
         return (_Meta == -1) ? 0 : _Meta;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool gdw(int _Left, int _Right)
+    internal static bool NarrowCharIntEqual(int _Left, int _Right)
     {
         return (_Left == _Right) ? true : false;
     }
 
     /// <summary>
     /// The byte cast keeps chars at or above 0x80 positive, so (sbyte)-1 becomes 255 and cannot
-    /// equal the -1 from gdu.
+    /// equal the -1 from NarrowCharEof.
     /// </summary>
     internal static int gdx(sbyte _Ch)
     {
@@ -1296,25 +1296,25 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Capacities are fixed at 0x208 (520) bytes here and in geg, 0x20 (32) in geh, and 5 in gei;
+    /// Capacities are fixed at 0x208 (520) bytes here and in AppendAnsiString520, 0x20 (32) in CopyAnsiString32, and 5 in CopyAnsiString5;
     /// each destination must hold that many bytes.
     /// </summary>
-    internal static unsafe int gef(a.fr* _Destination, sbyte* _Source)
+    internal static unsafe int CopyAnsiString520(a.fr* _Destination, sbyte* _Source)
     {
         return strcpy_s((sbyte*)_Destination, 0x208, _Source);
     }
 
-    internal static unsafe int geg(a.fr* _Destination, sbyte* _Source)
+    internal static unsafe int AppendAnsiString520(a.fr* _Destination, sbyte* _Source)
     {
         return strcat_s((sbyte*)_Destination, 0x208, _Source);
     }
 
-    internal static unsafe int geh(a.lf* _Destination, sbyte* _Source)
+    internal static unsafe int CopyAnsiString32(a.lf* _Destination, sbyte* _Source)
     {
         return strcpy_s((sbyte*)_Destination, 0x20, _Source);
     }
 
-    internal static unsafe int gei(a.ll* _Destination, sbyte* _Source)
+    internal static unsafe int CopyAnsiString5(a.ll* _Destination, sbyte* _Source)
     {
         return strcpy_s((sbyte*)_Destination, 5, _Source);
     }
@@ -1386,7 +1386,7 @@ internal partial class Module1
     /// is not read.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ghb(CVstVersion* version, sbyte ch)
+    internal static unsafe bool IsVstVersionDigit(CVstVersion* version, sbyte ch)
     {
         return (byte)(ch + 0xd0) <= 9;
     }
@@ -1400,7 +1400,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe int ghy(a.fq* _Destination, sbyte* _Source)
+    internal static unsafe int CopyAnsiString256(a.fq* _Destination, sbyte* _Source)
     {
         return strcpy_s((sbyte*)_Destination, 0x100, _Source);
     }
@@ -1436,14 +1436,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// 0xffff is the end-of-file value for wide characters; gkc turns it into 0.
+    /// 0xffff is the end-of-file value for wide characters; WideCharNotEof turns it into 0.
     /// </summary>
     internal static ushort gkb()
     {
         return 0xffff;
     }
 
-    internal static ushort gkc(ushort _Meta)
+    internal static ushort WideCharNotEof(ushort _Meta)
     {
         return (_Meta == 0xffff) ? (ushort)0 : _Meta;
     }
@@ -1520,7 +1520,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe std.fd* fwd(std.fd* alloc)
+    internal static unsafe std.fd* ConstructWideCharAllocator(std.fd* alloc)
     {
         return alloc;
     }
@@ -1543,19 +1543,19 @@ internal partial class Module1
 
     /// <summary>
     /// The wide-string capacity 0x208 is counted in chars, so the destination needs 1040 bytes. The
-    /// same size applies to gla, and glb copies at most _Count chars.
+    /// same size applies to AppendWideString520, and CopyWideStringCount520 copies at most _Count chars.
     /// </summary>
-    internal static unsafe int gkz(a.oe* _Destination, char* _Source)
+    internal static unsafe int CopyWideString520(a.oe* _Destination, char* _Source)
     {
         return wcscpy_s((char*)_Destination, 0x208, _Source);
     }
 
-    internal static unsafe int gla(a.oe* _Destination, char* _Source)
+    internal static unsafe int AppendWideString520(a.oe* _Destination, char* _Source)
     {
         return wcscat_s((char*)_Destination, 0x208, _Source);
     }
 
-    internal static unsafe int glb(a.oe* _Destination, char* _Source, ulong _Count)
+    internal static unsafe int CopyWideStringCount520(a.oe* _Destination, char* _Source, ulong _Count)
     {
         return wcsncpy_s((char*)_Destination, 0x208, _Source, _Count);
     }

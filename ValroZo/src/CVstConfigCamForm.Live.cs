@@ -28,7 +28,7 @@ public partial class CVstConfigCamForm
             this.m_pRgbBuffer = null;
             this.m_nRgbBufferSize = 0;
             this.m_eLastDisplayFrameErrorNo = EErr.OK;
-            // No mode is forced: the live viewer's answer (Module1.blb) holds.
+            // No mode is forced: the live viewer's answer (Module1.IsUnidirectionalPtzMode) holds.
             this.m_nJoystickForcedPtzMode = -1;
             // -1 as after a failed report, so the first position received is shown.
             this.m_nLastPanPos = -1;
@@ -90,7 +90,7 @@ public partial class CVstConfigCamForm
         this.m_nMousePtzHeight = nHeight;
 
         if (!bUnidirJoystickMode())
-            Module1.blm(this.m_pLiveViewer, 1, x, y, x, y, nWidth, nHeight);
+            Module1.SendMousePtzCommand(this.m_pLiveViewer, 1, x, y, x, y, nWidth, nHeight);
         else
             this.m_bMousePtzUnidirMove = true;
         GC.KeepAlive(this);
@@ -105,7 +105,7 @@ public partial class CVstConfigCamForm
         this.m_nMousePtzY2 = y;
 
         if (!bUnidirJoystickMode())
-            Module1.blm(this.m_pLiveViewer, 2, this.m_nMousePtzX1, this.m_nMousePtzY1, x, y, this.m_nMousePtzWidth, this.m_nMousePtzHeight);
+            Module1.SendMousePtzCommand(this.m_pLiveViewer, 2, this.m_nMousePtzX1, this.m_nMousePtzY1, x, y, this.m_nMousePtzWidth, this.m_nMousePtzHeight);
         GC.KeepAlive(this);
     }
 

@@ -77,7 +77,7 @@ public partial class CVstConfigCamForm : CVstConfigForm
         private bool m_bJoystickEnabled;
         /// <summary>
         /// A value of 0 or 1 forces unidirectional mode off, 2 or 3 forces it on, and any other
-        /// value leaves the choice to Module1.blb.
+        /// value leaves the choice to Module1.IsUnidirectionalPtzMode.
         /// </summary>
         private int m_nJoystickForcedPtzMode;
 
@@ -169,14 +169,14 @@ public partial class CVstConfigCamForm : CVstConfigForm
 
         /// <summary>
         /// This hides the base SetConnectionInfo rather than overriding it, so a call made through
-        /// a CVstConfigForm reference skips Module1.bkv. The wizard flag reaches the live viewer
+        /// a CVstConfigForm reference skips Module1.SetLiveViewerWizardMode. The wizard flag reaches the live viewer
         /// before the base stores the settings.
         /// </summary>
         public unsafe void SetConnectionInfo(ENetworkType eNetworkType, sbyte* pAddress, int nPort,
             sbyte* pUsername, sbyte* pPassword, ERtspTunneling eRtspTunneling, [MarshalAs(UnmanagedType.U1)] bool bForceAccess,
             [MarshalAs(UnmanagedType.U1)] bool bWizardMode, [MarshalAs(UnmanagedType.U1)] bool bHealthMode, [MarshalAs(UnmanagedType.U1)] bool bIotMode)
         {
-            Module1.bkv(this.m_pLiveViewer, bWizardMode);
+            Module1.SetLiveViewerWizardMode(this.m_pLiveViewer, bWizardMode);
 
             base.SetConnectionInfo(eNetworkType, pAddress, nPort, pUsername,
                 pPassword, eRtspTunneling, bForceAccess, bWizardMode, bHealthMode, bIotMode);
@@ -184,13 +184,13 @@ public partial class CVstConfigCamForm : CVstConfigForm
 
         public unsafe void DisplayWindowAdd(HWND__* hWnd, [MarshalAs(UnmanagedType.U1)] bool bKeepRatio, [MarshalAs(UnmanagedType.U1)] bool bEnableTextOverlay)
         {
-            Module1.buu(this.m_pDisplayWindowList, hWnd, bKeepRatio, bEnableTextOverlay);
+            Module1.AddDisplayWindow(this.m_pDisplayWindowList, hWnd, bKeepRatio, bEnableTextOverlay);
             GC.KeepAlive(this);
         }
 
         public unsafe void DisplayWindowRemove(HWND__* hWnd)
         {
-            Module1.buv(this.m_pDisplayWindowList, hWnd);
+            Module1.RemoveDisplayWindow(this.m_pDisplayWindowList, hWnd);
             GC.KeepAlive(this);
         }
 
@@ -248,7 +248,7 @@ public partial class CVstConfigCamForm : CVstConfigForm
 
         protected unsafe void DisplayWindowRemoveAll()
         {
-            Module1.buw(this.m_pDisplayWindowList);
+            Module1.RemoveAllDisplayWindows(this.m_pDisplayWindowList);
             GC.KeepAlive(this);
         }
 
@@ -258,7 +258,7 @@ public partial class CVstConfigCamForm : CVstConfigForm
         protected unsafe void DisplayWindowPaintAllBlack()
         {
             this.m_eLastDisplayFrameErrorNo = EErr.ERR;
-            Module1.bvb(this.m_pDisplayWindowList);
+            Module1.PaintAllDisplayWindowsBlack(this.m_pDisplayWindowList);
             GC.KeepAlive(this);
         }
 
@@ -271,7 +271,7 @@ public partial class CVstConfigCamForm : CVstConfigForm
             this.m_bMousePtzUnidirMove = false;
 
             if (!bUnidirJoystickMode())
-                Module1.blm(this.m_pLiveViewer, 9, 0, 0, 0, 0, 0, 0);
+                Module1.SendMousePtzCommand(this.m_pLiveViewer, 9, 0, 0, 0, 0, 0, 0);
             GC.KeepAlive(this);
         }
 
@@ -283,7 +283,7 @@ public partial class CVstConfigCamForm : CVstConfigForm
         protected unsafe void MousePtzWheel(int nDelta)
         {
             if (!bUnidirJoystickMode())
-                Module1.blm(this.m_pLiveViewer, 10, nDelta, 0, 0, 0, 0, 0);
+                Module1.SendMousePtzCommand(this.m_pLiveViewer, 10, nDelta, 0, 0, 0, 0, 0);
             else
             {
                 int nZoomDirSpeed = 25;
@@ -312,7 +312,7 @@ public partial class CVstConfigCamForm : CVstConfigForm
             IntPtr handle = base.Handle;
             HWND__* handlePtr = (HWND__*)handle.ToPointer();
             // Passes the form's window handle to the joystick wrapper before the timer starts.
-            Module1.bkn(this.m_pJoystick, handlePtr);
+            Module1.SetJoystickWindow(this.m_pJoystick, handlePtr);
 
             this.m_nTimerStartTimer = Module1.GetTickCount();
 
@@ -336,14 +336,14 @@ public partial class CVstConfigCamForm : CVstConfigForm
         }
 
         /// <summary>
-        /// Chooses the input path for the mouse and the joystick. Module1.blb's answer holds only
-        /// when no mode is forced. For example, a forced mode of 3 gives true whatever blb
-        /// returned, while a forced mode of 7 keeps blb's answer.
+        /// Chooses the input path for the mouse and the joystick. Module1.IsUnidirectionalPtzMode's answer holds only
+        /// when no mode is forced. For example, a forced mode of 3 gives true whatever IsUnidirectionalPtzMode
+        /// returned, while a forced mode of 7 keeps IsUnidirectionalPtzMode's answer.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         private unsafe bool bUnidirJoystickMode()
         {
-            bool bUnidirMode = Module1.blb(this.m_pLiveViewer);
+            bool bUnidirMode = Module1.IsUnidirectionalPtzMode(this.m_pLiveViewer);
 
             int nJoystickForcedPtzMode = this.m_nJoystickForcedPtzMode;
             if (nJoystickForcedPtzMode == 2 || nJoystickForcedPtzMode == 3)
@@ -475,7 +475,7 @@ public partial class CVstConfigCamForm : CVstConfigForm
                     cx1 = 3;
             }
 
-            Module1.blm(this.m_pLiveViewer, cx1, x1 - nExtensionSize, y1 - nExtensionSize, x2 + nExtensionSize, y2 + nExtensionSize, 640, 480);
+            Module1.SendMousePtzCommand(this.m_pLiveViewer, cx1, x1 - nExtensionSize, y1 - nExtensionSize, x2 + nExtensionSize, y2 + nExtensionSize, 640, 480);
             GC.KeepAlive(this);
         }
 
@@ -521,7 +521,7 @@ public partial class CVstConfigCamForm : CVstConfigForm
 
         /// <summary>
         /// Ignored while the joystick is disabled. Event 0 goes to the live viewer through
-        /// Module1.blh. Event 1 carries pan, tilt and zoom values, which go either straight to the
+        /// Module1.StopJoystickPtz. Event 1 carries pan, tilt and zoom values, which go either straight to the
         /// live viewer or through JoystickUnidirMode. Other events are dropped.
         /// </summary>
         public unsafe void JoystickCallback(int nEvent, int nParam1, int nParam2, int nParam3)
@@ -532,11 +532,11 @@ public partial class CVstConfigCamForm : CVstConfigForm
             switch (nEvent)
             {
                 case 0:
-                    Module1.blh(this.m_pLiveViewer);
+                    Module1.StopJoystickPtz(this.m_pLiveViewer);
                     break;
                 case 1:
                     if (!bUnidirJoystickMode())
-                        Module1.blg(this.m_pLiveViewer, nParam1, nParam2, nParam3);
+                        Module1.SendJoystickPtz(this.m_pLiveViewer, nParam1, nParam2, nParam3);
                     else
                         JoystickUnidirMode(nParam1, nParam2, nParam3);
                     break;

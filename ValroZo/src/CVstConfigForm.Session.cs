@@ -127,7 +127,7 @@ public abstract partial class CVstConfigForm
         }
 
         stNetworkSettings oNetwork = new stNetworkSettings();
-        Module1.bnh(this.m_pSystemConnection, &oNetwork);
+        Module1.GetNetworkSettings(this.m_pSystemConnection, &oNetwork);
         this.m_nControlPort = oNetwork.nControlPort;
         this.m_nStreamPort = oNetwork.nStreamPort;
         this.m_nRtspPort = oNetwork.nRtspPort;

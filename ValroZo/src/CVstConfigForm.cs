@@ -19,7 +19,7 @@ public abstract partial class CVstConfigForm : Form
         protected unsafe CConfigServerSystem* m_pConfigTemp;
         protected unsafe CUserPermissionManager* m_pUserPermissionManager;
         /// <summary>
-        /// Connection wrapper that SetConnectionInfo hands to Module1.blw together with the
+        /// Connection wrapper that SetConnectionInfo hands to Module1.SetSystemConnectionInfo together with the
         /// connection settings.
         /// </summary>
         protected unsafe CVstSystemConnectionWrapper* m_pSystemConnection;
@@ -189,8 +189,8 @@ public abstract partial class CVstConfigForm : Form
             this.m_bHealthMode = bHealthMode;
             this.m_bIotMode = bIotMode;
 
-            // Module1.blw receives the caller's pointers, not the form's copies.
-            Module1.blw(this.m_pSystemConnection, eNetworkType, pAddress, nPort, pUsername, pPassword, false, false, true);
+            // Module1.SetSystemConnectionInfo receives the caller's pointers, not the form's copies.
+            Module1.SetSystemConnectionInfo(this.m_pSystemConnection, eNetworkType, pAddress, nPort, pUsername, pPassword, false, false, true);
             // Keeps the form reachable until the native call has returned, so the finalizer cannot
             // run Cleanup while the native objects are in use.
             GC.KeepAlive(this);

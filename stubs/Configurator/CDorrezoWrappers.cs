@@ -11,32 +11,32 @@ internal static class CDorrezoWrappers
 {
     internal static unsafe void CDorrezoLiveViewerWrapper_Connect(CVstLiveViewer* pViewer, ENetworkType eNetworkType, sbyte* pAddress, int nPort, int nCamNo, sbyte* pUsername, sbyte* pPassword, ERtspTunneling eRtspTunneling)
     {
-        Module1.bkt(pViewer, eNetworkType, pAddress, nPort, nCamNo, pUsername, pPassword, eRtspTunneling);
+        Module1.ConnectLiveViewer(pViewer, eNetworkType, pAddress, nPort, nCamNo, pUsername, pPassword, eRtspTunneling);
     }
 
     internal static unsafe void CDorrezoLiveViewerWrapper_LiveView(CVstLiveViewer* pViewer)
     {
-        Module1.bkw(pViewer);
+        Module1.StartLiveViewer(pViewer);
     }
 
     internal static unsafe void CDorrezoLiveViewerWrapper_Disconnect(CVstLiveViewer* pViewer)
     {
-        Module1.bky(pViewer);
+        Module1.StopLiveViewer(pViewer);
     }
 
     internal static unsafe void CDorrezoLiveViewerWrapper_StartPtzContinuous(CVstLiveViewer* pViewer, byte nDirection)
     {
-        Module1.bli(pViewer, nDirection);
+        Module1.StartContinuousPtz(pViewer, nDirection);
     }
 
     internal static unsafe void CDorrezoLiveViewerWrapper_StopPtzContinuous(CVstLiveViewer* pViewer)
     {
-        Module1.blj(pViewer);
+        Module1.StopContinuousPtz(pViewer);
     }
 
     internal static unsafe void CDorrezoLiveViewerWrapper_SetPtzPositions(CVstLiveViewer* pViewer, float fPan, float fTilt, float fZoom, [MarshalAs(UnmanagedType.U1)] bool bPan, [MarshalAs(UnmanagedType.U1)] bool bTilt, [MarshalAs(UnmanagedType.U1)] bool bZoom)
     {
-        Module1.bll(pViewer, fPan, fTilt, fZoom, bPan, bTilt, bZoom);
+        Module1.SetPtzAbsolutePosition(pViewer, fPan, fTilt, fZoom, bPan, bTilt, bZoom);
     }
 
     internal static unsafe void CDorrezoLiveViewerWrapper_ExecuteCamOsdMenu(CVstLiveViewer* pViewer, ECamOsdMenu eKey)
@@ -51,7 +51,7 @@ internal static class CDorrezoWrappers
 
     internal static unsafe ECamType CDorrezoSystemConnectionWrapper_GetCameraType(CVstSystemConnectionWrapper* pConnection, int nCamNo)
     {
-        return Module1.bmb(pConnection, nCamNo);
+        return Module1.GetSystemCameraType(pConnection, nCamNo);
     }
 
     internal static unsafe void CDorrezoSystemConnectionWrapper_TestWatchdog(CVstSystemConnectionWrapper* pConnection)

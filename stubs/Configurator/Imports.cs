@@ -58,7 +58,7 @@ internal static class Imports
 
     internal static unsafe void CopyConfigServerSystem(CConfigServerSystem* pSource, CConfigServerSystem* pDestination, [MarshalAs(UnmanagedType.U1)] bool bKeepAppendices)
     {
-        Module1.bim(pSource, pDestination, bKeepAppendices);
+        Module1.CopyServerConfiguration(pSource, pDestination, bKeepAppendices);
     }
 
     #endregion
@@ -67,7 +67,7 @@ internal static class Imports
 
     internal static unsafe ECamType GetCameraType(CVstSystemConnectionWrapper* pConnection, int nCamNo)
     {
-        return Module1.bmb(pConnection, nCamNo);
+        return Module1.GetSystemCameraType(pConnection, nCamNo);
     }
 
     /// <summary>
@@ -101,17 +101,17 @@ internal static class Imports
 
     internal static unsafe void LiveViewerSetServer(CVstLiveViewer* pViewer, ENetworkType eNetworkType, sbyte* pAddress, int nPort, int nCamNo, sbyte* pUsername, sbyte* pPassword, ERtspTunneling eRtspTunneling)
     {
-        Module1.bkt(pViewer, eNetworkType, pAddress, nPort, nCamNo, pUsername, pPassword, eRtspTunneling);
+        Module1.ConnectLiveViewer(pViewer, eNetworkType, pAddress, nPort, nCamNo, pUsername, pPassword, eRtspTunneling);
     }
 
     internal static unsafe void LiveViewerStart(CVstLiveViewer* pViewer)
     {
-        Module1.bkw(pViewer);
+        Module1.StartLiveViewer(pViewer);
     }
 
     internal static unsafe void LiveViewerStop(CVstLiveViewer* pViewer)
     {
-        Module1.bky(pViewer);
+        Module1.StopLiveViewer(pViewer);
     }
 
     internal static unsafe void LiveViewerSetVideoSource(CVstLiveViewer* pViewer, int nCamNo)

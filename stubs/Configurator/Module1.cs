@@ -73,12 +73,12 @@ internal static partial class Module1
 
     #region Linked list
 
-    internal static unsafe CLinkedList* aza(CLinkedList* pList)
+    internal static unsafe CLinkedList* ConstructLinkedList(CLinkedList* pList)
     {
         return CLinkedList.Construct(pList);
     }
 
-    internal static unsafe void azd(CLinkedList* pList, int nElementSize)
+    internal static unsafe void InitializeLinkedList(CLinkedList* pList, int nElementSize)
     {
         pList->Initialize(nElementSize);
     }
@@ -86,32 +86,32 @@ internal static partial class Module1
     /// <summary>
     /// Sets the list's export functions, which the managed list does not need.
     /// </summary>
-    internal static unsafe void azg(CLinkedList* pList)
+    internal static unsafe void SetLinkedListExportFunctions(CLinkedList* pList)
     {
     }
 
-    internal static unsafe int azf(CLinkedList* pList)
+    internal static unsafe int GetLinkedListCount(CLinkedList* pList)
     {
         return pList->Count();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool azh(CLinkedList* pList, int nIndex, void* pElement)
+    internal static unsafe bool GetLinkedListItem(CLinkedList* pList, int nIndex, void* pElement)
     {
         return pList->GetAt(nIndex, pElement);
     }
 
-    internal static unsafe void azi(CLinkedList* pList, int nIndex, void* pElement)
+    internal static unsafe void SetLinkedListItem(CLinkedList* pList, int nIndex, void* pElement)
     {
         pList->SetAt(nIndex, pElement);
     }
 
-    internal static unsafe void azj(CLinkedList* pList, int nIndex)
+    internal static unsafe void RemoveLinkedListItem(CLinkedList* pList, int nIndex)
     {
         pList->RemoveAt(nIndex);
     }
 
-    internal static unsafe void azk(CLinkedList* pList, int nIndex1, int nIndex2)
+    internal static unsafe void SwapLinkedListItems(CLinkedList* pList, int nIndex1, int nIndex2)
     {
         pList->Swap(nIndex1, nIndex2);
     }
@@ -120,7 +120,7 @@ internal static partial class Module1
 
     #region Configuration records
 
-    internal static unsafe void bim(CConfigServerSystem* pSource, CConfigServerSystem* pDestination, [MarshalAs(UnmanagedType.U1)] bool bKeepAppendices)
+    internal static unsafe void CopyServerConfiguration(CConfigServerSystem* pSource, CConfigServerSystem* pDestination, [MarshalAs(UnmanagedType.U1)] bool bKeepAppendices)
     {
         pSource->Object().CopyTo(pDestination->Object());
     }
@@ -128,17 +128,17 @@ internal static partial class Module1
     /// <summary>
     /// Reads the e-mail, push and FTP notification settings of a configuration (SystemRecords).
     /// </summary>
-    internal static unsafe void bem(CConfigServerSystem* pConfig, stCfgFileEmailSettings* pSettings)
+    internal static unsafe void ReadEmailSettings(CConfigServerSystem* pConfig, stCfgFileEmailSettings* pSettings)
     {
         pConfig->Object().Email(pSettings, false);
     }
 
-    internal static unsafe void beo(CConfigServerSystem* pConfig, stCfgFilePushSettings* pSettings)
+    internal static unsafe void ReadPushSettings(CConfigServerSystem* pConfig, stCfgFilePushSettings* pSettings)
     {
         pConfig->Object().Push(pSettings, false);
     }
 
-    internal static unsafe void beq(CConfigServerSystem* pConfig, stCfgFileFtpSettings* pSettings)
+    internal static unsafe void ReadFtpSettings(CConfigServerSystem* pConfig, stCfgFileFtpSettings* pSettings)
     {
         pConfig->Object().Ftp(pSettings, false);
     }
@@ -146,17 +146,17 @@ internal static partial class Module1
     /// <summary>
     /// Clears a camera's presets, adds one and resets its profiles (CameraPlanRecords).
     /// </summary>
-    internal static unsafe void bfs(CConfigServerSystem* pConfig, int nCamNo)
+    internal static unsafe void ClearCameraPresets(CConfigServerSystem* pConfig, int nCamNo)
     {
         pConfig->Object().Plan(nCamNo).m_oPresets.Clear();
     }
 
-    internal static unsafe void bft(CConfigServerSystem* pConfig, int nCamNo, stCfgFilePreset* pPreset)
+    internal static unsafe void AddCameraPreset(CConfigServerSystem* pConfig, int nCamNo, stCfgFilePreset* pPreset)
     {
         pConfig->Object().Plan(nCamNo).m_oPresets.Add(CStandInPreset.FromRecord(pPreset));
     }
 
-    internal static unsafe void bhe(CConfigServerSystem* pConfig, int nCamNo)
+    internal static unsafe void ResetCameraProfiles(CConfigServerSystem* pConfig, int nCamNo)
     {
         pConfig->Object().Plan(nCamNo).ResetProfiles();
     }
@@ -165,13 +165,13 @@ internal static partial class Module1
 
     #region System connection
 
-    internal static unsafe void blw(CVstSystemConnectionWrapper* pConnection, ENetworkType eNetworkType, sbyte* pAddress, int nPort, sbyte* pUsername, sbyte* pPassword,
+    internal static unsafe void SetSystemConnectionInfo(CVstSystemConnectionWrapper* pConnection, ENetworkType eNetworkType, sbyte* pAddress, int nPort, sbyte* pUsername, sbyte* pPassword,
         [MarshalAs(UnmanagedType.U1)] bool b1, [MarshalAs(UnmanagedType.U1)] bool b2, [MarshalAs(UnmanagedType.U1)] bool b3)
     {
         pConnection->SetServer(pAddress, nPort, pUsername, pPassword);
     }
 
-    internal static unsafe ECamType bmb(CVstSystemConnectionWrapper* pConnection, int nCamNo)
+    internal static unsafe ECamType GetSystemCameraType(CVstSystemConnectionWrapper* pConnection, int nCamNo)
     {
         return pConnection->Object().CameraType(nCamNo);
     }
@@ -206,7 +206,7 @@ internal static partial class Module1
     /// <summary>
     /// Record resolutions a camera supports (CameraPlanRecords).
     /// </summary>
-    internal static unsafe EErr bmq(CVstSystemConnectionWrapper* pConnection, int nCamNo, stSupportedRecordRes* pResolutions)
+    internal static unsafe EErr GetSupportedRecordResolutions(CVstSystemConnectionWrapper* pConnection, int nCamNo, stSupportedRecordRes* pResolutions)
     {
         return CStandInCameraPlan.SupportedRecordRes(nCamNo, pResolutions);
     }
@@ -214,7 +214,7 @@ internal static partial class Module1
     /// <summary>
     /// The recorder's ports as its configuration holds them (SystemRecords).
     /// </summary>
-    internal static unsafe void bnh(CVstSystemConnectionWrapper* pConnection, stNetworkSettings* pNetworkSettings)
+    internal static unsafe void GetNetworkSettings(CVstSystemConnectionWrapper* pConnection, stNetworkSettings* pNetworkSettings)
     {
         if (pNetworkSettings != null)
         {
@@ -231,22 +231,22 @@ internal static partial class Module1
 
     #region Live viewer
 
-    internal static unsafe void bkt(CVstLiveViewer* pViewer, ENetworkType eNetworkType, sbyte* pAddress, int nPort, int nCamNo, sbyte* pUsername, sbyte* pPassword, ERtspTunneling eRtspTunneling)
+    internal static unsafe void ConnectLiveViewer(CVstLiveViewer* pViewer, ENetworkType eNetworkType, sbyte* pAddress, int nPort, int nCamNo, sbyte* pUsername, sbyte* pPassword, ERtspTunneling eRtspTunneling)
     {
         pViewer->Connect(pAddress, nPort, nCamNo, pUsername, pPassword);
     }
 
-    internal static unsafe void bkw(CVstLiveViewer* pViewer)
+    internal static unsafe void StartLiveViewer(CVstLiveViewer* pViewer)
     {
         pViewer->Object().Start();
     }
 
-    internal static unsafe void bky(CVstLiveViewer* pViewer)
+    internal static unsafe void StopLiveViewer(CVstLiveViewer* pViewer)
     {
         pViewer->Object().Stop();
     }
 
-    internal static unsafe void bkv(CVstLiveViewer* pViewer, [MarshalAs(UnmanagedType.U1)] bool bWizardMode)
+    internal static unsafe void SetLiveViewerWizardMode(CVstLiveViewer* pViewer, [MarshalAs(UnmanagedType.U1)] bool bWizardMode)
     {
         pViewer->Object().m_bWizardMode = bWizardMode;
     }
@@ -256,12 +256,12 @@ internal static partial class Module1
     /// unidirectional PTZ mode.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool blb(CVstLiveViewer* pViewer)
+    internal static unsafe bool IsUnidirectionalPtzMode(CVstLiveViewer* pViewer)
     {
         return false;
     }
 
-    internal static unsafe void blg(CVstLiveViewer* pViewer, int nPan, int nTilt, int nZoom)
+    internal static unsafe void SendJoystickPtz(CVstLiveViewer* pViewer, int nPan, int nTilt, int nZoom)
     {
         pViewer->Object().Joystick(nPan, nTilt, nZoom);
     }
@@ -269,32 +269,32 @@ internal static partial class Module1
     /// <summary>
     /// Joystick event 0: the stick is back at rest.
     /// </summary>
-    internal static unsafe void blh(CVstLiveViewer* pViewer)
+    internal static unsafe void StopJoystickPtz(CVstLiveViewer* pViewer)
     {
         pViewer->Object().PtzStop();
     }
 
-    internal static unsafe void bli(CVstLiveViewer* pViewer, byte nDirection)
+    internal static unsafe void StartContinuousPtz(CVstLiveViewer* pViewer, byte nDirection)
     {
         pViewer->Object().PtzStart(nDirection);
     }
 
-    internal static unsafe void blj(CVstLiveViewer* pViewer)
+    internal static unsafe void StopContinuousPtz(CVstLiveViewer* pViewer)
     {
         pViewer->Object().PtzStop();
     }
 
-    internal static unsafe void blk(CVstLiveViewer* pViewer, int nPreset)
+    internal static unsafe void CallPtzPreset(CVstLiveViewer* pViewer, int nPreset)
     {
         pViewer->Object().CallPreset(nPreset);
     }
 
-    internal static unsafe void bll(CVstLiveViewer* pViewer, float fPan, float fTilt, float fZoom, [MarshalAs(UnmanagedType.U1)] bool bPan, [MarshalAs(UnmanagedType.U1)] bool bTilt, [MarshalAs(UnmanagedType.U1)] bool bZoom)
+    internal static unsafe void SetPtzAbsolutePosition(CVstLiveViewer* pViewer, float fPan, float fTilt, float fZoom, [MarshalAs(UnmanagedType.U1)] bool bPan, [MarshalAs(UnmanagedType.U1)] bool bTilt, [MarshalAs(UnmanagedType.U1)] bool bZoom)
     {
         pViewer->Object().PtzAbsolute(fPan, fTilt, fZoom, bPan, bTilt, bZoom);
     }
 
-    internal static unsafe void blm(CVstLiveViewer* pViewer, int nCmd, int x1, int y1, int x2, int y2, int nWidth, int nHeight)
+    internal static unsafe void SendMousePtzCommand(CVstLiveViewer* pViewer, int nCmd, int x1, int y1, int x2, int y2, int nWidth, int nHeight)
     {
         pViewer->Object().MouseCommand(nCmd, x1, y1, x2, y2, nWidth, nHeight);
     }
@@ -303,12 +303,12 @@ internal static partial class Module1
 
     #region Display windows and joystick
 
-    internal static unsafe void bkn(CVstJoystickWrapper* pJoystick, HWND__* hWnd)
+    internal static unsafe void SetJoystickWindow(CVstJoystickWrapper* pJoystick, HWND__* hWnd)
     {
         pJoystick->m_hWnd = (IntPtr)hWnd;
     }
 
-    internal static unsafe void buu(CDisplayWindowList* pList, HWND__* hWnd, [MarshalAs(UnmanagedType.U1)] bool bKeepRatio, [MarshalAs(UnmanagedType.U1)] bool bEnableTextOverlay)
+    internal static unsafe void AddDisplayWindow(CDisplayWindowList* pList, HWND__* hWnd, [MarshalAs(UnmanagedType.U1)] bool bKeepRatio, [MarshalAs(UnmanagedType.U1)] bool bEnableTextOverlay)
     {
         CStandInLiveViewer o = pList->Viewer();
         if (!o.m_oWindows.Contains((IntPtr)hWnd))
@@ -318,17 +318,17 @@ internal static partial class Module1
         o.Render();
     }
 
-    internal static unsafe void buv(CDisplayWindowList* pList, HWND__* hWnd)
+    internal static unsafe void RemoveDisplayWindow(CDisplayWindowList* pList, HWND__* hWnd)
     {
         pList->Viewer().m_oWindows.Remove((IntPtr)hWnd);
     }
 
-    internal static unsafe void buw(CDisplayWindowList* pList)
+    internal static unsafe void RemoveAllDisplayWindows(CDisplayWindowList* pList)
     {
         pList->Viewer().m_oWindows.Clear();
     }
 
-    internal static unsafe void bvb(CDisplayWindowList* pList)
+    internal static unsafe void PaintAllDisplayWindowsBlack(CDisplayWindowList* pList)
     {
         pList->Viewer().PaintBlack();
     }
@@ -347,34 +347,34 @@ internal static partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bvl(CUserPermissionManager* pManager, int nCamNo)
+    internal static unsafe bool IsCameraAllowedForSchedule(CUserPermissionManager* pManager, int nCamNo)
     {
         return pManager->Connection().CameraAllowed("Schedule", nCamNo);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bvm(CUserPermissionManager* pManager, int nCamNo)
+    internal static unsafe bool IsCameraAllowedForPreset(CUserPermissionManager* pManager, int nCamNo)
     {
         return pManager->Connection().CameraAllowed("Preset", nCamNo);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bvp(CUserPermissionManager* pManager, int nCamNo)
+    internal static unsafe bool IsCameraAllowedForProfile(CUserPermissionManager* pManager, int nCamNo)
     {
         return pManager->Connection().CameraAllowed("Profile", nCamNo);
     }
 
-    internal static unsafe int bvx(CUserPermissionManager* pManager, int nPreferredCamNo)
+    internal static unsafe int GetScheduleCamera(CUserPermissionManager* pManager, int nPreferredCamNo)
     {
         return pManager->Connection().FirstAllowedCamera("Schedule", nPreferredCamNo);
     }
 
-    internal static unsafe int bvv(CUserPermissionManager* pManager, int nPreferredCamNo)
+    internal static unsafe int GetPresetCamera(CUserPermissionManager* pManager, int nPreferredCamNo)
     {
         return pManager->Connection().FirstAllowedCamera("Preset", nPreferredCamNo);
     }
 
-    internal static unsafe int bwa(CUserPermissionManager* pManager, int nPreferredCamNo)
+    internal static unsafe int GetProfileCamera(CUserPermissionManager* pManager, int nPreferredCamNo)
     {
         return pManager->Connection().FirstAllowedCamera("Profile", nPreferredCamNo);
     }

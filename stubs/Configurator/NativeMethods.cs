@@ -36,77 +36,77 @@ internal static class NativeMethods
 
     internal static unsafe void LiveViewerConnect(CVstLiveViewer* pViewer, ENetworkType eNetworkType, sbyte* pAddress, int nPort, int nCamNo, sbyte* pUsername, sbyte* pPassword, ERtspTunneling eRtspTunneling)
     {
-        Module1.bkt(pViewer, eNetworkType, pAddress, nPort, nCamNo, pUsername, pPassword, eRtspTunneling);
+        Module1.ConnectLiveViewer(pViewer, eNetworkType, pAddress, nPort, nCamNo, pUsername, pPassword, eRtspTunneling);
     }
 
     internal static unsafe void DorrezoLiveViewer_Attach(CVstLiveViewer* pViewer, ENetworkType eNetworkType, sbyte* pAddress, int nPort, int nCamNo, sbyte* pUsername, sbyte* pPassword, ERtspTunneling eRtspTunneling)
     {
-        Module1.bkt(pViewer, eNetworkType, pAddress, nPort, nCamNo, pUsername, pPassword, eRtspTunneling);
+        Module1.ConnectLiveViewer(pViewer, eNetworkType, pAddress, nPort, nCamNo, pUsername, pPassword, eRtspTunneling);
     }
 
     internal static unsafe void showAccessPtz(CVstLiveViewer* pViewer, ENetworkType eNetworkType, sbyte* pAddress, int nPort, int nCamNo, sbyte* pUsername, sbyte* pPassword, ERtspTunneling eRtspTunneling)
     {
-        Module1.bkt(pViewer, eNetworkType, pAddress, nPort, nCamNo, pUsername, pPassword, eRtspTunneling);
+        Module1.ConnectLiveViewer(pViewer, eNetworkType, pAddress, nPort, nCamNo, pUsername, pPassword, eRtspTunneling);
     }
 
     internal static unsafe void LiveViewerStart(CVstLiveViewer* pViewer)
     {
-        Module1.bkw(pViewer);
+        Module1.StartLiveViewer(pViewer);
     }
 
     internal static unsafe void DorrezoLiveViewer_Initialize(CVstLiveViewer* pViewer)
     {
-        Module1.bkw(pViewer);
+        Module1.StartLiveViewer(pViewer);
     }
 
     internal static unsafe void enterPtzCamera(CVstLiveViewer* pViewer)
     {
-        Module1.bkw(pViewer);
+        Module1.StartLiveViewer(pViewer);
     }
 
     internal static unsafe void LiveViewerDisconnect(CVstLiveViewer* pViewer)
     {
-        Module1.bky(pViewer);
+        Module1.StopLiveViewer(pViewer);
     }
 
     internal static unsafe void LiveViewerDeleteCamera(CVstLiveViewer* pViewer)
     {
-        Module1.bky(pViewer);
+        Module1.StopLiveViewer(pViewer);
     }
 
     internal static unsafe void DorrezoLiveViewer_Detach(CVstLiveViewer* pViewer)
     {
-        Module1.bky(pViewer);
+        Module1.StopLiveViewer(pViewer);
     }
 
     internal static unsafe void LiveViewerPtzStart(CVstLiveViewer* pViewer, byte nDirection)
     {
-        Module1.bli(pViewer, nDirection);
+        Module1.StartContinuousPtz(pViewer, nDirection);
     }
 
     internal static unsafe void ptzControl(CVstLiveViewer* pViewer, byte nDirection)
     {
-        Module1.bli(pViewer, nDirection);
+        Module1.StartContinuousPtz(pViewer, nDirection);
     }
 
     internal static unsafe void LiveViewerPtzStop(CVstLiveViewer* pViewer)
     {
-        Module1.blj(pViewer);
+        Module1.StopContinuousPtz(pViewer);
     }
 
     internal static unsafe void ptzStop(CVstLiveViewer* pViewer)
     {
-        Module1.blj(pViewer);
+        Module1.StopContinuousPtz(pViewer);
     }
 
     internal static unsafe void LiveViewerPtzAbsolute(CVstLiveViewer* pViewer, float fPan, float fTilt, float fZoom, [MarshalAs(UnmanagedType.U1)] bool bPan, [MarshalAs(UnmanagedType.U1)] bool bTilt, [MarshalAs(UnmanagedType.U1)] bool bZoom)
     {
-        Module1.bll(pViewer, fPan, fTilt, fZoom, bPan, bTilt, bZoom);
+        Module1.SetPtzAbsolutePosition(pViewer, fPan, fTilt, fZoom, bPan, bTilt, bZoom);
     }
 
     internal static unsafe void ptzGotoAbsoluteSimple(CVstLiveViewer* pViewer, float fPan, float fTilt, float fZoom, [MarshalAs(UnmanagedType.U1)] bool bPan, [MarshalAs(UnmanagedType.U1)] bool bTilt, [MarshalAs(UnmanagedType.U1)] bool bZoom)
     {
-        Module1.bll(pViewer, fPan, fTilt, fZoom, bPan, bTilt, bZoom);
+        Module1.SetPtzAbsolutePosition(pViewer, fPan, fTilt, fZoom, bPan, bTilt, bZoom);
     }
 
     /// <summary>
@@ -146,12 +146,12 @@ internal static class NativeMethods
 
     internal static unsafe ECamType SystemConnectionGetCameraType(CVstSystemConnectionWrapper* pConnection, int nCamNo)
     {
-        return Module1.bmb(pConnection, nCamNo);
+        return Module1.GetSystemCameraType(pConnection, nCamNo);
     }
 
     internal static unsafe ECamType CDorrezoSystemConnectionWrapper_GetOemType(CVstSystemConnectionWrapper* pConnection, int nCamNo)
     {
-        return Module1.bmb(pConnection, nCamNo);
+        return Module1.GetSystemCameraType(pConnection, nCamNo);
     }
 
     /// <summary>
@@ -211,44 +211,44 @@ internal static class NativeMethods
 
     internal static unsafe CLinkedList* CLinkedList_CTor(CLinkedList* pList)
     {
-        return Module1.aza(pList);
+        return Module1.ConstructLinkedList(pList);
     }
 
     internal static unsafe void CLinkedList_Initialize(CLinkedList* pList, int nElementSize)
     {
-        Module1.azd(pList, nElementSize);
+        Module1.InitializeLinkedList(pList, nElementSize);
     }
 
     internal static unsafe void LinkedListSetElementSize(CLinkedList* pList, int nElementSize)
     {
-        Module1.azd(pList, nElementSize);
+        Module1.InitializeLinkedList(pList, nElementSize);
     }
 
     internal static unsafe void CLinkedList_SetExportFunctions(CLinkedList* pList)
     {
-        Module1.azg(pList);
+        Module1.SetLinkedListExportFunctions(pList);
     }
 
     internal static unsafe int CLinkedList_GetSize(CLinkedList* pList)
     {
-        return Module1.azf(pList);
+        return Module1.GetLinkedListCount(pList);
     }
 
     internal static unsafe int LinkedListGetCount(CLinkedList* pList)
     {
-        return Module1.azf(pList);
+        return Module1.GetLinkedListCount(pList);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool CLinkedList_GetElementValueAt(CLinkedList* pList, int nIndex, void* pElement)
     {
-        return Module1.azh(pList, nIndex, pElement);
+        return Module1.GetLinkedListItem(pList, nIndex, pElement);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool LinkedListGetAt(CLinkedList* pList, int nIndex, void* pElement)
     {
-        return Module1.azh(pList, nIndex, pElement);
+        return Module1.GetLinkedListItem(pList, nIndex, pElement);
     }
 
     internal static unsafe void LinkedListAdd(CLinkedList* pList, void* pElement)
@@ -258,22 +258,22 @@ internal static class NativeMethods
 
     internal static unsafe void CLinkedList_EraseXthElement(CLinkedList* pList, int nIndex)
     {
-        Module1.azj(pList, nIndex);
+        Module1.RemoveLinkedListItem(pList, nIndex);
     }
 
     internal static unsafe void LinkedListRemoveAt(CLinkedList* pList, int nIndex)
     {
-        Module1.azj(pList, nIndex);
+        Module1.RemoveLinkedListItem(pList, nIndex);
     }
 
     internal static unsafe void CLinkedList_SwitchTwoElements(CLinkedList* pList, int nIndex1, int nIndex2)
     {
-        Module1.azk(pList, nIndex1, nIndex2);
+        Module1.SwapLinkedListItems(pList, nIndex1, nIndex2);
     }
 
     internal static unsafe void LinkedListSwap(CLinkedList* pList, int nIndex1, int nIndex2)
     {
-        Module1.azk(pList, nIndex1, nIndex2);
+        Module1.SwapLinkedListItems(pList, nIndex1, nIndex2);
     }
 
     internal static unsafe void LinkedListRemoveAll(CLinkedList* pList)

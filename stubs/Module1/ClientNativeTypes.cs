@@ -38,12 +38,12 @@ public struct stObjectElementV001 { }
 public struct CVersionHelper { }
 
 /// <summary>
-/// Native version parser (ghb). ClientInterface's managed CVstVersion is internal to that
+/// Native version parser (IsVstVersionDigit). ClientInterface's managed CVstVersion is internal to that
 /// assembly, so this name does not clash with it.
 /// </summary>
 public struct CVstVersion { }
 
-/// <summary>Holds the named mutex handle, or -1 (fwv, fww).</summary>
+/// <summary>Holds the named mutex handle, or -1 (InitSingleInstanceMutex, CloseSingleInstanceMutex).</summary>
 public unsafe struct CHaltMultiInstanceApp
 {
     internal void* m_hMutex;
@@ -59,7 +59,7 @@ public unsafe struct VString
     internal sbyte* m_pStr;
 }
 
-/// <summary>Preview grid, 1456 bytes (hcs deletes it with that size).</summary>
+/// <summary>Preview grid, 1456 bytes (DeletePlaybackPreviewGrid deletes it with that size).</summary>
 [StructLayout(LayoutKind.Sequential, Size = 1456)]
 public struct CPlaybackPreviewGrid { }
 
@@ -67,7 +67,7 @@ public struct CPlaybackSyncHelper { }
 
 public struct CCameraInstance { }
 
-/// <summary>OpenGL video window, 464 bytes (gwl deletes it with that size).</summary>
+/// <summary>OpenGL video window, 464 bytes (DeleteOpenGLMultiWindow deletes it with that size).</summary>
 [StructLayout(LayoutKind.Sequential, Size = 464)]
 public struct COpenGLMultiWindow { }
 

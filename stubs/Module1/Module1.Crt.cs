@@ -47,14 +47,14 @@ internal partial class Module1
         delete(pBlock, 0uL);
     }
 
-    /// <summary>malloc used by CLogFileDownloader and the image buffer wrappers; freed by iqh.</summary>
-    internal static unsafe void* iqg(ulong nSize)
+    /// <summary>malloc used by CLogFileDownloader and the image buffer wrappers; freed by FreeHeapBlock.</summary>
+    internal static unsafe void* AllocHeapBlock(ulong nSize)
     {
         return @new(nSize);
     }
 
-    /// <summary>free for blocks from iqg; null is ignored.</summary>
-    internal static unsafe void iqh(void* pBlock)
+    /// <summary>free for blocks from AllocHeapBlock; null is ignored.</summary>
+    internal static unsafe void FreeHeapBlock(void* pBlock)
     {
         delete(pBlock, 0uL);
     }

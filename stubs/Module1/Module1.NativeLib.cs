@@ -371,9 +371,9 @@ internal partial class Module1
         ulong nLen = 0;
         while (psz[nLen] != 0)
             nLen++;
-        sbyte* pCopy = (sbyte*)iqg(nLen + 1);
+        sbyte* pCopy = (sbyte*)AllocHeapBlock(nLen + 1);
         memmove(pCopy, psz, nLen + 1);
-        iqh(self->m_pStr);
+        FreeHeapBlock(self->m_pStr);
         self->m_pStr = pCopy;
     }
 

@@ -12,11 +12,11 @@ using System.Runtime.InteropServices;
 /// </summary>
 internal static class a
 {
-    /// <summary>256 bytes (fvp, ghy).</summary>
+    /// <summary>256 bytes (AppendAnsiString256, CopyAnsiString256).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 256)]
     internal struct fq { }
 
-    /// <summary>520 bytes (gef, geg).</summary>
+    /// <summary>520 bytes (CopyAnsiString520, AppendAnsiString520).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 520)]
     internal struct fr { }
 
@@ -24,23 +24,23 @@ internal static class a
     [StructLayout(LayoutKind.Sequential, Size = 512)]
     internal struct hd { }
 
-    /// <summary>32 bytes (geh).</summary>
+    /// <summary>32 bytes (CopyAnsiString32).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 32)]
     internal struct lf { }
 
-    /// <summary>5 bytes (gei).</summary>
+    /// <summary>5 bytes (CopyAnsiString5).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 5)]
     internal struct ll { }
 
-    /// <summary>260 bytes, MAX_PATH (gna, gtl).</summary>
+    /// <summary>260 bytes, MAX_PATH (CopyAnsiPath, AppendAnsiPath).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 260)]
     internal struct mh { }
 
-    /// <summary>520 wide characters (gkz, gla, glb).</summary>
+    /// <summary>520 wide characters (CopyWideString520, AppendWideString520, CopyWideStringCount520).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 1040)]
     internal struct oe { }
 
-    /// <summary>260 wide characters, MAX_PATH (gtm, gtn).</summary>
+    /// <summary>260 wide characters, MAX_PATH (CopyWidePath, AppendWidePath).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 520)]
     internal struct qb { }
 }

@@ -139,14 +139,14 @@ namespace std
     internal struct ih { }
     internal struct iq { }
 
-    /// <summary>List of void*: head node, size (fyc deletes 0x10).</summary>
+    /// <summary>List of void*: head node, size (DeleteVoidList deletes 0x10).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct ir { }
 
     internal struct iy { }
     internal struct jj { }
 
-    /// <summary>Node of that list: next, prev, value (fzo deletes 0x18).</summary>
+    /// <summary>Node of that list: next, prev, value (FreeNodeVoidList deletes 0x18).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 24)]
     internal struct jn { }
 

@@ -85,7 +85,7 @@ public struct _variant_t
 internal partial class Module1
 {
     /// <summary>
-    /// The native mutex object that frr takes but never reads. It is nested in Module1 so that it
+    /// The native mutex object that TryEnterCriticalSectionWithTimeout takes but never reads. It is nested in Module1 so that it
     /// does not hide System.Threading.Mutex from the forms.
     /// </summary>
     internal struct Mutex { }

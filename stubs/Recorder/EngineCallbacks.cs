@@ -3,8 +3,8 @@
  * the client's forms (CNotifyCallback for MainForm's notifications, CVideoCallback for
  * PlaybackForm's frames, CJoystickCallback for MainForm's joystick events), the connector process
  * link (TilConnectorProcess), the event logger and the user permission manager. A holder's first
- * field points at an 8-byte block with a GCHandle to the form (Module1.gtw/gtu/gtt); Module1.hbg
- * and hif are the notify and video trampolines, CJoystickCallback.Trampoline the joystick one.
+ * field points at an 8-byte block with a GCHandle to the form (Module1.AllocMainFormHandle/SetMainFormHandleTarget/GetMainFormHandleTarget); Module1.NotifyCallbackTrampoline
+ * and VideoCallbackTrampoline are the notify and video trampolines, CJoystickCallback.Trampoline the joystick one.
  * There is no joystick device here: CStandInJoystick.Send is the plain call that stands for it.
  * The connector process asks for a camera by writing its number (1 for the first camera of the
  * display order) in connector.txt in the state folder.
@@ -27,7 +27,7 @@ public unsafe struct CVideoCallback
 }
 
 /// <summary>
-/// 88 bytes (Module1.gue deletes it with that size): the holder, then the joystick link.
+/// 88 bytes (Module1.DeleteJoystickCallback deletes it with that size): the holder, then the joystick link.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 88)]
 public unsafe struct CJoystickCallback
@@ -36,12 +36,12 @@ public unsafe struct CJoystickCallback
 
     /// <summary>
     /// Builds the holder in memory the caller allocated (Module1.@new(88), freed through
-    /// Module1.gue) and links it to the joystick; Module1.gtu then sets its form.
+    /// Module1.DeleteJoystickCallback) and links it to the joystick; Module1.SetMainFormHandleTarget then sets its form.
     /// </summary>
     internal static CJoystickCallback* Construct(CJoystickCallback* self)
     {
         void* pHolder = Module1.@new(8uL);
-        Module1.gtw((ql*)pHolder);
+        Module1.AllocMainFormHandle((ql*)pHolder);
         self->m_pHolder = pHolder;
         CStandInJoystick.Link(self);
         return self;
@@ -55,7 +55,7 @@ public unsafe struct CJoystickCallback
         CStandInJoystick.Unlink(self);
         if (self->m_pHolder != null)
         {
-            Module1.gtv((ql*)self->m_pHolder);
+            Module1.FreeMainFormHandle((ql*)self->m_pHolder);
             Module1.delete(self->m_pHolder, 8uL);
             self->m_pHolder = null;
         }
@@ -67,7 +67,7 @@ public unsafe struct CJoystickCallback
     /// </summary>
     internal static void Trampoline(void* pContext, int nEvent, int nParam1, int nParam2, int nParam3)
     {
-        Module1.gtt(*(ql**)pContext).OnJoystickCallback(nEvent, nParam1, nParam2, nParam3);
+        Module1.GetMainFormHandleTarget(*(ql**)pContext).OnJoystickCallback(nEvent, nParam1, nParam2, nParam3);
     }
 }
 
@@ -110,7 +110,7 @@ public static class CStandInJoystick
 }
 
 /// <summary>
-/// 112 bytes (Module1.gub deletes it with that size).
+/// 112 bytes (Module1.DeleteTilConnectorProcess deletes it with that size).
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 112)]
 public struct TilConnectorProcess
@@ -151,7 +151,7 @@ public struct TilConnectorProcess
 }
 
 /// <summary>
-/// 24 bytes (Module1.guf deletes it with that size).
+/// 24 bytes (Module1.DeleteDorrezoEventLogger2 deletes it with that size).
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 public struct CDorrezoEventLogger2

@@ -1,8 +1,8 @@
 /*
  * Stand-in for the engine functions that Module1 and the forms of ElsaLix call by their
  * obfuscated names: the destructors of the engine objects (gwk, hhb, gtp, hil), the user rights
- * (hzl ... hzy per camera or right number, iab ... iae single rights), the time value (ggc ...
- * ggk), and the playback viewer, preview, screenshot tools and video display (gup ... ihg, see
+ * (hzl ... hzy per camera or right number, iab ... iae single rights), the time value (CopyTime ...
+ * GetTimeMillisecond), and the playback viewer, preview, screenshot tools and video display (gup ... ihg, see
  * PlaybackEngine.cs).
  * Rights (recorder.ini, [Users] RightsN): General, Schedule, Alarm, Bridge and Output are single
  * rights; System, Tour, Zone, Preset, Recording, Profile, Dialog12, Dialog13, Ptz and Playback
@@ -40,7 +40,7 @@ internal partial class Module1
     #region Rights
 
     /// <summary>
-    /// Single rights in the order of their right numbers (hzv).
+    /// Single rights in the order of their right numbers (HasGeneralRight).
     /// </summary>
     private static readonly string[] m_sGeneralRights = { "General", "Schedule", "Alarm", "Bridge", "Output" };
 
@@ -90,7 +90,7 @@ internal partial class Module1
     /// PTZ control of a camera (FindOtherCameraA).
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hzs(CUserPermissionManager* b, int nCamIdx)
+    internal static unsafe bool IsCameraAllowedForPtz(CUserPermissionManager* b, int nCamIdx)
     {
         return b->CameraRight("Ptz", nCamIdx);
     }
@@ -99,13 +99,13 @@ internal partial class Module1
     /// Playback of a camera (FindOtherCameraB).
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hzu(CUserPermissionManager* b, int nCamIdx)
+    internal static unsafe bool IsCameraAllowedForPlayback(CUserPermissionManager* b, int nCamIdx)
     {
         return b->CameraRight("Playback", nCamIdx);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hzv(CUserPermissionManager* b, int nRight)
+    internal static unsafe bool HasGeneralRight(CUserPermissionManager* b, int nRight)
     {
         return nRight >= 0 && nRight < m_sGeneralRights.Length && b->Right(m_sGeneralRights[nRight]);
     }
@@ -152,7 +152,7 @@ internal partial class Module1
     /// <summary>
     /// Copies src into dst.
     /// </summary>
-    internal static unsafe void ggc(CDorrezoTime* dst, CDorrezoTime* src)
+    internal static unsafe void CopyTime(CDorrezoTime* dst, CDorrezoTime* src)
     {
         dst->m_nTicks = src->m_nTicks;
     }
@@ -160,7 +160,7 @@ internal partial class Module1
     /// <summary>
     /// Moves the time back to the start of its day.
     /// </summary>
-    internal static unsafe void gfg(CDorrezoTime* t)
+    internal static unsafe void SetTimeToStartOfDay(CDorrezoTime* t)
     {
         t->m_nTicks = ToDateTime(t).Date.Ticks;
     }
@@ -168,7 +168,7 @@ internal partial class Module1
     /// <summary>
     /// Adds nMilliseconds (negative goes back).
     /// </summary>
-    internal static unsafe void gfk(CDorrezoTime* t, int nMilliseconds)
+    internal static unsafe void AddTimeMilliseconds(CDorrezoTime* t, int nMilliseconds)
     {
         t->m_nTicks += nMilliseconds * TimeSpan.TicksPerMillisecond;
     }
@@ -176,7 +176,7 @@ internal partial class Module1
     /// <summary>
     /// a - b in milliseconds.
     /// </summary>
-    internal static unsafe long gfq(CDorrezoTime* a, CDorrezoTime* b)
+    internal static unsafe long GetTimeDifferenceMs(CDorrezoTime* a, CDorrezoTime* b)
     {
         return (a->m_nTicks - b->m_nTicks) / TimeSpan.TicksPerMillisecond;
     }
@@ -185,42 +185,42 @@ internal partial class Module1
     /// a is at or after b.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gga(CDorrezoTime* a, CDorrezoTime* b)
+    internal static unsafe bool IsTimeAtOrAfter(CDorrezoTime* a, CDorrezoTime* b)
     {
         return a->m_nTicks >= b->m_nTicks;
     }
 
-    internal static unsafe int ggd(CDorrezoTime* t)
+    internal static unsafe int GetTimeYear(CDorrezoTime* t)
     {
         return ToDateTime(t).Year;
     }
 
-    internal static unsafe int gge(CDorrezoTime* t)
+    internal static unsafe int GetTimeMonth(CDorrezoTime* t)
     {
         return ToDateTime(t).Month;
     }
 
-    internal static unsafe int ggf(CDorrezoTime* t)
+    internal static unsafe int GetTimeDay(CDorrezoTime* t)
     {
         return ToDateTime(t).Day;
     }
 
-    internal static unsafe int ggh(CDorrezoTime* t)
+    internal static unsafe int GetTimeHour(CDorrezoTime* t)
     {
         return ToDateTime(t).Hour;
     }
 
-    internal static unsafe int ggi(CDorrezoTime* t)
+    internal static unsafe int GetTimeMinute(CDorrezoTime* t)
     {
         return ToDateTime(t).Minute;
     }
 
-    internal static unsafe int ggj(CDorrezoTime* t)
+    internal static unsafe int GetTimeSecond(CDorrezoTime* t)
     {
         return ToDateTime(t).Second;
     }
 
-    internal static unsafe int ggk(CDorrezoTime* t)
+    internal static unsafe int GetTimeMillisecond(CDorrezoTime* t)
     {
         return ToDateTime(t).Millisecond;
     }
@@ -242,7 +242,7 @@ internal partial class Module1
     /// <summary>
     /// Closes the viewer's connections: playback, export and event log download stop.
     /// </summary>
-    internal static unsafe void guv(CMultiPlaybackViewer* self)
+    internal static unsafe void ClosePlaybackConnections(CMultiPlaybackViewer* self)
     {
         self->Viewer().Close();
     }
@@ -251,7 +251,7 @@ internal partial class Module1
     /// Checks the connection of a window position.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool guw(CMultiPlaybackViewer* self, int nPos)
+    internal static unsafe bool IsPlaybackPositionConnected(CMultiPlaybackViewer* self, int nPos)
     {
         return gup(self, nPos);
     }
@@ -259,7 +259,7 @@ internal partial class Module1
     /// <summary>
     /// Play, pause, rewind or fast forward at nSpeed, skip back or forward.
     /// </summary>
-    internal static unsafe void gvh(CMultiPlaybackViewer* self, EPlaybackCmd eCmd, int nSpeed)
+    internal static unsafe void SendPlaybackCommand(CMultiPlaybackViewer* self, EPlaybackCmd eCmd, int nSpeed)
     {
         self->Viewer().Command(eCmd, nSpeed);
     }
@@ -267,7 +267,7 @@ internal partial class Module1
     /// <summary>
     /// Cancels the event log download.
     /// </summary>
-    internal static unsafe void gvt(CMultiPlaybackViewer* self)
+    internal static unsafe void CancelLogDownload(CMultiPlaybackViewer* self)
     {
         CLogFileDownloader oDownloader = self->Viewer().m_oDownloader;
         if (oDownloader != null)
@@ -280,7 +280,7 @@ internal partial class Module1
     /// Whether the event log is still downloading or being shown.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gvu(CMultiPlaybackViewer* self)
+    internal static unsafe bool IsLogDownloading(CMultiPlaybackViewer* self)
     {
         CLogFileDownloader oDownloader = self->Viewer().m_oDownloader;
         return oDownloader != null && oDownloader.bDownloading();
@@ -289,7 +289,7 @@ internal partial class Module1
     /// <summary>
     /// Closes the preview: it draws no more.
     /// </summary>
-    internal static unsafe void hcd(CPlaybackPreview* self)
+    internal static unsafe void ClosePlaybackPreview(CPlaybackPreview* self)
     {
         self->Preview().m_bClosed = true;
     }
@@ -298,7 +298,7 @@ internal partial class Module1
     /// Whether the preview is still loading; the stand-in draws at once, so never.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hch(CPlaybackPreview* self)
+    internal static unsafe bool IsPlaybackPreviewBusy(CPlaybackPreview* self)
     {
         return false;
     }
@@ -307,7 +307,7 @@ internal partial class Module1
     /// Brings the preview cells up to the preview time, then draws the hovered cell for the
     /// scrolling time (an hour cell with bScrollingHours, else a minute cell).
     /// </summary>
-    internal static unsafe void hcl(CPlaybackPreview* self, CDorrezoTime* pPreviewTime, CDorrezoTime* pScrollingTime, [MarshalAs(UnmanagedType.U1)] bool bScrollingHours)
+    internal static unsafe void UpdatePlaybackPreview(CPlaybackPreview* self, CDorrezoTime* pPreviewTime, CDorrezoTime* pScrollingTime, [MarshalAs(UnmanagedType.U1)] bool bScrollingHours)
     {
         self->Preview().Update(pPreviewTime->Value());
         self->Preview().Scroll(pScrollingTime->Value(), bScrollingHours);
@@ -316,7 +316,7 @@ internal partial class Module1
     /// <summary>
     /// Shows the whole picture again.
     /// </summary>
-    internal static unsafe void ifk(CScreenshotToolsWrapper* self)
+    internal static unsafe void ResetScreenshotView(CScreenshotToolsWrapper* self)
     {
         self->Tools().Reset();
     }
@@ -324,7 +324,7 @@ internal partial class Module1
     /// <summary>
     /// Centres the view on a point of the window.
     /// </summary>
-    internal static unsafe void ifp(CScreenshotToolsWrapper* self, int nX, int nY)
+    internal static unsafe void CenterScreenshotOn(CScreenshotToolsWrapper* self, int nX, int nY)
     {
         self->Tools().CenterOn(nX, nY);
     }
@@ -332,7 +332,7 @@ internal partial class Module1
     /// <summary>
     /// Zooms the view to a rectangle of the window.
     /// </summary>
-    internal static unsafe void ifq(CScreenshotToolsWrapper* self, int nX1, int nY1, int nX2, int nY2)
+    internal static unsafe void ZoomScreenshotToRect(CScreenshotToolsWrapper* self, int nX1, int nY1, int nX2, int nY2)
     {
         self->Tools().ZoomTo(nX1, nY1, nX2, nY2);
     }
@@ -340,7 +340,7 @@ internal partial class Module1
     /// <summary>
     /// Zoom in (image move direction 4).
     /// </summary>
-    internal static unsafe void ifs(CScreenshotToolsWrapper* self)
+    internal static unsafe void ZoomScreenshotIn(CScreenshotToolsWrapper* self)
     {
         self->Tools().ZoomIn();
     }
@@ -348,7 +348,7 @@ internal partial class Module1
     /// <summary>
     /// Zoom out (direction 5, and after a right click).
     /// </summary>
-    internal static unsafe void ift(CScreenshotToolsWrapper* self)
+    internal static unsafe void ZoomScreenshotOut(CScreenshotToolsWrapper* self)
     {
         self->Tools().ZoomOut();
     }
@@ -356,7 +356,7 @@ internal partial class Module1
     /// <summary>
     /// Move right (direction 3).
     /// </summary>
-    internal static unsafe void ifu(CScreenshotToolsWrapper* self)
+    internal static unsafe void MoveScreenshotRight(CScreenshotToolsWrapper* self)
     {
         self->Tools().Move(1f, 0f);
     }
@@ -364,7 +364,7 @@ internal partial class Module1
     /// <summary>
     /// Move down (direction 1).
     /// </summary>
-    internal static unsafe void ifv(CScreenshotToolsWrapper* self)
+    internal static unsafe void MoveScreenshotDown(CScreenshotToolsWrapper* self)
     {
         self->Tools().Move(0f, 1f);
     }
@@ -372,7 +372,7 @@ internal partial class Module1
     /// <summary>
     /// Move up (direction 0).
     /// </summary>
-    internal static unsafe void ifw(CScreenshotToolsWrapper* self)
+    internal static unsafe void MoveScreenshotUp(CScreenshotToolsWrapper* self)
     {
         self->Tools().Move(0f, -1f);
     }
@@ -380,7 +380,7 @@ internal partial class Module1
     /// <summary>
     /// Move left (direction 2).
     /// </summary>
-    internal static unsafe void ifx(CScreenshotToolsWrapper* self)
+    internal static unsafe void MoveScreenshotLeft(CScreenshotToolsWrapper* self)
     {
         self->Tools().Move(-1f, 0f);
     }
@@ -388,7 +388,7 @@ internal partial class Module1
     /// <summary>
     /// The window the display paints into.
     /// </summary>
-    internal static unsafe void igi(CVideoDisplaySystem* self, HWND__* hWnd)
+    internal static unsafe void SetVideoDisplayWindow(CVideoDisplaySystem* self, HWND__* hWnd)
     {
         self->Display().m_hWnd = new IntPtr(hWnd);
     }
@@ -418,7 +418,7 @@ internal partial class Module1
     /// <summary>
     /// Paints what the display shows again, into its current window.
     /// </summary>
-    internal static unsafe void igx(CVideoDisplaySystem* self)
+    internal static unsafe void RepaintVideoDisplay(CVideoDisplaySystem* self)
     {
         self->Display().Repaint();
     }

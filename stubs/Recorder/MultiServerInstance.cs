@@ -3,7 +3,7 @@
  * servers and groups of the client configuration and to the command line's server, keeps the
  * live view state (cameras, display order and monitors, selected camera, split mode), forwards
  * PTZ, preset and alarm output commands to the recorder, and reports through the notify callback
- * (Module1.hbg). The only recorder it reaches is the stand-in recorder of this machine
+ * (Module1.NotifyCallbackTrampoline). The only recorder it reaches is the stand-in recorder of this machine
  * (CStandInRecorder): a server entry answers when its address and port are that recorder's. Its
  * renderer paints each camera's frames into the video windows it is given (CStandInRenderer). The
  * struct holds a handle to the managed CStandInEngine doing the work.
@@ -58,7 +58,7 @@ internal class CStandInEngine
     {
         if (m_pNotify != null && *(void**)m_pNotify != null)
         {
-            Module1.hbg(m_pNotify, eType, nSubType);
+            Module1.NotifyCallbackTrampoline(m_pNotify, eType, nSubType);
         }
     }
 
@@ -192,7 +192,7 @@ public unsafe partial struct CMultiServerInstance
 
     /// <summary>
     /// Builds the engine in memory the caller allocated (Module1.@new, freed through
-    /// Module1.guc): it reads the client configuration, reports through pNotify and, once given
+    /// Module1.DeleteMultiServerInstance): it reads the client configuration, reports through pNotify and, once given
     /// its windows, starts painting.
     /// </summary>
     internal static CMultiServerInstance* Construct(CMultiServerInstance* self, CConfigClientSystem* pConfig, CNotifyCallback* pNotify, bool bClientIot)

@@ -8,7 +8,7 @@
  * The viewer reads the stand-in recorder, logged in with stServerInfo's user and password, or
  * recording files (stServerInfo with port 0: a REC file, or the REC files of a folder, one camera
  * each). A timer on the UI thread moves the playback time by the speed and hands the frame of each
- * window position for that time to the video callback (Module1.hif), null where nothing was
+ * window position for that time to the video callback (Module1.VideoCallbackTrampoline), null where nothing was
  * recorded. An export writes one frame a second of its range and reports through the same
  * callback. Skip back and forward move the time by SKIP_SECONDS. The preview draws the frames at
  * half past each hour of the day and at each minute of the hour into the grid cells, and the
@@ -111,7 +111,7 @@ public unsafe struct CMultiPlaybackViewer
     }
 
     /// <summary>
-    /// A closed viewer that reports its frames through pVideoCallback (Module1.hif).
+    /// A closed viewer that reports its frames through pVideoCallback (Module1.VideoCallbackTrampoline).
     /// </summary>
     public static CMultiPlaybackViewer* Create(CVideoCallback* pVideoCallback)
     {
@@ -212,7 +212,7 @@ public unsafe struct CMultiPlaybackViewer
 
     /// <summary>
     /// Downloads and shows the log of pDay's day, or (bDownload false) shows the downloaded one
-    /// again through the dialog's filters. Module1.gvu tells when it is done, gvt cancels it.
+    /// again through the dialog's filters. Module1.IsLogDownloading tells when it is done, CancelLogDownload cancels it.
     /// </summary>
     public void RequestLogFile(CDorrezoTime* pDay, bool bDownload)
     {
@@ -422,7 +422,7 @@ internal class CStandInPlaybackViewer
     }
 
     /// <summary>
-    /// Module1.gvh: play, pause, rewind and fast forward at nSpeed, skip back and forward.
+    /// Module1.SendPlaybackCommand: play, pause, rewind and fast forward at nSpeed, skip back and forward.
     /// </summary>
     public void Command(EPlaybackCmd eCmd, int nSpeed)
     {
@@ -514,7 +514,7 @@ internal class CStandInPlaybackViewer
         {
             if (oFrame == null)
             {
-                Module1.hif(m_pVideoCallback, nPos, null, EExportStatus.EXPORT_NONE, 0L, nUtcSyncTime);
+                Module1.VideoCallbackTrampoline(m_pVideoCallback, nPos, null, EExportStatus.EXPORT_NONE, 0L, nUtcSyncTime);
                 return;
             }
             FrameInfo oInfo = new FrameInfo();
@@ -534,7 +534,7 @@ internal class CStandInPlaybackViewer
             }
             oInfo.pData = (byte*)m_pBuffers[nPos].ToPointer();
             CStandInPixels.CopyFrom(oFrame, oInfo.pData, oInfo.nStride);
-            Module1.hif(m_pVideoCallback, nPos, &oInfo, EExportStatus.EXPORT_NONE, 0L, nUtcSyncTime);
+            Module1.VideoCallbackTrampoline(m_pVideoCallback, nPos, &oInfo, EExportStatus.EXPORT_NONE, 0L, nUtcSyncTime);
         }
     }
 
@@ -611,7 +611,7 @@ internal class CStandInPlaybackViewer
             eStatus = (m_nExportFrames > 0) ? EExportStatus.COMPLETED : EExportStatus.ERROR_NO_DATA;
             StopExport(false);
         }
-        Module1.hif(m_pVideoCallback, m_nExportPos, &oInfo, eStatus, nSize, oInfo.oTime.GetUtcTime());
+        Module1.VideoCallbackTrampoline(m_pVideoCallback, m_nExportPos, &oInfo, eStatus, nSize, oInfo.oTime.GetUtcTime());
     }
 }
 
@@ -668,7 +668,7 @@ internal static class CStandInPixels
 }
 
 /// <summary>
-/// Paints frames or pictures into one window (Module1.igi sets the window, igx repaints).
+/// Paints frames or pictures into one window (Module1.SetVideoDisplayWindow sets the window, RepaintVideoDisplay repaints).
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
 public unsafe struct CVideoDisplaySystem
@@ -735,7 +735,7 @@ internal class CStandInDisplay
 
 /// <summary>
 /// The screenshot of the image export: a picture, the part of it shown (zoomed and moved by
-/// Module1.ifk ... ifx) and what it is painted into.
+/// Module1.ResetScreenshotView ... MoveScreenshotLeft) and what it is painted into.
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
 public unsafe struct CScreenshotToolsWrapper
@@ -959,8 +959,8 @@ internal class CStandInScreenshot
 
 /// <summary>
 /// The hour and minute preview of a viewer's camera: a frame in each hour cell of the preview
-/// day and in each minute cell of its hour (Module1.hcl draws them when the day, hour or camera
-/// changed, and the hovered cell at its time; hch is never busy, the drawing is done at once).
+/// day and in each minute cell of its hour (Module1.UpdatePlaybackPreview draws them when the day, hour or camera
+/// changed, and the hovered cell at its time; IsPlaybackPreviewBusy is never busy, the drawing is done at once).
 /// </summary>
 [StructLayout(LayoutKind.Sequential)]
 public unsafe struct CPlaybackPreview

@@ -31,7 +31,7 @@ namespace ElsaLix
             int nInitialCamera = 0;
             for (int i = 0; i < m_pMultiServerInstance->GetCameraCount(); i++)
             {
-                if (Module1.hzu(pPermissions, i))
+                if (Module1.IsCameraAllowedForPlayback(pPermissions, i))
                 {
                     if (i == m_nCurrentCamIdx)
                     {

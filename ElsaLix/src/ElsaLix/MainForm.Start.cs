@@ -75,15 +75,15 @@ namespace ElsaLix
             m_pEventLogger = (pEventLogger != null) ? CDorrezoEventLogger2.Construct(pEventLogger) : null;
             TilConnectorProcess* pTilConnectorProcess = (TilConnectorProcess*)Module1.@new(112uL);
             m_pTilConnectorProcess = (pTilConnectorProcess != null) ? TilConnectorProcess.Construct(pTilConnectorProcess) : null;
-            // The notify holder reaches this form through its handle (Module1.hbg).
+            // The notify holder reaches this form through its handle (Module1.NotifyCallbackTrampoline).
             CNotifyCallback* pNotifyCallback = (CNotifyCallback*)Module1.@new(8uL);
-            m_pNotifyCallback = (pNotifyCallback != null) ? Module1.hbd(pNotifyCallback) : null;
-            Module1.gtu(*(ql**)m_pNotifyCallback, this);
+            m_pNotifyCallback = (pNotifyCallback != null) ? Module1.ConstructNotifyCallback(pNotifyCallback) : null;
+            Module1.SetMainFormHandleTarget(*(ql**)m_pNotifyCallback, this);
             CMultiServerInstance* pMultiServerInstance = (CMultiServerInstance*)Module1.@new(584600uL);
             m_pMultiServerInstance = (pMultiServerInstance != null) ? CMultiServerInstance.Construct(pMultiServerInstance, m_pConfigClientSystem, m_pNotifyCallback, m_bClientIotMode) : null;
             CJoystickCallback* pJoystickCallback = (CJoystickCallback*)Module1.@new(88uL);
             m_pJoystickCallback = (pJoystickCallback != null) ? CJoystickCallback.Construct(pJoystickCallback) : null;
-            Module1.gtu(*(ql**)m_pJoystickCallback, this);
+            Module1.SetMainFormHandleTarget(*(ql**)m_pJoystickCallback, this);
             m_pCameraStatus = (stCameraStatus*)Module1.@new((ulong)sizeof(stCameraStatus));
             m_pCameraStatusDetails = (stCameraStatusDetails*)Module1.@new((ulong)sizeof(stCameraStatusDetails));
 
@@ -162,27 +162,27 @@ namespace ElsaLix
             }
             if (m_pJoystickCallback != null)
             {
-                Module1.gue(m_pJoystickCallback, 1u);
+                Module1.DeleteJoystickCallback(m_pJoystickCallback, 1u);
                 m_pJoystickCallback = null;
             }
             if (m_pMultiServerInstance != null)
             {
-                Module1.guc(m_pMultiServerInstance, 1u);
+                Module1.DeleteMultiServerInstance(m_pMultiServerInstance, 1u);
                 m_pMultiServerInstance = null;
             }
             if (m_pNotifyCallback != null)
             {
-                Module1.gud(m_pNotifyCallback, 1u);
+                Module1.DeleteNotifyCallback(m_pNotifyCallback, 1u);
                 m_pNotifyCallback = null;
             }
             if (m_pTilConnectorProcess != null)
             {
-                Module1.gub(m_pTilConnectorProcess, 1u);
+                Module1.DeleteTilConnectorProcess(m_pTilConnectorProcess, 1u);
                 m_pTilConnectorProcess = null;
             }
             if (m_pEventLogger != null)
             {
-                Module1.guf(m_pEventLogger, 1u);
+                Module1.DeleteDorrezoEventLogger2(m_pEventLogger, 1u);
                 m_pEventLogger = null;
             }
             CConfigClientSystem.Destroy(m_pConfigClientSystem);
@@ -461,7 +461,7 @@ namespace ElsaLix
             }
             UIMainDlg.EnableButtonSettings(bConnected && Module1.CanOpenAnyDialog(pPermissions));
             // Right number 4 is the alarm output right.
-            UIMainDlg.EnableSetAlarmPinStates(Module1.hzv(pPermissions, 4));
+            UIMainDlg.EnableSetAlarmPinStates(Module1.HasGeneralRight(pPermissions, 4));
         }
 
         /// <summary>
@@ -475,12 +475,12 @@ namespace ElsaLix
                 return;
             }
             CUserPermissionManager* pPermissions = m_pMultiServerInstance->GetUserPermissionManager();
-            bool bPtz = m_pMultiServerInstance->IsCameraPtz(nCamIdx) && Module1.hzs(pPermissions, nCamIdx);
+            bool bPtz = m_pMultiServerInstance->IsCameraPtz(nCamIdx) && Module1.IsCameraAllowedForPtz(pPermissions, nCamIdx);
             UIMainDlg.EnablePtzControls(nCamIdx, bPtz, bPtz);
             UIMainDlg.EnableButtonPtz(bPtz);
             UIMainDlg.EnableButtonManual(bPtz);
             UIMainDlg.EnableManualPresetCall(bPtz && m_pMultiServerInstance->GetPresetCount(nCamIdx) > 0);
-            UIMainDlg.EnableButtonPlayback(m_pMultiServerInstance->IsConnected() && Module1.hzu(pPermissions, nCamIdx));
+            UIMainDlg.EnableButtonPlayback(m_pMultiServerInstance->IsConnected() && Module1.IsCameraAllowedForPlayback(pPermissions, nCamIdx));
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 /*
  * PlaybackForm's start and end, the video callback and the rest of its dialog handlers. The
  * constructor builds the native objects: the viewer, whose video callback reaches this form
- * (Module1.hib, hih), a display for each window position and one for the screenshot, the
+ * (Module1.ConstructVideoCallback, SetPlaybackFormHandleTarget), a display for each window position and one for the screenshot, the
  * screenshot tools, the preview, the times and buffers, and the semaphore of the screenshot. The
  * owner then names the cameras (ClearCameraList, AddCamera, SetInitialCamera; none: all of the
  * source's) and whether the event log is offered (EnableLogPanel). Load opens the viewer on the
@@ -72,10 +72,10 @@ namespace ElsaLix
                 m_pVideoDisplaySystem[i] = CVideoDisplaySystem.Create();
             }
 
-            // The callback holder reaches this form through its handle (Module1.hif).
+            // The callback holder reaches this form through its handle (Module1.VideoCallbackTrampoline).
             CVideoCallback* pVideoCallback = (CVideoCallback*)Module1.@new(8uL);
-            m_pVideoCallback = (pVideoCallback != null) ? Module1.hib(pVideoCallback) : null;
-            Module1.hih(*(uf**)m_pVideoCallback, this);
+            m_pVideoCallback = (pVideoCallback != null) ? Module1.ConstructVideoCallback(pVideoCallback) : null;
+            Module1.SetPlaybackFormHandleTarget(*(uf**)m_pVideoCallback, this);
             m_pMultiPlaybackViewer = CMultiPlaybackViewer.Create(m_pVideoCallback);
             m_pVideoDisplaySystemScreenshot = CVideoDisplaySystem.Create();
             m_pScreenshotTools = CScreenshotToolsWrapper.Create();
@@ -157,8 +157,8 @@ namespace ElsaLix
             }
             m_pMultiPlaybackViewer->SetLogTarget(UIPlaybackDlg1, m_pCurrentProgress, m_pTemporaryFileName);
             m_pMultiPlaybackViewer->GetTime(m_pDisplayTime);
-            Module1.ggc(m_pCurrentDay, m_pDisplayTime);
-            Module1.gfg(m_pCurrentDay);
+            Module1.CopyTime(m_pCurrentDay, m_pDisplayTime);
+            Module1.SetTimeToStartOfDay(m_pCurrentDay);
             int nCount = m_pMultiPlaybackViewer->GetCameraCount();
             if (m_nCamIdx[0] < 0 || m_nCamIdx[0] >= nCount)
                 m_nCamIdx[0] = 0;
@@ -170,7 +170,7 @@ namespace ElsaLix
             UIPlaybackDlg1.EnableLogPanel(m_bLogPanelEnabled);
             ResizeInternal();
             FillUserInterface();
-            UIPlaybackDlg1.SetLogDay(Module1.ggd(m_pCurrentDay), Module1.gge(m_pCurrentDay), Module1.ggf(m_pCurrentDay));
+            UIPlaybackDlg1.SetLogDay(Module1.GetTimeYear(m_pCurrentDay), Module1.GetTimeMonth(m_pCurrentDay), Module1.GetTimeDay(m_pCurrentDay));
             SetPreviewTime(m_pDisplayTime, false);
             RequestLogFile(m_pCurrentDay, true, false, true, true);
         }
@@ -208,7 +208,7 @@ namespace ElsaLix
             }
             if (m_pVideoCallback != null)
             {
-                Module1.hbx(m_pVideoCallback, 1u);
+                Module1.DeleteVideoCallback(m_pVideoCallback, 1u);
                 m_pVideoCallback = null;
             }
             Module1.strdel(m_pCurrentDay);
@@ -235,7 +235,7 @@ namespace ElsaLix
         }
 
         /// <summary>
-        /// Called by the engine's video callback (Module1.hif) for each frame of a window position
+        /// Called by the engine's video callback (Module1.VideoCallbackTrampoline) for each frame of a window position
         /// (pFrame null where nothing was recorded at nUtcSyncTime), and for each step of an export
         /// (eExportStatus other than EXPORT_NONE, pFrame giving the time reached).
         /// </summary>
@@ -260,11 +260,11 @@ namespace ElsaLix
 
             m_pVideoDisplaySystem[nPos]->DisplayFrame(pFrame);
             if (pFrame != null)
-                Module1.ggc(m_pCurrentFrameTime[nPos], &pFrame->oTime);
+                Module1.CopyTime(m_pCurrentFrameTime[nPos], &pFrame->oTime);
             if (nPos != m_nWndPos)
             {
                 CVstTime* pTime = m_pCurrentFrameTime[nPos];
-                UIPlaybackDlg1.SetFrameTime(nPos, pFrame != null, Module1.ggd(pTime), Module1.gge(pTime), Module1.ggf(pTime), Module1.ggh(pTime), Module1.ggi(pTime), Module1.ggj(pTime), Module1.ggk(pTime));
+                UIPlaybackDlg1.SetFrameTime(nPos, pFrame != null, Module1.GetTimeYear(pTime), Module1.GetTimeMonth(pTime), Module1.GetTimeDay(pTime), Module1.GetTimeHour(pTime), Module1.GetTimeMinute(pTime), Module1.GetTimeSecond(pTime), Module1.GetTimeMillisecond(pTime));
                 return;
             }
 
@@ -335,14 +335,14 @@ namespace ElsaLix
         /// </summary>
         private unsafe void JumpToDateTime(int nYear, int nMonth, int nDay, long nMilliseconds)
         {
-            Module1.gvh(m_pMultiPlaybackViewer, EPlaybackCmd.CMD_PAUSE, 0);
+            Module1.SendPlaybackCommand(m_pMultiPlaybackViewer, EPlaybackCmd.CMD_PAUSE, 0);
             UIPlaybackDlg1.PausePlayer();
             m_pDisplayTime->SetTime(nYear, nMonth, nDay, 0, 0, 0, 0);
-            Module1.gfk(m_pDisplayTime, (int)nMilliseconds);
-            if (Module1.ggd(m_pCurrentDay) != nYear || Module1.gge(m_pCurrentDay) != nMonth || Module1.ggf(m_pCurrentDay) != nDay)
+            Module1.AddTimeMilliseconds(m_pDisplayTime, (int)nMilliseconds);
+            if (Module1.GetTimeYear(m_pCurrentDay) != nYear || Module1.GetTimeMonth(m_pCurrentDay) != nMonth || Module1.GetTimeDay(m_pCurrentDay) != nDay)
                 m_bMustDownloadLog = true;
-            Module1.ggc(m_pCurrentDay, m_pDisplayTime);
-            Module1.gfg(m_pCurrentDay);
+            Module1.CopyTime(m_pCurrentDay, m_pDisplayTime);
+            Module1.SetTimeToStartOfDay(m_pCurrentDay);
             m_pMultiPlaybackViewer->Seek(m_pDisplayTime);
             SetPreviewTime(m_pDisplayTime, m_bPreviewVisible);
             RequestLogFile(m_pCurrentDay, true, true, true, true);
@@ -353,7 +353,7 @@ namespace ElsaLix
         /// </summary>
         private unsafe void PreviewJumpToDateTime(int nParam1, int nParam2)
         {
-            JumpToDateTime(Module1.ggd(m_pPreviewTime), Module1.gge(m_pPreviewTime), Module1.ggf(m_pPreviewTime), (nParam1 * 3600L + nParam2 * 60L) * 1000L);
+            JumpToDateTime(Module1.GetTimeYear(m_pPreviewTime), Module1.GetTimeMonth(m_pPreviewTime), Module1.GetTimeDay(m_pPreviewTime), (nParam1 * 3600L + nParam2 * 60L) * 1000L);
         }
 
         /// <summary>
@@ -372,7 +372,7 @@ namespace ElsaLix
                 for (int i = 0; i < m_pMultiPlaybackViewer->GetCameraCount(); i++)
                     UIPlaybackDlg1.SetLogCameraName(m_pMultiPlaybackViewer->GetCameraNo(i), m_pMultiPlaybackViewer->GetCameraName(i));
             }
-            UIPlaybackDlg1.SetLogDay(Module1.ggd(pDay), Module1.gge(pDay), Module1.ggf(pDay));
+            UIPlaybackDlg1.SetLogDay(Module1.GetTimeYear(pDay), Module1.GetTimeMonth(pDay), Module1.GetTimeDay(pDay));
             m_pMultiPlaybackViewer->RequestLogFile(pDay, bMustDownload);
             m_bMustDownloadLog = false;
             if (bShowProgress)
@@ -393,11 +393,11 @@ namespace ElsaLix
             for (int i = 0; i < MAX_WND; i++)
             {
                 m_hBigVideoWnd[i] = (HWND__*)UIPlaybackDlg1.GetVideoWnd(i).ToPointer();
-                Module1.igi(m_pVideoDisplaySystem[i], m_hBigVideoWnd[i]);
-                Module1.igx(m_pVideoDisplaySystem[i]);
+                Module1.SetVideoDisplayWindow(m_pVideoDisplaySystem[i], m_hBigVideoWnd[i]);
+                Module1.RepaintVideoDisplay(m_pVideoDisplaySystem[i]);
             }
             m_hScreenshotWnd = (HWND__*)UIPlaybackDlg1.GetScreenshotWnd().ToPointer();
-            Module1.igi(m_pVideoDisplaySystemScreenshot, m_hScreenshotWnd);
+            Module1.SetVideoDisplayWindow(m_pVideoDisplaySystemScreenshot, m_hScreenshotWnd);
             Control oScreenshotWnd = Control.FromHandle(new IntPtr(m_hScreenshotWnd));
             if (oScreenshotWnd != null && (oScreenshotWnd.Width != m_nScreenshotWndWidth || oScreenshotWnd.Height != m_nScreenshotWndHeight))
             {
@@ -452,7 +452,7 @@ namespace ElsaLix
                 return;
             }
             if (bReset)
-                Module1.ifk(m_pScreenshotTools);
+                Module1.ResetScreenshotView(m_pScreenshotTools);
             if (m_bMustResetScreenshotWnd)
             {
                 m_pScreenshotTools->SetWindowSize(m_nScreenshotWndWidth, m_nScreenshotWndHeight);
@@ -469,7 +469,7 @@ namespace ElsaLix
             if (m_bClosing || m_pDisplayTime == null)
                 return;
             CVstTime* pTime = m_pDisplayTime;
-            UIPlaybackDlg1.SetFrameTime(m_nWndPos, !m_bCurrentFrameNull, Module1.ggd(pTime), Module1.gge(pTime), Module1.ggf(pTime), Module1.ggh(pTime), Module1.ggi(pTime), Module1.ggj(pTime), Module1.ggk(pTime));
+            UIPlaybackDlg1.SetFrameTime(m_nWndPos, !m_bCurrentFrameNull, Module1.GetTimeYear(pTime), Module1.GetTimeMonth(pTime), Module1.GetTimeDay(pTime), Module1.GetTimeHour(pTime), Module1.GetTimeMinute(pTime), Module1.GetTimeSecond(pTime), Module1.GetTimeMillisecond(pTime));
         }
 
         /// <summary>

@@ -275,9 +275,9 @@ namespace ElsaLix
         public unsafe void CloseConnection()
         {
             if (m_pPlaybackPreview != null)
-                Module1.hcd(m_pPlaybackPreview);
+                Module1.ClosePlaybackPreview(m_pPlaybackPreview);
 
-            Module1.guv(m_pMultiPlaybackViewer);
+            Module1.ClosePlaybackConnections(m_pMultiPlaybackViewer);
 
             GC.KeepAlive(this);
         }
@@ -294,7 +294,7 @@ namespace ElsaLix
             GC.KeepAlive(this);
         }
         /// <summary>
-        /// Asks Module1.guw about each of the four window positions and succeeds if any of them
+        /// Asks Module1.IsPlaybackPositionConnected about each of the four window positions and succeeds if any of them
         /// returns true. For example, false, false, true, false gives true. The loop never stops
         /// early, so all four positions are always queried. FillCameraInfo runs only on success.
         /// </summary>
@@ -307,7 +307,7 @@ namespace ElsaLix
 
                 for (int i=0; i<4; i++)
                 {            
-                    if (Module1.guw(m_pMultiPlaybackViewer, i))
+                    if (Module1.IsPlaybackPositionConnected(m_pMultiPlaybackViewer, i))
                     {
                         bConnectionValidated = true;
                     }
@@ -337,7 +337,7 @@ namespace ElsaLix
         /// <summary>
         /// Percent done is elapsed over total from the export start, times 100, using integer maths
         /// with the multiplication first. Differences of 600 and 150 give 15000 / 600 = 25. It
-        /// stays 0 when the total is not positive or when Module1.gga returns false. Bytes are
+        /// stays 0 when the total is not positive or when Module1.IsTimeAtOrAfter returns false. Bytes are
         /// shown in KB, so 5,242,880 bytes shows as 5120. Any status other than IN_PROGRESS ends
         /// the export: abort is disabled, close is enabled, the bar is forced to 100 and the status
         /// is passed as a byte. ERROR_NO_DATA first resets the shown size to 0.
@@ -346,20 +346,20 @@ namespace ElsaLix
         {
             unsafe
             {
-                long nTotalDiff = Module1.gfq(m_pExportEndTime, m_pExportStartTime);
-                long nCurrentDiff = Module1.gfq(pFrameTime, m_pExportStartTime);
+                long nTotalDiff = Module1.GetTimeDifferenceMs(m_pExportEndTime, m_pExportStartTime);
+                long nCurrentDiff = Module1.GetTimeDifferenceMs(pFrameTime, m_pExportStartTime);
                 long nPercentDone = 0;
-                if (nTotalDiff > 0 && Module1.gga(pFrameTime, m_pExportStartTime))
+                if (nTotalDiff > 0 && Module1.IsTimeAtOrAfter(pFrameTime, m_pExportStartTime))
                 {
                     nPercentDone = (nCurrentDiff * 100) / nTotalDiff;
                 }
                 int nPercentDoneInt = (int)nPercentDone;
-                m_pExportForm.SetProgress(nPercentDoneInt, (int)(nExportByteCount / 1024), Module1.ggd(pFrameTime), Module1.gge(pFrameTime), Module1.ggf(pFrameTime), Module1.ggh(pFrameTime), Module1.ggi(pFrameTime), Module1.ggj(pFrameTime), Module1.ggk(pFrameTime));
+                m_pExportForm.SetProgress(nPercentDoneInt, (int)(nExportByteCount / 1024), Module1.GetTimeYear(pFrameTime), Module1.GetTimeMonth(pFrameTime), Module1.GetTimeDay(pFrameTime), Module1.GetTimeHour(pFrameTime), Module1.GetTimeMinute(pFrameTime), Module1.GetTimeSecond(pFrameTime), Module1.GetTimeMillisecond(pFrameTime));
 
                 if (eExportStatus != EExportStatus.IN_PROGRESS)
                 {
                     if (eExportStatus == EExportStatus.ERROR_NO_DATA)
-                        m_pExportForm.SetProgress(nPercentDoneInt, 0, Module1.ggd(pFrameTime), Module1.gge(pFrameTime), Module1.ggf(pFrameTime), Module1.ggh(pFrameTime), Module1.ggi(pFrameTime), Module1.ggj(pFrameTime), Module1.ggk(pFrameTime));
+                        m_pExportForm.SetProgress(nPercentDoneInt, 0, Module1.GetTimeYear(pFrameTime), Module1.GetTimeMonth(pFrameTime), Module1.GetTimeDay(pFrameTime), Module1.GetTimeHour(pFrameTime), Module1.GetTimeMinute(pFrameTime), Module1.GetTimeSecond(pFrameTime), Module1.GetTimeMillisecond(pFrameTime));
 
                     m_pExportForm.EnableAbortButton(false);
                     m_pExportForm.EnableCloseButton(true);
@@ -445,7 +445,7 @@ namespace ElsaLix
         }
         unsafe protected void ExecuteButtonPlayback(EPlaybackCmd eButton, int nSpeed)
         {
-            Module1.gvh(m_pMultiPlaybackViewer, eButton, nSpeed);
+            Module1.SendPlaybackCommand(m_pMultiPlaybackViewer, eButton, nSpeed);
             GC.KeepAlive(this);
         }        
         /// <summary>
@@ -526,18 +526,18 @@ namespace ElsaLix
             GC.KeepAlive(this);
         }
         /// <summary>
-        /// Passes the given time with m_pPreviewTime to Module1.ggc. When bSelectInGrid is set, the
-        /// hour and minute cells are selected from Module1.ggh and Module1.ggi of m_pPreviewTime.
+        /// Passes the given time with m_pPreviewTime to Module1.CopyTime. When bSelectInGrid is set, the
+        /// hour and minute cells are selected from Module1.GetTimeHour and Module1.GetTimeMinute of m_pPreviewTime.
         /// The timer passes m_pPreviewTime to the preview object on each tick.
         /// </summary>
         unsafe protected void SetPreviewTime(CVstTime* pTime, bool bSelectInGrid)
         {
-            Module1.ggc(m_pPreviewTime, pTime);
+            Module1.CopyTime(m_pPreviewTime, pTime);
 
             if (bSelectInGrid)
             {
-                UIPlaybackDlg1.SelectPreviewHour((int)Module1.ggh(m_pPreviewTime));
-                UIPlaybackDlg1.SelectPreviewMinute((int)Module1.ggi(m_pPreviewTime));
+                UIPlaybackDlg1.SelectPreviewHour((int)Module1.GetTimeHour(m_pPreviewTime));
+                UIPlaybackDlg1.SelectPreviewMinute((int)Module1.GetTimeMinute(m_pPreviewTime));
             }
             GC.KeepAlive(this);
         }
@@ -578,8 +578,8 @@ namespace ElsaLix
         {
             m_pExportForm = new ExportForm(m_bEmbeddedMode);
             m_pExportForm.SetInstalledPath(m_pInstalledPath);
-            m_pExportForm.SetStartTime(Module1.ggd(m_pExportStartTime), Module1.gge(m_pExportStartTime), Module1.ggf(m_pExportStartTime), Module1.ggh(m_pExportStartTime), Module1.ggi(m_pExportStartTime), Module1.ggj(m_pExportStartTime), Module1.ggk(m_pExportStartTime));
-            m_pExportForm.SetStopTime(Module1.ggd(m_pExportEndTime), Module1.gge(m_pExportEndTime), Module1.ggf(m_pExportEndTime), Module1.ggh(m_pExportEndTime), Module1.ggi(m_pExportEndTime), Module1.ggj(m_pExportEndTime), Module1.ggk(m_pExportEndTime));
+            m_pExportForm.SetStartTime(Module1.GetTimeYear(m_pExportStartTime), Module1.GetTimeMonth(m_pExportStartTime), Module1.GetTimeDay(m_pExportStartTime), Module1.GetTimeHour(m_pExportStartTime), Module1.GetTimeMinute(m_pExportStartTime), Module1.GetTimeSecond(m_pExportStartTime), Module1.GetTimeMillisecond(m_pExportStartTime));
+            m_pExportForm.SetStopTime(Module1.GetTimeYear(m_pExportEndTime), Module1.GetTimeMonth(m_pExportEndTime), Module1.GetTimeDay(m_pExportEndTime), Module1.GetTimeHour(m_pExportEndTime), Module1.GetTimeMinute(m_pExportEndTime), Module1.GetTimeSecond(m_pExportEndTime), Module1.GetTimeMillisecond(m_pExportEndTime));
             m_pExportForm.ShowDialog(this);
             if (m_bExporting)
             {
@@ -668,22 +668,22 @@ namespace ElsaLix
                     switch (nDirection)
                     {
                         case 0:
-                            Module1.ifw(m_pScreenshotTools);
+                            Module1.MoveScreenshotUp(m_pScreenshotTools);
                             break;
                         case 1:
-                            Module1.ifv(m_pScreenshotTools);
+                            Module1.MoveScreenshotDown(m_pScreenshotTools);
                             break;
                         case 2:
-                            Module1.ifx(m_pScreenshotTools);
+                            Module1.MoveScreenshotLeft(m_pScreenshotTools);
                             break;
                         case 3:
-                            Module1.ifu(m_pScreenshotTools);
+                            Module1.MoveScreenshotRight(m_pScreenshotTools);
                             break;
                         case 4:
-                            Module1.ifs(m_pScreenshotTools);
+                            Module1.ZoomScreenshotIn(m_pScreenshotTools);
                             break;
                         case 5:
-                            Module1.ift(m_pScreenshotTools);
+                            Module1.ZoomScreenshotOut(m_pScreenshotTools);
                             break;
                     }
                     PaintScreenshot(false);
@@ -695,7 +695,7 @@ namespace ElsaLix
         
         /// <summary>
         /// Parameter 1 is the screenshot panel and parameter 2 the preview panel, each visible only
-        /// when the value is 1. Module1.ifk is called before the repaint only if the window
+        /// when the value is 1. Module1.ResetScreenshotView is called before the repaint only if the window
         /// position changed since the last screenshot. m_bPreviewVisible is updated after the
         /// comparison, so videos are resized only on a real change. Showing the preview moves the
         /// preview time to the display time and selects it in the grid.
@@ -709,9 +709,9 @@ namespace ElsaLix
                 bool bPreviewVisible = (e.nParam2 == 1);
                 if (bScreenshotVisible)
                 {
-                    Module1.igx(m_pVideoDisplaySystemScreenshot);
+                    Module1.RepaintVideoDisplay(m_pVideoDisplaySystemScreenshot);
                     if (m_nLastScreenshotWndPos != m_nWndPos)
-                        Module1.ifk(m_pScreenshotTools);
+                        Module1.ResetScreenshotView(m_pScreenshotTools);
 
                     PaintScreenshot(false);
                 }
@@ -727,8 +727,8 @@ namespace ElsaLix
         }
 
         /// <summary>
-        /// A rectangle at least 5 pixels wide and 5 pixels tall goes to Module1.ifq. Anything
-        /// smaller, such as 3 by 10, counts as a click and goes to Module1.ifp with its first
+        /// A rectangle at least 5 pixels wide and 5 pixels tall goes to Module1.ZoomScreenshotToRect. Anything
+        /// smaller, such as 3 by 10, counts as a click and goes to Module1.CenterScreenshotOn with its first
         /// corner.
         /// </summary>
         private void UIPlaybackDlg1_ScreenshotWndRectDrawn(object sender, PositionEventArgs e)
@@ -743,9 +743,9 @@ namespace ElsaLix
                 if (Module1.WaitForSingleObject(m_hSemaphore, 0xFFFFFFFF) == 0)
                 {
                     if (Math.Abs(nX2-nX1) >= 5 && Math.Abs(nY2-nY1) >= 5)
-                        Module1.ifq(m_pScreenshotTools, nX1, nY1, nX2, nY2);
+                        Module1.ZoomScreenshotToRect(m_pScreenshotTools, nX1, nY1, nX2, nY2);
                     else
-                        Module1.ifp(m_pScreenshotTools, nX1, nY1);
+                        Module1.CenterScreenshotOn(m_pScreenshotTools, nX1, nY1);
 
                     PaintScreenshot(false);
                     Module1.ReleaseSemaphore(m_hSemaphore, 1, 0);
@@ -754,7 +754,7 @@ namespace ElsaLix
             } // unsafe
         }
         /// <summary>
-        /// Sends the point to Module1.ifp, then makes the same Module1.ift call as image-move
+        /// Sends the point to Module1.CenterScreenshotOn, then makes the same Module1.ZoomScreenshotOut call as image-move
         /// direction 5, all under the semaphore.
         /// </summary>
         private void UIPlaybackDlg1_ScreenshotWndRightClick(object sender, PositionEventArgs e)
@@ -766,8 +766,8 @@ namespace ElsaLix
             {
                 if (Module1.WaitForSingleObject(m_hSemaphore, 0xFFFFFFFF) == 0)
                 {
-                    Module1.ifp(m_pScreenshotTools, nX1, nY1);
-                    Module1.ift(m_pScreenshotTools);
+                    Module1.CenterScreenshotOn(m_pScreenshotTools, nX1, nY1);
+                    Module1.ZoomScreenshotOut(m_pScreenshotTools);
 
                     PaintScreenshot(false);
                     Module1.ReleaseSemaphore(m_hSemaphore, 1, 0);
@@ -795,11 +795,11 @@ namespace ElsaLix
 
         /// <summary>
         /// Hourglass expiry compares the current tick count with the stored deadline. While a log
-        /// downloads, the shared byte is shown; a cancel calls Module1.gvt. When Module1.gvu
+        /// downloads, the shared byte is shown; a cancel calls Module1.CancelLogDownload. When Module1.IsLogDownloading
         /// returns false the download has ended, so the progress form hides and the dialog is
         /// re-enabled. With the preview visible, the UI thread waits under the wait cursor until
-        /// Module1.hch returns false. Whenever hch is false, the preview and scrolling state is
-        /// passed to Module1.hcl.
+        /// Module1.IsPlaybackPreviewBusy returns false. Whenever IsPlaybackPreviewBusy is false, the preview and scrolling state is
+        /// passed to Module1.UpdatePlaybackPreview.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -817,10 +817,10 @@ namespace ElsaLix
 
                     if (m_pProgressForm.bWasCancelled())
                     {
-                        Module1.gvt(m_pMultiPlaybackViewer);
+                        Module1.CancelLogDownload(m_pMultiPlaybackViewer);
                         m_bMustDownloadLog = true;
                     }
-                    if (!Module1.gvu(m_pMultiPlaybackViewer))
+                    if (!Module1.IsLogDownloading(m_pMultiPlaybackViewer))
                     {
                         m_bDownloadingLog = false;
                         m_pProgressForm.Hide();
@@ -829,17 +829,17 @@ namespace ElsaLix
                 }
                 if (m_pPlaybackPreview != null)
                 {
-                    if (m_bPreviewVisible && Module1.hch(m_pPlaybackPreview))
+                    if (m_bPreviewVisible && Module1.IsPlaybackPreviewBusy(m_pPlaybackPreview))
                     {
-                        while (Module1.hch(m_pPlaybackPreview))
+                        while (Module1.IsPlaybackPreviewBusy(m_pPlaybackPreview))
                         {
                             ShowHourglass(0);
                         }
                         HideHourglass();
                     }
 
-                    if (!Module1.hch(m_pPlaybackPreview))
-                        Module1.hcl(m_pPlaybackPreview, m_pPreviewTime, m_pScrollingTime, m_bScrollingHours);
+                    if (!Module1.IsPlaybackPreviewBusy(m_pPlaybackPreview))
+                        Module1.UpdatePlaybackPreview(m_pPlaybackPreview, m_pPreviewTime, m_pScrollingTime, m_bScrollingHours);
                 }
 
                 GC.KeepAlive(this);
@@ -879,7 +879,7 @@ namespace ElsaLix
         {
             if (ValidateConnection())
             {
-                unsafe { Module1.gvh(m_pMultiPlaybackViewer, EPlaybackCmd.CMD_PAUSE, 0); }
+                unsafe { Module1.SendPlaybackCommand(m_pMultiPlaybackViewer, EPlaybackCmd.CMD_PAUSE, 0); }
                 GC.KeepAlive(this);
             }
         }
@@ -935,7 +935,7 @@ namespace ElsaLix
 
         /// <summary>
         /// Only action types up to 2 are handled. The scrolling time starts from the current day,
-        /// goes through Module1.gfg, and then gets the offset in milliseconds, so 3600 seconds
+        /// goes through Module1.SetTimeToStartOfDay, and then gets the offset in milliseconds, so 3600 seconds
         /// becomes 3,600,000. Type 2 sets hour scrolling; types 0 and 1 clear it. The next timer
         /// tick hands these values to the preview object.
         /// </summary>
@@ -948,9 +948,9 @@ namespace ElsaLix
                 int nScrollingHours;
                 if (nActionType <= 2)
                 {
-                    Module1.ggc(m_pScrollingTime, m_pCurrentDay);
-                    Module1.gfg(m_pScrollingTime);
-                    Module1.gfk(m_pScrollingTime, nSeekTimeInSeconds * 1000);
+                    Module1.CopyTime(m_pScrollingTime, m_pCurrentDay);
+                    Module1.SetTimeToStartOfDay(m_pScrollingTime);
+                    Module1.AddTimeMilliseconds(m_pScrollingTime, nSeekTimeInSeconds * 1000);
                     nScrollingHours = (nActionType == 2) ? 1 : 0;
                     m_bScrollingHours = (bool)(nScrollingHours != 0);
                 }

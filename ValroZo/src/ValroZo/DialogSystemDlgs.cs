@@ -349,7 +349,7 @@ namespace ValroZo
                 presetDlg1.EmbeddedMode = m_bEmbeddedMode;
                 m_bClosing = false;
                 CLinkedList* pList;
-                // 40 bytes are allocated with Module1.@new and handed to aza; if aza throws, the
+                // 40 bytes are allocated with Module1.@new and handed to ConstructLinkedList; if ConstructLinkedList throws, the
                 // finally returns the memory with the matching delete before the exception
                 // escapes.
                 CLinkedList* pMemory = (CLinkedList*)Module1.@new(40uL);
@@ -358,7 +358,7 @@ namespace ValroZo
                 {
                     if (pMemory != null)
                     {
-                        pList = Module1.aza(pMemory);
+                        pList = Module1.ConstructLinkedList(pMemory);
                         bListConstructed = true;
                     }
                     else
@@ -377,8 +377,8 @@ namespace ValroZo
                 m_pPresetList = pList;
                 // 288 is the same record size that RefreshFromGUI allocates for one
                 // stCfgFilePreset.
-                Module1.azd(pList, 288);
-                Module1.azg(m_pPresetList);
+                Module1.InitializeLinkedList(pList, 288);
+                Module1.SetLinkedListExportFunctions(m_pPresetList);
                 GC.KeepAlive(this);
                 bConstructed = true;
             }
@@ -553,19 +553,19 @@ namespace ValroZo
 
         private unsafe void EnterCamera()
         {
-            Module1.bkt(m_pLiveViewer, m_eNetworkType, m_pAddress, m_nPort, m_nCamNo, m_pUsername, m_pPassword, m_eRtspTunneling);
-            Module1.bkw(m_pLiveViewer);
+            Module1.ConnectLiveViewer(m_pLiveViewer, m_eNetworkType, m_pAddress, m_nPort, m_nCamNo, m_pUsername, m_pPassword, m_eRtspTunneling);
+            Module1.StartLiveViewer(m_pLiveViewer);
             FillGUI();
         }
 
         /// <summary>
-        /// The live viewer is passed to bky first, preset names are copied out only when bKeepData
+        /// The live viewer is passed to StopLiveViewer first, preset names are copied out only when bKeepData
         /// is true, and the video windows are painted black last. RefreshFromGUI works on m_nCamNo,
         /// so callers must leave before changing it.
         /// </summary>
         private unsafe void LeaveCamera([MarshalAs(UnmanagedType.U1)] bool bKeepData)
         {
-            Module1.bky(m_pLiveViewer);
+            Module1.StopLiveViewer(m_pLiveViewer);
             if (bKeepData)
             {
                 RefreshFromGUI();
@@ -574,14 +574,14 @@ namespace ValroZo
         }
 
         /// <summary>
-        /// Queries all 64 slots whatever m_nCamCount is, narrowing each bmb result to a byte.
+        /// Queries all 64 slots whatever m_nCamCount is, narrowing each GetSystemCameraType result to a byte.
         /// </summary>
         private unsafe void SetCameraTypes()
         {
             int nCamNo = 0;
             do
             {
-                presetDlg1.SetCameraType(nCamNo, (int)(byte)Module1.bmb(m_pSystemConnection, nCamNo));
+                presetDlg1.SetCameraType(nCamNo, (int)(byte)Module1.GetSystemCameraType(m_pSystemConnection, nCamNo));
                 nCamNo++;
             }
             while (nCamNo < 64);
@@ -594,9 +594,9 @@ namespace ValroZo
             int nLastAvailable = 0;
             presetDlg1.CameraCount = m_nCamCount;
             SetCameraTypes();
-            // bvv turns the requested camera into the one to select, and m_nCamNo is updated to
+            // GetPresetCamera turns the requested camera into the one to select, and m_nCamNo is updated to
             // match before the dialog selects it.
-            int nSelectedCam = Module1.bvv(m_pUserPermissionManager, m_nCamNo);
+            int nSelectedCam = Module1.GetPresetCamera(m_pUserPermissionManager, m_nCamNo);
             m_nCamNo = nSelectedCam;
             presetDlg1.SelectCamera(nSelectedCam);
             nCamNo = 0;
@@ -605,9 +605,9 @@ namespace ValroZo
             {
                 do
                 {
-                    // A camera is locked when bvm returns false for it, while nLastAvailable
+                    // A camera is locked when IsCameraAllowedForPreset returns false for it, while nLastAvailable
                     // tracks the highest index for which bvj returns true.
-                    byte bLocked = (byte)((!Module1.bvm(m_pUserPermissionManager, nCamNo)) ? 1u : 0u);
+                    byte bLocked = (byte)((!Module1.IsCameraAllowedForPreset(m_pUserPermissionManager, nCamNo)) ? 1u : 0u);
                     presetDlg1.LockCamera(nCamNo, bLocked != 0);
                     nLastAvailable = ((!Module1.bvj(m_pUserPermissionManager, nCamNo)) ? nLastAvailable : nCamNo);
                     nCamNo++;
@@ -624,7 +624,7 @@ namespace ValroZo
         {
             // When the dialog and the native list disagree in count, nothing is written back,
             // because names are matched to records by index.
-            if (presetDlg1.GetPresetCount() != Module1.azf(m_pPresetList))
+            if (presetDlg1.GetPresetCount() != Module1.GetLinkedListCount(m_pPresetList))
             {
                 GC.KeepAlive(this);
                 return;
@@ -634,36 +634,36 @@ namespace ValroZo
             string text = "";
             // One 288-byte record buffer is reused for every index and freed at the end.
             stCfgFilePreset* ptr = (stCfgFilePreset*)Module1.@new(288uL);
-            nCount = Module1.azf(m_pPresetList);
+            nCount = Module1.GetLinkedListCount(m_pPresetList);
             nIndex = 0;
             if (0 < nCount)
             {
                 do
                 {
-                    // For each index, the record is read through azh, the dialog's name for that
+                    // For each index, the record is read through GetLinkedListItem, the dialog's name for that
                     // index goes to bde with a 256-byte limit, and the record is handed back to
-                    // azi.
-                    Module1.azh(m_pPresetList, nIndex, ptr);
+                    // SetLinkedListItem.
+                    Module1.GetLinkedListItem(m_pPresetList, nIndex, ptr);
                     presetDlg1.GetPresetName(nIndex, ref text);
                     Module1.bde((sbyte*)ptr, 256u, text);
-                    Module1.azi(m_pPresetList, nIndex, ptr);
+                    Module1.SetLinkedListItem(m_pPresetList, nIndex, ptr);
                     nIndex++;
                 }
                 while (nIndex < nCount);
             }
-            // The camera's entry in m_pConfigTemp is passed to bfs. Then every record that azh
-            // reports as read goes to bft in list order, so the order handed over follows the
+            // The camera's entry in m_pConfigTemp is passed to ClearCameraPresets. Then every record that GetLinkedListItem
+            // reports as read goes to AddCameraPreset in list order, so the order handed over follows the
             // dialog's row order.
-            Module1.bfs(m_pConfigTemp, m_nCamNo);
-            nCount = Module1.azf(m_pPresetList);
+            Module1.ClearCameraPresets(m_pConfigTemp, m_nCamNo);
+            nCount = Module1.GetLinkedListCount(m_pPresetList);
             int nSaveIndex = 0;
             if (0 < nCount)
             {
                 do
                 {
-                    if (Module1.azh(m_pPresetList, nSaveIndex, ptr))
+                    if (Module1.GetLinkedListItem(m_pPresetList, nSaveIndex, ptr))
                     {
-                        Module1.bft(m_pConfigTemp, m_nCamNo, ptr);
+                        Module1.AddCameraPreset(m_pConfigTemp, m_nCamNo, ptr);
                     }
                     nSaveIndex++;
                 }
@@ -753,44 +753,44 @@ namespace ValroZo
         /// </summary>
         private unsafe void presetDlg1_SwitchOrder(object sender, SimpleEventArgs e)
         {
-            Module1.azk(m_pPresetList, (int)e.nParam1, (int)e.nParam2);
+            Module1.SwapLinkedListItems(m_pPresetList, (int)e.nParam1, (int)e.nParam2);
             GC.KeepAlive(this);
         }
 
         private unsafe void presetDlg1_PresetDeleted(object sender, SimpleEventArgs e)
         {
-            Module1.azj(m_pPresetList, (int)e.nParam1);
+            Module1.RemoveLinkedListItem(m_pPresetList, (int)e.nParam1);
             GC.KeepAlive(this);
         }
 
         /// <summary>
-        /// Only the low eight bits of nParam1 reach bli, since it is narrowed to a byte.
+        /// Only the low eight bits of nParam1 reach StartContinuousPtz, since it is narrowed to a byte.
         /// </summary>
         private unsafe void presetDlg1_PtzStart(object sender, SimpleEventArgs e)
         {
-            Module1.bli(m_pLiveViewer, (byte)e.nParam1);
+            Module1.StartContinuousPtz(m_pLiveViewer, (byte)e.nParam1);
             GC.KeepAlive(this);
         }
 
         private unsafe void presetDlg1_PtzStop(object sender, EventArgs e)
         {
-            Module1.blj(m_pLiveViewer);
+            Module1.StopContinuousPtz(m_pLiveViewer);
             GC.KeepAlive(this);
         }
 
         /// <summary>
-        /// Passes pan and tilt from the event with zoom 0. ZoomSliderChanged makes the same bll
+        /// Passes pan and tilt from the event with zoom 0. ZoomSliderChanged makes the same SetPtzAbsolutePosition
         /// call with the three flags inverted and only the zoom value set.
         /// </summary>
         private unsafe void presetDlg1_PtzAbsolutePositionning(object sender, SimpleEventArgs e)
         {
-            Module1.bll(m_pLiveViewer, (int)e.nParam1, (int)e.nParam2, 0f, true, true, false);
+            Module1.SetPtzAbsolutePosition(m_pLiveViewer, (int)e.nParam1, (int)e.nParam2, 0f, true, true, false);
             GC.KeepAlive(this);
         }
 
         private unsafe void presetDlg1_ZoomSliderChanged(object sender, SimpleEventArgs e)
         {
-            Module1.bll(m_pLiveViewer, 0f, 0f, (int)e.nParam1, false, false, true);
+            Module1.SetPtzAbsolutePosition(m_pLiveViewer, 0f, 0f, (int)e.nParam1, false, false, true);
             GC.KeepAlive(this);
         }
 

@@ -161,7 +161,7 @@ namespace ValroZo
                 if (NativeMethods.LinkedListGetAt(this.m_pPatternList, i, pBuffer))
                 {
                     Module1.bde((sbyte*)pBuffer, PATTERN_NAME_SIZE, this.patternDlg1.GetPatternName(i));
-                    Module1.azi(this.m_pPatternList, i, pBuffer);
+                    Module1.SetLinkedListItem(this.m_pPatternList, i, pBuffer);
                 }
             }
             GC.KeepAlive(this);

@@ -57,10 +57,10 @@ namespace ValroZo
         private unsafe void presetDlg1_PresetSet(object sender, SimpleEventArgs e)
         {
             stCfgFilePreset oPreset;
-            if (Module1.azh(m_pPresetList, (int)e.nParam1, &oPreset))
+            if (Module1.GetLinkedListItem(m_pPresetList, (int)e.nParam1, &oPreset))
             {
                 SetCurrentPosition(&oPreset);
-                Module1.azi(m_pPresetList, (int)e.nParam1, &oPreset);
+                Module1.SetLinkedListItem(m_pPresetList, (int)e.nParam1, &oPreset);
             }
             GC.KeepAlive(this);
         }
@@ -71,9 +71,9 @@ namespace ValroZo
         private unsafe void presetDlg1_PresetTest(object sender, SimpleEventArgs e)
         {
             stCfgFilePreset oPreset;
-            if (Module1.azh(m_pPresetList, (int)e.nParam1, &oPreset))
+            if (Module1.GetLinkedListItem(m_pPresetList, (int)e.nParam1, &oPreset))
             {
-                Module1.bll(m_pLiveViewer, oPreset.fPan, oPreset.fTilt, oPreset.fZoom, true, true, true);
+                Module1.SetPtzAbsolutePosition(m_pLiveViewer, oPreset.fPan, oPreset.fTilt, oPreset.fZoom, true, true, true);
             }
             GC.KeepAlive(this);
         }
@@ -83,7 +83,7 @@ namespace ValroZo
         /// </summary>
         private unsafe void presetDlg1_WindowRectDrawn(object sender, PositionEventArgs e)
         {
-            Module1.blm(m_pLiveViewer, 5, (int)e.nX1, (int)e.nY1, (int)e.nX2, (int)e.nY2, (int)e.nWidth, (int)e.nHeight);
+            Module1.SendMousePtzCommand(m_pLiveViewer, 5, (int)e.nX1, (int)e.nY1, (int)e.nX2, (int)e.nY2, (int)e.nWidth, (int)e.nHeight);
             GC.KeepAlive(this);
         }
 
@@ -92,7 +92,7 @@ namespace ValroZo
         /// </summary>
         private unsafe void presetDlg1_WindowRightClick(object sender, PositionEventArgs e)
         {
-            Module1.blm(m_pLiveViewer, 3, (int)e.nX1, (int)e.nY1, (int)e.nX1 + 1, (int)e.nY1 + 1, (int)e.nWidth, (int)e.nHeight);
+            Module1.SendMousePtzCommand(m_pLiveViewer, 3, (int)e.nX1, (int)e.nY1, (int)e.nX1 + 1, (int)e.nY1 + 1, (int)e.nWidth, (int)e.nHeight);
             GC.KeepAlive(this);
         }
 

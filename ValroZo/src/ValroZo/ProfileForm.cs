@@ -183,7 +183,7 @@ namespace ValroZo
 
             m_nPatternNo = 0;
 
-            // Must run before EnterCamera: it can replace m_nCamNo with the camera bwa returns for
+            // Must run before EnterCamera: it can replace m_nCamNo with the camera GetProfileCamera returns for
             // the user, and EnterCamera connects to whatever m_nCamNo holds.
             LockUnavailableCameras();
 
@@ -255,11 +255,11 @@ namespace ValroZo
         {
             unsafe
             {
-                // bkt receives the connection parameters together with m_nCamNo, so the camera
+                // ConnectLiveViewer receives the connection parameters together with m_nCamNo, so the camera
                 // number must be set before EnterCamera; FillGUI then loads the GUI for that
                 // camera and m_nPatternNo.
-                Module1.bkt(m_pLiveViewer, m_eNetworkType, m_pAddress, m_nPort, m_nCamNo, m_pUsername, m_pPassword, m_eRtspTunneling);
-                Module1.bkw(m_pLiveViewer);           // start display only
+                Module1.ConnectLiveViewer(m_pLiveViewer, m_eNetworkType, m_pAddress, m_nPort, m_nCamNo, m_pUsername, m_pPassword, m_eRtspTunneling);
+                Module1.StartLiveViewer(m_pLiveViewer);           // start display only
                 FillGUI();
             }
         }
@@ -268,7 +268,7 @@ namespace ValroZo
         {
             unsafe
             {
-                Module1.bky(m_pLiveViewer);               // stop live display
+                Module1.StopLiveViewer(m_pLiveViewer);               // stop live display
                 // With bKeepData true the GUI values are stored before the windows are blanked;
                 // with false they are dropped, as on cancel and close.
                 if (bKeepData)
@@ -281,11 +281,11 @@ namespace ValroZo
         {
             unsafe
             {
-                // All 64 slots are set whatever CameraCount is; the bmb result is narrowed to a
+                // All 64 slots are set whatever CameraCount is; the GetSystemCameraType result is narrowed to a
                 // byte, so only its low 8 bits reach SetCameraType.
                 for (int nCam= 0; nCam < 64; ++nCam)
                 {
-                    profileDlg1.SetCameraType(nCam, (int)(byte)Module1.bmb(m_pSystemConnection, nCam));
+                    profileDlg1.SetCameraType(nCam, (int)(byte)Module1.GetSystemCameraType(m_pSystemConnection, nCam));
                 }
             }
         }
@@ -307,7 +307,7 @@ namespace ValroZo
 
             unsafe
             {
-                m_nCamNo = Module1.bwa(m_pUserPermissionManager, m_nCamNo);
+                m_nCamNo = Module1.GetProfileCamera(m_pUserPermissionManager, m_nCamNo);
                 profileDlg1.SelectCamera(m_nCamNo);
             }
 
@@ -316,8 +316,8 @@ namespace ValroZo
             {
                 unsafe
                 {
-                    // A camera is locked when bvp returns false for it.
-                    bool bLock = !Module1.bvp(m_pUserPermissionManager, nCam);
+                    // A camera is locked when IsCameraAllowedForProfile returns false for it.
+                    bool bLock = !Module1.IsCameraAllowedForProfile(m_pUserPermissionManager, nCam);
                     profileDlg1.LockCamera(nCam, bLock);
 
                     // check if camera is assigned
@@ -342,9 +342,9 @@ namespace ValroZo
         {
             unsafe
             {
-                // Preset numbers of 0 or below do nothing; example: preset 3 calls blk with 2.
+                // Preset numbers of 0 or below do nothing; example: preset 3 calls CallPtzPreset with 2.
                 if (nPresetNo > 0)
-                    Module1.blk(m_pLiveViewer, nPresetNo - 1);      // call preset - 1 is given as set point coordinate system starts with 0
+                    Module1.CallPtzPreset(m_pLiveViewer, nPresetNo - 1);      // call preset - 1 is given as set point coordinate system starts with 0
             }
         }
 
@@ -479,9 +479,9 @@ namespace ValroZo
             {
                 unsafe
                 {
-                    // bhe is given the temp config and the current camera only; afterwards the
+                    // ResetCameraProfiles is given the temp config and the current camera only; afterwards the
                     // pattern index returns to 0 and the GUI is refilled.
-                    Module1.bhe(m_pConfigTemp, m_nCamNo);
+                    Module1.ResetCameraProfiles(m_pConfigTemp, m_nCamNo);
                 }
                 m_nPatternNo = 0;
                 FillGUI();

@@ -1,7 +1,7 @@
 /*
  * Runs a recording settings dialog in which a RecordingDlg control edits a camera's recording
  * resolution while showing its live video. EnterCamera connects the live viewer to m_nCamNo,
- * passes m_pSupportedRecordRes to bmq for that camera, falls back to SetDefaultSupportedRecordRes
+ * passes m_pSupportedRecordRes to GetSupportedRecordResolutions for that camera, falls back to SetDefaultSupportedRecordRes
  * on error and fills the GUI. LeaveCamera stops the display and optionally stores GUI edits, and
  * camera switches, system settings, accept and cancel all go through this pair. Accept saves the
  * config to the server before closing, and closing is deferred once through the message loop so
@@ -190,13 +190,13 @@ namespace ValroZo
         {
             unsafe
             {
-                // bkt receives the connection parameters together with m_nCamNo, so the camera
+                // ConnectLiveViewer receives the connection parameters together with m_nCamNo, so the camera
                 // number must be set before EnterCamera is called.
-                Module1.bkt(m_pLiveViewer, m_eNetworkType, m_pAddress, m_nPort, m_nCamNo, m_pUsername, m_pPassword, m_eRtspTunneling);
-                Module1.bkw(m_pLiveViewer);           // start display only
-                // When bmq does not return NoErr, defaults are filled in instead, so FillGUI runs
+                Module1.ConnectLiveViewer(m_pLiveViewer, m_eNetworkType, m_pAddress, m_nPort, m_nCamNo, m_pUsername, m_pPassword, m_eRtspTunneling);
+                Module1.StartLiveViewer(m_pLiveViewer);           // start display only
+                // When GetSupportedRecordResolutions does not return NoErr, defaults are filled in instead, so FillGUI runs
                 // in both cases with a resolution list for the current camera.
-                if (Module1.bmq(m_pSystemConnection, m_nCamNo, m_pSupportedRecordRes) != EErr.NoErr)
+                if (Module1.GetSupportedRecordResolutions(m_pSystemConnection, m_nCamNo, m_pSupportedRecordRes) != EErr.NoErr)
                 {   // produce supported settings
                     SetDefaultSupportedRecordRes();
                 }
@@ -208,7 +208,7 @@ namespace ValroZo
         {
             unsafe
             {
-                Module1.bky(m_pLiveViewer);               // stop live display
+                Module1.StopLiveViewer(m_pLiveViewer);               // stop live display
                 // With bKeepData true the GUI edits are stored before the video windows are
                 // blanked; with false they are dropped.
                 if (bKeepData)
@@ -221,11 +221,11 @@ namespace ValroZo
         {
             unsafe
             {
-                // All 64 slots are set; the bmb result is cast to byte, keeping only its low 8
+                // All 64 slots are set; the GetSystemCameraType result is cast to byte, keeping only its low 8
                 // bits.
                 for (int nCam= 0; nCam < 64; ++nCam)
                 {
-                    recordingDlg1.SetCameraType(nCam, (int)(byte)Module1.bmb(m_pSystemConnection, (int)nCam));
+                    recordingDlg1.SetCameraType(nCam, (int)(byte)Module1.GetSystemCameraType(m_pSystemConnection, (int)nCam));
                 }
             }
         }

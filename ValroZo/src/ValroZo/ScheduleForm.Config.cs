@@ -33,9 +33,9 @@ namespace ValroZo
 				NativeMethods.LinkedListAdd(m_pSpecialDayList, &oDay);
 			}
 			scheduleDlg1.ClearSpecialDays();
-			for (int i = 0; i < Module1.azf(m_pSpecialDayList); i++)
+			for (int i = 0; i < Module1.GetLinkedListCount(m_pSpecialDayList); i++)
 			{
-				if (Module1.azh(m_pSpecialDayList, i, &oDay))
+				if (Module1.GetLinkedListItem(m_pSpecialDayList, i, &oDay))
 				{
 					scheduleDlg1.AddSpecialDay(new DateTime(oDay.nYear, oDay.nMonth, oDay.nDay), oDay.nProfile);
 				}
@@ -65,9 +65,9 @@ namespace ValroZo
 				}
 			}
 			oPlan.m_oSpecialDays.Clear();
-			for (int i = 0; i < Module1.azf(m_pSpecialDayList); i++)
+			for (int i = 0; i < Module1.GetLinkedListCount(m_pSpecialDayList); i++)
 			{
-				if (Module1.azh(m_pSpecialDayList, i, &oDay))
+				if (Module1.GetLinkedListItem(m_pSpecialDayList, i, &oDay))
 				{
 					oPlan.m_oSpecialDays.Add(new KeyValuePair<DateTime, int>(new DateTime(oDay.nYear, oDay.nMonth, oDay.nDay), oDay.nProfile));
 				}

@@ -34,9 +34,9 @@ namespace ValroZo
 				m_pEmailSettingsTemp = (stCfgFileEmailSettings*)Module1.@new((ulong)sizeof(stCfgFileEmailSettings));
 				m_pPushSettingsTemp = (stCfgFilePushSettings*)Module1.@new((ulong)sizeof(stCfgFilePushSettings));
 				m_pFtpSettingsTemp = (stCfgFileFtpSettings*)Module1.@new((ulong)sizeof(stCfgFileFtpSettings));
-				m_pUserAccountList = Module1.aza((CLinkedList*)Module1.@new(40UL));
-				Module1.azd(m_pUserAccountList, sizeof(stCfgFileUserAccount));
-				Module1.azg(m_pUserAccountList);
+				m_pUserAccountList = Module1.ConstructLinkedList((CLinkedList*)Module1.@new(40UL));
+				Module1.InitializeLinkedList(m_pUserAccountList, sizeof(stCfgFileUserAccount));
+				Module1.SetLinkedListExportFunctions(m_pUserAccountList);
 				m_pUserAccountTemp = (stCfgFileUserAccount*)Module1.@new((ulong)sizeof(stCfgFileUserAccount));
 				m_pCamPackVersion = (sbyte*)Module1.cis(256UL);
 				m_pNetworkSettings = (stNetworkSettings*)Module1.@new((ulong)sizeof(stNetworkSettings));
@@ -206,9 +206,9 @@ namespace ValroZo
 		{
 			systemDlg1.ClearUserList();
 			stCfgFileUserAccount oAccount;
-			for (int i = 0; i < Module1.azf(m_pUserAccountList); i++)
+			for (int i = 0; i < Module1.GetLinkedListCount(m_pUserAccountList); i++)
 			{
-				if (Module1.azh(m_pUserAccountList, i, &oAccount))
+				if (Module1.GetLinkedListItem(m_pUserAccountList, i, &oAccount))
 				{
 					systemDlg1.AddUser(CStandInObjects.ReadString(oAccount.strName));
 				}
@@ -311,16 +311,16 @@ namespace ValroZo
 		private unsafe void systemDlg1_ButtonModifyUser(object sender, SimpleEventArgs e)
 		{
 			int nIndex = (int)e.nParam1;
-			if (Module1.azh(m_pUserAccountList, nIndex, m_pUserAccountTemp) && EditUserAccount())
+			if (Module1.GetLinkedListItem(m_pUserAccountList, nIndex, m_pUserAccountTemp) && EditUserAccount())
 			{
-				Module1.azi(m_pUserAccountList, nIndex, m_pUserAccountTemp);
+				Module1.SetLinkedListItem(m_pUserAccountList, nIndex, m_pUserAccountTemp);
 				FillUserList();
 			}
 		}
 
 		private unsafe void systemDlg1_ButtonDeleteUser(object sender, SimpleEventArgs e)
 		{
-			Module1.azj(m_pUserAccountList, (int)e.nParam1);
+			Module1.RemoveLinkedListItem(m_pUserAccountList, (int)e.nParam1);
 			FillUserList();
 		}
 
@@ -472,11 +472,11 @@ namespace ValroZo
 			}
 			if (bImported)
 			{
-				Module1.bim(base.m_pConfigTemp, m_pConfigTempOriginal, bKeepAppendices: false);
-				Module1.bnh(base.m_pSystemConnection, m_pNetworkSettings);
-				Module1.bem(base.m_pConfigTemp, m_pEmailSettingsTemp);
-				Module1.beo(base.m_pConfigTemp, m_pPushSettingsTemp);
-				Module1.beq(base.m_pConfigTemp, m_pFtpSettingsTemp);
+				Module1.CopyServerConfiguration(base.m_pConfigTemp, m_pConfigTempOriginal, bKeepAppendices: false);
+				Module1.GetNetworkSettings(base.m_pSystemConnection, m_pNetworkSettings);
+				Module1.ReadEmailSettings(base.m_pConfigTemp, m_pEmailSettingsTemp);
+				Module1.ReadPushSettings(base.m_pConfigTemp, m_pPushSettingsTemp);
+				Module1.ReadFtpSettings(base.m_pConfigTemp, m_pFtpSettingsTemp);
 				FillGUI();
 			}
 			HideWaitCursor();

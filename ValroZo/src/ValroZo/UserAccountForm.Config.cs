@@ -116,9 +116,9 @@ namespace ValroZo
 			}
 			stCfgFileUserAccount oAccount;
 			bool bOwnSkipped = (sOriginal.Length == 0);
-			for (int i = 0; m_pUserList != null && i < Module1.azf(m_pUserList); i++)
+			for (int i = 0; m_pUserList != null && i < Module1.GetLinkedListCount(m_pUserList); i++)
 			{
-				if (!Module1.azh(m_pUserList, i, &oAccount))
+				if (!Module1.GetLinkedListItem(m_pUserList, i, &oAccount))
 				{
 					continue;
 				}

@@ -43,19 +43,19 @@ namespace ValroZo
 				ControlBox = !m_bEmbeddedMode;
 				scheduleDlg1.EmbeddedMode = m_bEmbeddedMode;
 				m_bClosing = false;
-				// Module1.@new returns a 40-byte block that is handed to Module1.aza; if that call
+				// Module1.@new returns a 40-byte block that is handed to Module1.ConstructLinkedList; if that call
 				// throws, the block is freed with Module1.delete before the exception is rethrown.
 				CLinkedList* pList = (CLinkedList*)Module1.@new(40uL);
 				try
 				{
-					m_pSpecialDayList = (pList != null) ? Module1.aza(pList) : null;
+					m_pSpecialDayList = (pList != null) ? Module1.ConstructLinkedList(pList) : null;
 				}
 				catch
 				{
 					Module1.delete(pList, 40uL);
 					throw;
 				}
-				Module1.azd(m_pSpecialDayList, 32);
+				Module1.InitializeLinkedList(m_pSpecialDayList, 32);
 				// The grid is 96 rows by 7 columns, and every cell starts at zero.
 				m_oSchedule = new int[96, 7];
 				int num = 0;
@@ -177,7 +177,7 @@ namespace ValroZo
 
 		}
 		/// <summary>
-		/// LockUnavailableCameras has to run first, because it can change m_nCamNo through bvx
+		/// LockUnavailableCameras has to run first, because it can change m_nCamNo through GetScheduleCamera
 		/// before EnterCamera opens that camera.
 		/// </summary>
 		protected unsafe override DialogInterface.EErr OnFormOpened(DialogInterface.EErr nConnectionResult)
@@ -212,13 +212,13 @@ namespace ValroZo
 			Close();
 		}
 		/// <summary>
-		/// Opens the live view with the stored connection details and camera number through bkt and
-		/// bkw, then loads that camera's settings into the dialog.
+		/// Opens the live view with the stored connection details and camera number through ConnectLiveViewer and
+		/// StartLiveViewer, then loads that camera's settings into the dialog.
 		/// </summary>
 		private unsafe void EnterCamera()
 		{
-			Module1.bkt(m_pLiveViewer, m_eNetworkType, m_pAddress, m_nPort, m_nCamNo, m_pUsername, m_pPassword, m_eRtspTunneling);
-			Module1.bkw(m_pLiveViewer);
+			Module1.ConnectLiveViewer(m_pLiveViewer, m_eNetworkType, m_pAddress, m_nPort, m_nCamNo, m_pUsername, m_pPassword, m_eRtspTunneling);
+			Module1.StartLiveViewer(m_pLiveViewer);
 			FillGUI();
 		}
 		/// <summary>
@@ -227,7 +227,7 @@ namespace ValroZo
 		/// </summary>
 		private unsafe void LeaveCamera(bool bKeepData)
 		{
-			Module1.bky(m_pLiveViewer);
+			Module1.StopLiveViewer(m_pLiveViewer);
 			if (bKeepData)
 			{
 				RefreshFromGUI();
@@ -242,14 +242,14 @@ namespace ValroZo
 			int num = 0;
 			do
 			{
-				scheduleDlg1.SetCameraType(num, (int)Module1.bmb(m_pSystemConnection, num));
+				scheduleDlg1.SetCameraType(num, (int)Module1.GetSystemCameraType(m_pSystemConnection, num));
 				num++;
 			}
 			while (num < 64);
 			GC.KeepAlive(this);
 		}
 		/// <summary>
-		/// Each camera whose bvl result is false gets locked, and the dialog's camera count is cut
+		/// Each camera whose IsCameraAllowedForSchedule result is false gets locked, and the dialog's camera count is cut
 		/// back to the highest index for which bvj is true, plus one. Example: with 4 cameras and
 		/// bvj true only for 0 and 2, num ends at 2 and CameraCount becomes 3; if bvj is never
 		/// true, CameraCount becomes 1.
@@ -258,7 +258,7 @@ namespace ValroZo
 		{
 			scheduleDlg1.CameraCount = m_nCamCount;
 			SetCameraTypes();
-			m_nCamNo = Module1.bvx(m_pUserPermissionManager, m_nCamNo);
+			m_nCamNo = Module1.GetScheduleCamera(m_pUserPermissionManager, m_nCamNo);
 			scheduleDlg1.SelectCamera(m_nCamNo);
 			int num = 0;
 			int i = 0;
@@ -266,7 +266,7 @@ namespace ValroZo
 			{
 				do
 				{
-					scheduleDlg1.LockCamera(i, !Module1.bvl(m_pUserPermissionManager, i));
+					scheduleDlg1.LockCamera(i, !Module1.IsCameraAllowedForSchedule(m_pUserPermissionManager, i));
 					num = ((!Module1.bvj(m_pUserPermissionManager, i)) ? num : i);
 					i++;
 				}
@@ -552,12 +552,12 @@ namespace ValroZo
 				return eErr;
 			}
 			m_bSelectedWizard = false;
-			Module1.bim(m_pConfigTemp, m_pConfigTempOriginal, bKeepAppendices: false);
+			Module1.CopyServerConfiguration(m_pConfigTemp, m_pConfigTempOriginal, bKeepAppendices: false);
 			Module1.bni(m_pSystemConnection, m_pLicenseInfo);
-			Module1.bnh(m_pSystemConnection, m_pNetworkSettings);
-			Module1.bem(m_pConfigTemp, m_pEmailSettingsTemp);
-			Module1.beo(m_pConfigTemp, m_pPushSettingsTemp);
-			Module1.beq(m_pConfigTemp, m_pFtpSettingsTemp);
+			Module1.GetNetworkSettings(m_pSystemConnection, m_pNetworkSettings);
+			Module1.ReadEmailSettings(m_pConfigTemp, m_pEmailSettingsTemp);
+			Module1.ReadPushSettings(m_pConfigTemp, m_pPushSettingsTemp);
+			Module1.ReadFtpSettings(m_pConfigTemp, m_pFtpSettingsTemp);
 			FillGUI();
 			StartUpdating();
 			systemDlg1.Width = base.Width;

@@ -330,7 +330,7 @@ namespace ValroZo
         /// </summary>
         private void zoneDlg1_SelectionRectDone(object sender, PositionEventArgs e)
         {
-            Module1.blm(m_pLiveViewer, 5, (int)e.nX1, (int)e.nY1, (int)e.nX2, (int)e.nY2, (int)e.nWidth, (int)e.nHeight);
+            Module1.SendMousePtzCommand(m_pLiveViewer, 5, (int)e.nX1, (int)e.nY1, (int)e.nX2, (int)e.nY2, (int)e.nWidth, (int)e.nHeight);
             GC.KeepAlive(this);
         }
 
@@ -356,7 +356,7 @@ namespace ValroZo
         /// </summary>
         private void zoneDlg1_VideoWndRightClick(object sender, PositionEventArgs e)
         {
-            Module1.blm(m_pLiveViewer, 3, (int)e.nX1, (int)e.nY1, (int)e.nX1 + 1, (int)e.nY1 + 1, (int)e.nWidth, (int)e.nHeight);
+            Module1.SendMousePtzCommand(m_pLiveViewer, 3, (int)e.nX1, (int)e.nY1, (int)e.nX1 + 1, (int)e.nY1 + 1, (int)e.nWidth, (int)e.nHeight);
             GC.KeepAlive(this);
         }
     }
