@@ -1013,7 +1013,6 @@ namespace ElsaLix
             if (m_bHourglassAutoHide && CVstBasicTools.GetTickCount() >= m_nHourglassAutoHideTime)
             {
                 m_bHourglassAutoHide = false;
-                m_bShowHourglass = false;
                 HideHourglass();
             }
             int timerDisplayChanged = m_nTimerDisplayChanged;
