@@ -300,7 +300,8 @@ namespace ClientInterface
 
         /// <summary>
         /// Resolves the camera's monitor and tile index, then asks that form for the tile's window
-        /// handle. Returns IntPtr.Zero when the camera's position lies beyond all assigned tiles.
+        /// handle. Returns IntPtr.Zero when the camera's position lies on the main screen, which has
+        /// no form here, or beyond all assigned tiles.
         /// </summary>
         public IntPtr  GetSmallVideoWnd(int nCamNo)
         {
@@ -310,7 +311,7 @@ namespace ClientInterface
                 return IntPtr.Zero;
             }
 
-            if (nMonitorNo < MAX_MONITOR) {
+            if (nMonitorNo != 0 && nMonitorNo < MAX_MONITOR) {
                 return m_pMonitor[nMonitorNo].pSecondaryMonitorForm.GetSmallVideoWnd(nCamIdx);
             }
             return IntPtr.Zero;
@@ -328,7 +329,7 @@ namespace ClientInterface
                 return IntPtr.Zero;
             }
 
-            if (nMonitorNo < MAX_MONITOR) {
+            if (nMonitorNo != 0 && nMonitorNo < MAX_MONITOR) {
                 return m_pMonitor[nMonitorNo].pSecondaryMonitorForm.GetDuplicateVideoWnd();
             }
             return IntPtr.Zero;

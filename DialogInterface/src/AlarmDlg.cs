@@ -702,7 +702,7 @@ namespace DialogInterface
 
                 // Device events use the event text itself as the second field of the trigger
                 // value.
-                for (int n2 = 0; n2 < m_oEventTriggersList[n].eventList.Count; n2++)
+                for (int n2 = 0; m_oEventTriggersList != null && n2 < m_oEventTriggersList[n].eventList.Count; n2++)
                 {
                     string sValue = "DEV" + n.ToString() + "|" + m_oEventTriggersList[n].eventList[n2];
                     oDlg.AddDeviceEvent(m_oEventTriggersList[n].eventList[n2], sValue);
@@ -710,7 +710,7 @@ namespace DialogInterface
 
                 // A device with no com ports contributes neither its global Maxibus triggers nor
                 // any node events.
-                if (m_oMaxibusList[n].comList.Count > 0)
+                if (m_oMaxibusList != null && m_oMaxibusList[n].comList.Count > 0)
                 {
                     for (int n2 = 0; n2 < m_oMaxibusList[n].globalTriggers.eventList.Count; n2++)
                     {
@@ -945,7 +945,7 @@ namespace DialogInterface
                 {
                     int.TryParse(arr[n].Substring(3), out nPin);
                 }
-                if ((n == 1) && arr[n].StartsWith("COM") && (nDev >= 0) && (nDev < m_oMaxibusList.Count))
+                if ((n == 1) && arr[n].StartsWith("COM") && (nDev >= 0) && (m_oMaxibusList != null) && (nDev < m_oMaxibusList.Count))
                 {
                     nCom = m_oMaxibusList[nDev].comList.FindIndex(c => c.oCom.sName == arr[n]) + 1;
                 }

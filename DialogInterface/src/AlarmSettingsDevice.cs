@@ -167,14 +167,13 @@ namespace DialogInterface
             oDevice.ComPort = comboComPort1.SelectedIndex;
             oDevice.DeviceId = comboDeviceId1.SelectedIndex;
             oDevice.NetworkAddress = tbAddress1.Text;
-            // Convert.ToInt32 throws a FormatException on empty port text. MaxLength 5 keeps the
-            // value within int range.
-            oDevice.NetworkPort = Convert.ToInt32(tbPort1.Text);
+            // Empty port text reads as 0. MaxLength 5 keeps the value within int range.
+            int.TryParse(tbPort1.Text, out oDevice.NetworkPort);
             oDevice.NetworkUsername = tbUsername1.Text;
             oDevice.NetworkPassword = tbPassword1.Text;
             oDevice.AdvantechModel = (EAdvantechModel)comboModelAdvantech.SelectedIndex;
             oDevice.AdvantechAddress = tbAddressAdvantech.Text;
-            oDevice.AdvantechPort = Convert.ToInt32(tbPortAdvantech.Text);
+            int.TryParse(tbPortAdvantech.Text, out oDevice.AdvantechPort);
         }
 
         public void SetDevice(stAlarmDevice oDevice)

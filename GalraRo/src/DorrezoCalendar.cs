@@ -1041,7 +1041,8 @@ namespace GalraRo
 					}
 					else
 					{
-                        SelectionStart = dt;
+                        // Free mode extends the range from the current start, so the start stays.
+                        if (mSelectionMode != SMode.Free) SelectionStart = dt;
 						CREATESELECTION(dt,true);
 					}
 				}

@@ -176,6 +176,7 @@ namespace GalraRo
       if (oOldTextBox != null)
       {
         this.Controls.Remove(oOldTextBox);
+        oOldTextBox.Dispose();
       }
 
     }

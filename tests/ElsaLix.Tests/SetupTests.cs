@@ -425,7 +425,7 @@ namespace ElsaLix.Tests
                         byte[] oBody = null;
                         if (oContext.Request.Url.AbsolutePath == "/services/services.php")
                         {
-                            oBody = Encoding.UTF8.GetBytes("{\"urlpath\":\"\\/downloads\\/\",\"filename\":\"setup.zip\",\"status\":\"ok\"}");
+                            oBody = Encoding.UTF8.GetBytes("{\"status\":\"ok\",\"urlpath\":\"\\/downloads\\/\",\"filename\":\"setup.zip\"}");
                         }
                         else if (oContext.Request.Url.AbsolutePath == "/downloads/setup.zip")
                         {

@@ -59,14 +59,20 @@ namespace GalraRo.Tests
                     oCalendar.SelectDate(new DateTime(2026, 6, 15));
                     oCalendar.Refresh();
                     int h = oCalendar.Font.Height;
-                    DateTime oStart = DateTime.MinValue;
-                    oCalendar.SELCHANGE += (s, e) => oStart = s;
+                    DateTime oStart = DateTime.MinValue, oEnd = DateTime.MinValue;
+                    oCalendar.SELCHANGE += (s, e) => { oStart = s; oEnd = e; };
 
                     Input.LeftClickAt(oCalendar, 5, 2 + h + h / 2);
                     Assert.Equal(DateTime.MinValue, oStart);
 
                     Input.LeftClickAt(oCalendar, 297, 2 + 2 * h + h / 2);
                     Assert.Equal(new DateTime(2026, 6, 7), oStart);
+
+                    // In Free mode a click on a later day extends the range to it.
+                    oCalendar.SelectionMode = DorrezoCalendar.SMode.Free;
+                    Input.LeftClickAt(oCalendar, 3 * (300 / 7) + 10, 2 + 4 * h + h / 2);
+                    Assert.Equal(new DateTime(2026, 6, 7), oStart);
+                    Assert.Equal(new DateTime(2026, 6, 18), oEnd);
                 }
             }
             finally

@@ -49,5 +49,18 @@ namespace GalraRo.Tests
                 Assert.Equal("", oText.Text);
             }
         }
+
+        [Fact]
+        public void ChangingEnabledKeepsTheTextAndReleasesTheReplacedInnerBox()
+        {
+            using (VstTextBoxV01 oText = new VstTextBoxV01())
+            {
+                oText.Text = "Gate";
+                TextBox oInner = Input.InnerTextBox(oText);
+                oText.Enabled = false;
+                Assert.True(oInner.IsDisposed);
+                Assert.Equal("Gate", oText.Text);
+            }
+        }
     }
 }

@@ -231,10 +231,10 @@ namespace ElsaLix
             UIMainDlg.EnableDragging(flag);
             if (m_pMultiServerInstance != null)
             {
-                // The show-dragging setting also drives the transcoding mode, and the unicast flag
-                // itself, not its opposite, goes to SetHybridMode.
+                // The show-dragging setting also drives the transcoding mode, and the engine gets
+                // the same hybrid mode as the UI.
                 m_pMultiServerInstance->SetTranscodingMode(flag);
-                m_pMultiServerInstance->SetHybridMode(bUnicastMode);
+                m_pMultiServerInstance->SetHybridMode(b != 0);
             }
             GC.KeepAlive(this);
         }

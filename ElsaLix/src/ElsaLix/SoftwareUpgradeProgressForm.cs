@@ -88,10 +88,10 @@ namespace ElsaLix
             sFind = "\"" + sKey + "\"";
             if (sSrc.Contains(sFind))
             {
-                arrToken = sSrc.Split(':');
+                arrToken = sSrc.Split(new char[] { ':' }, 2);
                 if (arrToken.Length == 2)
                 {
-                    sFind = arrToken[1];
+                    sFind = arrToken[1].TrimEnd().TrimEnd('}');
                     if (sFind.StartsWith("\""))
                         sFind = sFind.Substring(1);
                     if (sFind.EndsWith("\""))
